@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class AppState
+{
+    public static string CachedValue = String.Empty;
+}

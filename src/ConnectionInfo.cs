@@ -1,0 +1,6 @@
+public sealed class ConnectionInfo
+{
+    public string Primary;
+    public string Secondary;
+    public string Tertiary;
+}
