@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Installs what is missing (Debian packages), builds the program and the tests, and runs the tests.
+set -e
+cd "$(dirname "$0")/.."
+need=""
+for p in mono-devel xvfb xauth cups printer-driver-cups-pdf; do
+    dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
+done
+if [ -n "$need" ]; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
+fi
+dotnet build tests/Selvaria.Tests.csproj -nologo -v q
+runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net48*' | head -n 1)"
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x900x24" mono "$runner" tests/bin/Debug/net48/Selvaria.Tests.dll -parallel none "$@"
