@@ -39,7 +39,7 @@ public sealed class AccountSecurityForm : PersistentChildForm
 		lock (lockObject)
 		{
 			statusLabel.Text = "Ошибка: " + response[3];
-			if (response[1].Contains("Смена пароля") && response[2].Contains("Старый пароль"))
+			if (response[1].Contains("Смена пароля") && !response[1].Contains("Смена пароля охранника") && response[2].Contains("Старый пароль"))
 			{
 				ConfigStore.Role = response[4];
 			}

@@ -2253,7 +2253,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
 
     private void flexGrid1_KeyUp(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == (int)Keys.Apps && flexGrid1.Row > 1)
+        if (e.KeyValue == (int)Keys.Apps && flexGrid1.Row > 0)
         {
             gridMenu.Show(flexGrid1, 100, 100);
         }

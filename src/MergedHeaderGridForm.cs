@@ -79,8 +79,8 @@ public sealed class MergedHeaderGridForm : PersistentChildForm
                     PresencesFlexGrid[RowIndx, 0] = ShareSymbol;
                     PresencesFlexGrid[RowIndx, 1] = SymbolCode;
                     PresencesFlexGrid[RowIndx, 2] = VolMojaz;
-                    PresencesFlexGrid[RowIndx, 3] = ArzeshMojaz;
-                    PresencesFlexGrid[RowIndx, 4] = VolKole;
+                    PresencesFlexGrid[RowIndx, 3] = VolKole;
+                    PresencesFlexGrid[RowIndx, 4] = ArzeshMojaz;
                     PresencesFlexGrid[RowIndx, 5] = ArzeshKole;
                 }
                 catch(Exception ex)

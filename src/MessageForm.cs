@@ -20,7 +20,7 @@ public sealed partial class MessageForm : PersistentChildForm
 
 		ApplyFontSize(12);
 
-		file_ = File.CreateText(Environment.CurrentDirectory + @"\log\" + DateTime.Now.ToString("yymmdd") + ".txt");
+		file_ = File.CreateText(Environment.CurrentDirectory + @"\log\" + DateTime.Now.ToString("yyMMdd") + ".txt");
 
 		Thread oThread = new Thread(new ThreadStart(ProcessThread));
 		oThread.IsBackground = true;

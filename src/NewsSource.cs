@@ -400,7 +400,7 @@ public sealed class NewsSource : PersistentChildForm
 		this.gridHistory[1, StringTable.px(-1758707254)] = StringTable.px(-1758704388);
 		this.gridHistory[1, StringTable.px(-1758707108)] = StringTable.px(-1758707108);
 		this.gridHistory[1, StringTable.px(-1758707122)] = StringTable.px(-1758706118);
-		this.gridHistory[0, StringTable.px(-1758707657)] = StringTable.px(-1758701723);
+		this.gridHistory[1, StringTable.px(-1758707657)] = StringTable.px(-1758701723);
 		this.gridHistory[1, StringTable.px(-1758707150)] = StringTable.px(-1758704388);
 		this.gridHistory[1, StringTable.px(-1758707161)] = StringTable.px(-1758701769);
 		this.gridHistory[1, StringTable.px(-1758707157)] = StringTable.px(-1758707157);

@@ -84,7 +84,7 @@ public sealed class QuoteRecord {
             ChangeText = string.Format(StringTable.px(-1758707077), ChangeRatio * 100);
             // For example, ratio 0.5 with base 20 gives 2.5.
             ChangePercent = ChangeRatio == 0 ? 0 : Math.Round(ChangeRatio / BasePrice * 100, 2);
-            if (e.Length > 24) {
+            if (e.Length > 25) {
                 double.TryParse(e[21], out BidDepth);
                 double.TryParse(e[22], out AskDepth);
                 double.TryParse(e[23], out BidSize);

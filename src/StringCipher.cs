@@ -9,7 +9,7 @@ public sealed class StringCipher
 {
     public static string Encrypt(string plainText, string password)
     {
-        byte[] iv = System.Text.Encoding.UTF8.GetBytes("#HSA1_|=2");
+        byte[] iv = System.Text.Encoding.UTF8.GetBytes("#HSA1_|=2".PadRight(16, '\0'));
         byte[] data = System.Text.Encoding.UTF8.GetBytes(plainText);
         byte[] key = (new PasswordDeriveBytes(password, null)).GetBytes(32);
         RijndaelManaged rm = new RijndaelManaged();
@@ -28,7 +28,7 @@ public sealed class StringCipher
 
     public static string Decrypt(string cipherText, string password)
     {
-        byte[] iv = Encoding.ASCII.GetBytes("#HSA1_|=2");
+        byte[] iv = Encoding.ASCII.GetBytes("#HSA1_|=2".PadRight(16, '\0'));
         byte[] data = Convert.FromBase64String(cipherText);
         byte[] key = (new PasswordDeriveBytes(password, null)).GetBytes(32);
         RijndaelManaged rm = new RijndaelManaged();

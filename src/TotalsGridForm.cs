@@ -153,6 +153,7 @@ public sealed class TotalsGridForm : PersistentChildForm
         pd.DefaultPageSettings.Margins.Right = 15;
         pd.DefaultPageSettings.Margins.Top = 50;
         pd.DefaultPageSettings.Margins.Bottom = 10;
+        pd.BeginPrint -= new PrintEventHandler(pd_BeginPrint);
         pd.BeginPrint += new PrintEventHandler(pd_BeginPrint);
         PrintPreviewDialog pp = new PrintPreviewDialog();
         pp.Document = pd;

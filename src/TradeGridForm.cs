@@ -89,7 +89,7 @@ public sealed class TradeGridForm : PersistentChildForm
 			// and is left blank.
 			var rows = msg.Split(new[] { "&&" }, StringSplitOptions.RemoveEmptyEntries);
 
-			grid.Rows.Count = rows.Length + 1;
+			grid.Rows.Count = rows.Length + 2;
 			var sum = 0;
 
 			for (int i = 0; i < rows.Length; i++)
@@ -108,13 +108,13 @@ public sealed class TradeGridForm : PersistentChildForm
 					var net = ubuy - usell + mbuy - msell;
 					sum += net;
 
-					grid[i + 1, 0] = title;
-					grid[i + 1, 1] = des;
-					grid[i + 1, 2] = ubuy;
-					grid[i + 1, 3] = usell;
-					grid[i + 1, 4] = mbuy;
-					grid[i + 1, 5] = msell;
-					grid[i + 1, 6] = net;
+					grid[i + 2, 0] = title;
+					grid[i + 2, 1] = des;
+					grid[i + 2, 2] = ubuy;
+					grid[i + 2, 3] = usell;
+					grid[i + 2, 4] = mbuy;
+					grid[i + 2, 5] = msell;
+					grid[i + 2, 6] = net;
 
 				}
 				catch (Exception ex)
@@ -129,8 +129,8 @@ public sealed class TradeGridForm : PersistentChildForm
 			var r = grid.GetCellRange(grid.Rows.Count - 1, 0, grid.Rows.Count - 1, grid.Cols.Count - 1);
 			r.Style = grid.Styles["zz"];
 
-			grid[rows.Length + 1, 0] = "Total";
-			grid[rows.Length + 1, 6] = sum;
+			grid[rows.Length + 2, 0] = "Total";
+			grid[rows.Length + 2, 6] = sum;
 
 
 		}

@@ -54,6 +54,7 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
 
         #region Initialize
         TotalLst.Clear();
+        ForwardLst.Clear();
         // TotalLst is cleared on each call and always starts with this header line, followed by
         // one line per record.
         TotalLst.Add(string.Format("## DATE : {0}   RUNNINGTIME : {1}   Spectrum 1.0",System.DateTime.Now.ToString("yyyy-MM-dd"), System.DateTime.Now.ToString("HH:mm:ss")));
@@ -130,8 +131,8 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
             flexGrid.Rows.MinSize = 25;
             MainHost.SendQueued("TRADELOG");
         }
-        // timer1 fires after 5000 ms into tbEntKey_TextChanged, which re-enables Search and Save
-        // and stops the timer. Until then Search stays disabled.
+        // timer1 fires after 5000 ms into tbEntKey_TextChanged, which re-enables Search, Save and
+        // Print and stops the timer. Until then Search stays disabled.
         btnReset.Enabled = false;
         btnSearch.Enabled = false;
         timer1.Start();
@@ -590,6 +591,7 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
         // This is also the timer1 Tick handler, so it runs 5 s after a search starts.
         btnSearch.Enabled = true;
         btnSave.Enabled = true;
+        btnReset.Enabled = true;
         timer1.Stop();
     }
 

@@ -64,7 +64,7 @@ public sealed class TradeLogForm3 : PersistentChildForm
         lock (saveLock)
         {
             c1FlexGrid_Trade.Rows.MinSize = 25;
-            string linqStatement = string.Format(@"/TermID/{0}//Symbol/{1}/AssetType/{2}/user/", ConfigStore.SourceName, cmb_symbol_type.Text, txt_symbol.Text);
+            string linqStatement = string.Format(@"/TermID/{0}//Symbol/{1}/AssetType/{2}/user/", ConfigStore.SourceName, txt_symbol.Text, cmb_symbol_type.Text);
             MainHost.SendQueued(linqStatement);
         }
     }
@@ -707,6 +707,7 @@ public sealed class TradeLogForm3 : PersistentChildForm
         _doc.DefaultPageSettings.Margins.Top = 50;
         _doc.DefaultPageSettings.Margins.Bottom = 10;
 
+        _doc.BeginPrint -= new PrintEventHandler(_doc_BeginPrint);
         _doc.BeginPrint += new PrintEventHandler(_doc_BeginPrint);
 
         PrintPreviewDialog _preview = new PrintPreviewDialog();

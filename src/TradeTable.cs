@@ -104,7 +104,7 @@ public sealed class TradeTable
         this.row["OrdStatus"] = fields[10];
         this.row["OpenClose"] = fields[12];
         this.row["LeavesQty"] = fields[5];
-        this.row["CumQty"] = fields[1];
+        this.row["CumQty"] = fields[9];
         int tradeNumber = 0;
         // An unparsable trade number becomes 0, so two such rows collide on the key.
         int.TryParse(fields[8], out tradeNumber);

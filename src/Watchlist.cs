@@ -943,15 +943,13 @@ public sealed class Watchlist : PersistentChildForm
 				x.Graphics.DrawString(cell14, font, brush, left + 670 - width, top);
 
 				top += 15;
+				this.positionsPrintRow++;
 
-				// The counter is advanced only after this check, so the row that reached the
-				// bottom margin is printed again at the top of the next page.
 				if (top >= x.MarginBounds.Bottom)
 				{
 					x.HasMorePages = true;
 					return;
 				}
-				this.positionsPrintRow++;
 			}
 		}
 		// Reached only once all position rows fit, so later pages print just the orders section.
@@ -1057,13 +1055,13 @@ public sealed class Watchlist : PersistentChildForm
 			x.Graphics.DrawString(cell9, font, brush, left + 770 - width, top);
 
 			top += 15;
+			this.ordersPrintRow++;
 
 			if (top >= x.MarginBounds.Bottom)
 			{
 				x.HasMorePages = true;
 				return;
 			}
-			this.ordersPrintRow++;
 		}
 		// Reset so a later print or preview starts the orders list from its first row.
 		this.ordersPrintRow = 0;

@@ -486,7 +486,7 @@ namespace Selvaria
         {
             try
             {
-                c1Chart1.ChartGroups[0].ChartType = (C1.Win.C1Chart.Chart2DTypeEnum)Convert.ToInt16(ChartType[cmbStyle.SelectedIndex].ToString());
+                c1Chart1.ChartGroups[0].ChartType = (C1.Win.C1Chart.Chart2DTypeEnum)Enum.Parse(typeof(C1.Win.C1Chart.Chart2DTypeEnum), ChartType[cmbStyle.SelectedIndex].ToString().Replace("Chart", ""));
 
                 // Style 0 replaces the two colored series with one series over all rows with
                 // hollow bodies; other styles restore the rising/falling pair.
