@@ -175,7 +175,7 @@ public sealed class AccountSecurityForm : PersistentChildForm
 
 	private void OnFormPaint(object sender, PaintEventArgs e)
 	{
-		Selvaria.Main.dik(sender, e);
+		Selvaria.Main.PaintPanelBackground(sender, e);
 	}
 
 	private void OnFormLoad(object sender, EventArgs e)

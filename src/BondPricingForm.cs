@@ -71,7 +71,7 @@ string title = string.Empty;
 string code = codeTextBox.Text.Trim(  );
 this.ClearGrid( true );
 // forceReload lets the refresh run even when the lookup fails. It is reset after every call.
-if( this.MainHost.dcr( code, out name, out title ) || forceReload ) {
+if( this.MainHost.TryGetSymbolInfo( code, out name, out title ) || forceReload ) {
 this.Text = string.Format( StringTable.px( -1758673782 ) , title);
 // The name box keeps its text when it holds the second or sixth board menu entry and the lookup
 // returned the first entry's text. Otherwise a differing name replaces it, and that write fires
@@ -84,7 +84,7 @@ nameTextBox.Text = name;
 }
 }
 this.ApplyGridStyles(  );
-this.MainHost.QuoteGrid.cci( codeTextBox.Text, nameTextBox.Text, StringTable.px( -1758707201 ) );
+this.MainHost.QuoteGrid.SendProductRequest( codeTextBox.Text, nameTextBox.Text, StringTable.px( -1758707201 ) );
 }
 }
 finally {
@@ -122,8 +122,8 @@ string name = nameTextBox.Text;
 QuoteCalculator.CalculateQuote( codeTextBox.Text, name, quote.BasePrice, out upper, out lower );
 lowerLimitLabel.Text = lower;
 upperLimitLabel.Text = upper;
-if( Selvaria.Main.ctj.ContainsKey( codeTextBox.Text ) ) {
-TradeRecord2 trade = ( TradeRecord2 )Selvaria.Main.ctj[codeTextBox.Text];
+if( Selvaria.Main.TradeRecords.ContainsKey( codeTextBox.Text ) ) {
+TradeRecord2 trade = ( TradeRecord2 )Selvaria.Main.TradeRecords[codeTextBox.Text];
 limitLabel.Text = string.Format( StringTable.px( -1758673554 ) , trade.FormattedLimit);
 timeLabel.Text = string.Format( StringTable.px( -1758694937 ) , trade.TimeText);
 }
@@ -157,19 +157,19 @@ System.Threading.Monitor.Exit( lockObject );
 /// </summary>
 private void ApplyGridStyles(  ) {
 // The row height floor is the session font size, rounded to a whole number, plus 10.
-depthGrid.Rows.MinSize = Convert.ToInt16( this.MainHost.Session.bxj.Size ) + 10;
+depthGrid.Rows.MinSize = Convert.ToInt16( this.MainHost.Session.TitleFont.Size ) + 10;
 for( int row = 1; row < depthGrid.Rows.Count - 1; row++ ) {
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673637 ) + row );
 if( Selvaria.Properties.Settings.Default.MBOBackGround ) {
 cellStyle.BackColor = Color.FromArgb( 168, 219, 246 );
-cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
 cellStyle.ForeColor = Color.FromArgb( 27, 83, 116 );
 }
 else {
 cellStyle.BackColor = Color.FromArgb( 50 + row * 5 - 5, 120 + row * 12 - 12, 255 );
-cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
 cellStyle.ForeColor = Color.Black;
 }
 cellRange = depthGrid.GetCellRange( row, 0, row, 2 );
@@ -177,15 +177,15 @@ cellRange.Style = depthGrid.Styles[StringTable.px( -1758673637 ) + row];
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673650 ) + row );
 if( Selvaria.Properties.Settings.Default.MBOBackGround ) {
 cellStyle.BackColor = Color.FromArgb( 225, 212, 159 );
-cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
 cellStyle.ForeColor = Color.FromArgb( 106, 85, 38 );
 }
 else {
 cellStyle.ForeColor = Color.Black;
 cellStyle.BackColor = Color.FromArgb( 210 - row * 6 + 6, 190 - row * 10 + 10, 205 - row * 15 + 15 );
-cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
 }
 cellRange = depthGrid.GetCellRange( row, 4, row, 6 );
 cellRange.Style = depthGrid.Styles[StringTable.px( -1758673650 ) + row];
@@ -193,40 +193,40 @@ cellRange.Style = depthGrid.Styles[StringTable.px( -1758673650 ) + row];
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673424 ) );
 cellStyle.BackColor = Color.FromArgb( 227, 211, 162 );
 cellStyle.ForeColor = Color.FromArgb( 207, 64, 56 );
-cellStyle.Font = cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673440 ) );
 cellStyle.BackColor = Color.FromArgb( 227, 211, 162 );
 cellStyle.ForeColor = Color.FromArgb( 207, 64, 56 );
-cellStyle.Font = cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
 cellStyle.TextAlign = TextAlignEnum.LeftCenter;
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673443 ) );
 cellStyle.BackColor = Color.FromArgb( 167, 220, 246 );
 cellStyle.ForeColor = Color.FromArgb( 0, 0, 255 );
-cellStyle.Font = cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673459 ) );
 cellStyle.BackColor = Color.FromArgb( 167, 220, 246 );
 cellStyle.ForeColor = Color.FromArgb( 0, 0, 255 );
-cellStyle.Font = cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
 cellStyle.TextAlign = TextAlignEnum.RightCenter;
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673478 ) );
 cellStyle.ForeColor = Color.White;
 cellStyle.BackColor = Color.LightSlateGray;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
-cellStyle.Font = this.MainHost.Session.bxj;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
+cellStyle.Font = this.MainHost.Session.TitleFont;
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673493 ) );
 cellStyle.ForeColor = Color.White;
 cellStyle.BackColor = Color.Gray;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
-cellStyle.Font = this.MainHost.Session.bxj;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
+cellStyle.Font = this.MainHost.Session.TitleFont;
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673511 ) );
 cellStyle.ForeColor = Color.White;
 cellStyle.BackColor = Color.Gray;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
-cellStyle.Font = this.MainHost.Session.bxj;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
+cellStyle.Font = this.MainHost.Session.TitleFont;
 // Row 11 is restyled after the loop, so the gradient given to it above does not show.
 cellRange = depthGrid.GetCellRange( 11, 0, 11, 2 );
 cellRange.Style = depthGrid.Styles[StringTable.px( -1758673478 )];
@@ -243,9 +243,9 @@ cellRange.Style = depthGrid.Styles[StringTable.px( -1758673440 )];
 cellStyle = depthGrid.Styles.Add( StringTable.px( -1758673290 ) );
 cellStyle.ForeColor = Color.Black;
 cellStyle.BackColor = Color.FromArgb( 225, 225, 128 );
-cellStyle.Font = this.MainHost.Session.bxj;
-cellStyle.Border.Color = this.MainHost.Session.bxu.bxa;
-depthGrid.Styles.Fixed.Border.Color = this.MainHost.Session.bxu.bxa;
+cellStyle.Font = this.MainHost.Session.TitleFont;
+cellStyle.Border.Color = this.MainHost.Session.Disabled.Foreground;
+depthGrid.Styles.Fixed.Border.Color = this.MainHost.Session.Disabled.Foreground;
 }
 /// <summary>
 /// The name is set before the code. Each changed value fires codeOrName_TextChanged, so the book
@@ -518,9 +518,9 @@ double volume;
 double.TryParse( volumeText, out volume );
 string orderTime = order[7];
 string price = priceText;
-Selvaria.Main.Logger.lv( orderNumber );
-this.MainHost.ReportPanel.coc( StringTable.px( -1758706662 ) , symbol, orderNumber, StringTable.px( -1758692450 ) , StringTable.px( -1758705987 ) , board, account, orderType, price, volume.ToString( StringTable.px( -1758701061 ) ) , orderKey, orderTime );
-this.MainHost.ddo(  );
+Selvaria.Main.Logger.WriteFormatted( "{0}", new object[] { orderNumber } );
+this.MainHost.OrderForm.OpenTicket( StringTable.px( -1758706662 ) , symbol, orderNumber, StringTable.px( -1758692450 ) , StringTable.px( -1758705987 ) , board, account, orderType, price, volume.ToString( StringTable.px( -1758701061 ) ) , orderKey, orderTime );
+this.MainHost.ShowReport(  );
 }
 }
 }
@@ -563,16 +563,16 @@ string account = order[4];
 string orderType = order[5];
 string orderTime = order[7];
 string price = priceText;
-this.MainHost.ReportPanel.coc( StringTable.px( -1758706686 ) , symbol, orderNumber, StringTable.px( -1758673336 ) , StringTable.px( -1758705987 ) , board, account, orderType, price, volumeText, orderKey, orderTime );
-this.MainHost.ddo(  );
+this.MainHost.OrderForm.OpenTicket( StringTable.px( -1758706686 ) , symbol, orderNumber, StringTable.px( -1758673336 ) , StringTable.px( -1758705987 ) , board, account, orderType, price, volumeText, orderKey, orderTime );
+this.MainHost.ShowReport(  );
 }
 else if( hit.Column < 3 ) {
-this.MainHost.ReportPanel.coc( StringTable.px( -1758701069 ) , codeTextBox.Text, StringTable.px( -1758701085 ) , string.Empty, StringTable.px( -1758705987 ) , nameTextBox.Text, string.Empty, string.Empty, priceText, string.Empty, string.Empty, string.Empty );
-this.MainHost.ddo(  );
+this.MainHost.OrderForm.OpenTicket( StringTable.px( -1758701069 ) , codeTextBox.Text, StringTable.px( -1758701085 ) , string.Empty, StringTable.px( -1758705987 ) , nameTextBox.Text, string.Empty, string.Empty, priceText, string.Empty, string.Empty, string.Empty );
+this.MainHost.ShowReport(  );
 }
 else {
-this.MainHost.ReportPanel.coc( StringTable.px( -1758701069 ) , codeTextBox.Text, StringTable.px( -1758701079 ) , string.Empty, StringTable.px( -1758705987 ) , nameTextBox.Text, string.Empty, string.Empty, priceText, string.Empty, string.Empty, string.Empty );
-this.MainHost.ddo(  );
+this.MainHost.OrderForm.OpenTicket( StringTable.px( -1758701069 ) , codeTextBox.Text, StringTable.px( -1758701079 ) , string.Empty, StringTable.px( -1758705987 ) , nameTextBox.Text, string.Empty, string.Empty, priceText, string.Empty, string.Empty, string.Empty );
+this.MainHost.ShowReport(  );
 }
 }
 }
@@ -599,12 +599,12 @@ private void codeTextBox_Enter( object sender, System.EventArgs e ) {
 ( ( System.Windows.Forms.TextBox )sender ).SelectAll(  );
 }
 /// <summary>
-/// Leaving the code box passes the current code and name to QuoteGrid.cci even when the text did
+/// Leaving the code box passes the current code and name to QuoteGrid.SendProductRequest even when the text did
 /// not change.
 /// </summary>
 private void codeTextBox_Leave( object sender, System.EventArgs e ) {
 this.ApplyGridStyles(  );
-this.MainHost.QuoteGrid.cci( codeTextBox.Text, nameTextBox.Text, StringTable.px( -1758707201 ) );
+this.MainHost.QuoteGrid.SendProductRequest( codeTextBox.Text, nameTextBox.Text, StringTable.px( -1758707201 ) );
 }
 private void BondPricingForm_FormClosing( object sender, System.Windows.Forms.FormClosingEventArgs e ) {
 e.Cancel = false;

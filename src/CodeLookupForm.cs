@@ -404,7 +404,7 @@ public sealed class CodeLookupForm : PersistentChildForm
 
     void labelHint_Click(object sender, EventArgs e)
     {
-        MainHost.deb(null, null);
+        MainHost.OnExplorerClick(null, null);
     }
 
     protected override void Dispose(bool disposing)

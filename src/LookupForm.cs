@@ -189,7 +189,7 @@ public sealed partial class LookupForm : PersistentChildForm
 
     private void LookupForm_Paint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.PaintBorder(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
     }
 
     private void txtCode_KeyPress(object sender, KeyPressEventArgs e)

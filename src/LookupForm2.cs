@@ -87,7 +87,7 @@ public sealed class LookupForm2 : PersistentChildForm
     }
     void Form_Paint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.dik(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
     }
     void loginnameTxt_KeyPress(object sender, KeyPressEventArgs e)
     {

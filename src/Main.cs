@@ -27,6 +27,21 @@ internal sealed class ConfigStore
 
 	public static string Notes;
 
+	/// <summary>
+	/// Print titles: bvm for Watchlist and NewsSource pages (and NoticeForm's title), ReportTitle
+	/// for TradeLogForm, tdlogtitle for TradeLogForm2.
+	/// </summary>
+	public static string bvm = string.Empty;
+
+	public static string ReportTitle = string.Empty;
+
+	public static string tdlogtitle = string.Empty;
+
+	/// <summary>
+	/// The '|' notice record that NoticeForm shows; null leaves its placeholder text.
+	/// </summary>
+	public static string bvl;
+
 	public static string Scope = string.Empty;
 
 	public static double Threshold = 0;

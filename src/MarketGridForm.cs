@@ -35,7 +35,7 @@ public sealed partial class MarketGridForm : PersistentChildForm
                 ServicePointManager.DefaultConnectionLimit = 9999;
                 // The random number appended to the address makes every request URL differ. Both
                 // sections are cut from this one download.
-                secondPart = firstPart = client.DownloadString(StringTable.px(-1758697921) + new Random().Next());
+                secondPart = firstPart = client.DownloadString(Selvaria.Properties.Settings.Default.MarketPageUrl + new Random().Next());
             }
 
             firstPart = ExtractSection(firstPart);
@@ -103,46 +103,46 @@ public sealed partial class MarketGridForm : PersistentChildForm
 
     private void SetupGridStyles()
     {
-        fgFeArz.Rows.MinSize = Convert.ToInt16(MainHost.Session.bxj.Size) + 10;
+        fgFeArz.Rows.MinSize = Convert.ToInt16(MainHost.Session.TitleFont.Size) + 10;
 
         cellStyle = fgFeArz.Styles.Add(StringTable.px(-1758707157));
-        cellStyle.ForeColor = MainHost.Session.bxp.bxa;
-        cellStyle.Font = MainHost.Session.bxj;
+        cellStyle.ForeColor = MainHost.Session.Warning.Foreground;
+        cellStyle.Font = MainHost.Session.TitleFont;
 
         cellStyle = fgFeArz.Styles.Add(StringTable.px(-1758697520));
-        cellStyle.ForeColor = MainHost.Session.bxo.bxa;
-        cellStyle.Font = MainHost.Session.bxj;
+        cellStyle.ForeColor = MainHost.Session.Info.Foreground;
+        cellStyle.Font = MainHost.Session.TitleFont;
 
         cellStyle = fgFeArz.Styles.Add(StringTable.px(-1758697535));
-        cellStyle.ForeColor = MainHost.Session.bxs.bxa;
-        cellStyle.Font = MainHost.Session.bxj;
+        cellStyle.ForeColor = MainHost.Session.Neutral.Foreground;
+        cellStyle.Font = MainHost.Session.TitleFont;
 
         cellStyle = fgFeArz.Styles.Alternate;
-        cellStyle.ForeColor = MainHost.Session.bxk.bxa;
-        cellStyle.BackColor = MainHost.Session.bxk.bwz;
-        cellStyle.Border.Color = MainHost.Session.bxu.bxa;
-        cellStyle.Font = MainHost.Session.bxj;
+        cellStyle.ForeColor = MainHost.Session.Base.Foreground;
+        cellStyle.BackColor = MainHost.Session.Base.Background;
+        cellStyle.Border.Color = MainHost.Session.Disabled.Foreground;
+        cellStyle.Font = MainHost.Session.TitleFont;
 
         cellStyle = fgFeArz.Styles.Normal;
-        cellStyle.ForeColor = MainHost.Session.bxl.bxa;
-        cellStyle.BackColor = MainHost.Session.bxl.bwz;
-        cellStyle.Border.Color = MainHost.Session.bxu.bxa;
-        cellStyle.Font = MainHost.Session.bxj;
+        cellStyle.ForeColor = MainHost.Session.Dim.Foreground;
+        cellStyle.BackColor = MainHost.Session.Dim.Background;
+        cellStyle.Border.Color = MainHost.Session.Disabled.Foreground;
+        cellStyle.Font = MainHost.Session.TitleFont;
 
         cellStyle = fgFeArz.Styles.Fixed;
-        cellStyle.Border.Color = MainHost.Session.bxu.bxa;
+        cellStyle.Border.Color = MainHost.Session.Disabled.Foreground;
 
         cellStyle = fgFeArz.Styles.Highlight;
-        cellStyle.Border.Color = MainHost.Session.bxu.bxa;
+        cellStyle.Border.Color = MainHost.Session.Disabled.Foreground;
 
         cellStyle = fgFeArz.Styles.Highlight;
-        cellStyle.BackColor = MainHost.Session.bxt.bwz;
-        cellStyle.Font = MainHost.Session.bxj;
+        cellStyle.BackColor = MainHost.Session.Selection.Background;
+        cellStyle.Font = MainHost.Session.TitleFont;
     }
 
     private void plTop_Paint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.dij(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
     }
 
     private void MarketGridForm_Load(object sender, System.EventArgs e)

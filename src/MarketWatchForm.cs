@@ -202,11 +202,12 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         m3 = DateTime.Now.AddMonths(2).ToString(StringTable.px(-1758669269)).ToUpper();
         m4 = DateTime.Now.AddMonths(3).ToString(StringTable.px(-1758669269)).ToUpper();
 
-        // Keys are the upper-cased month codes of this month and the next three.
-        precodeDic.Add(m1, toMonth);
-        precodeDic.Add(m2, nextMonth);
-        precodeDic.Add(m3, nextMonth2);
-        precodeDic.Add(m4, nextMonth3);
+        // Keys are the upper-cased month codes of this month and the next three. Set, not added,
+        // so codes that come out equal (as with a placeholder format) keep the later month.
+        precodeDic[m1] = toMonth;
+        precodeDic[m2] = nextMonth;
+        precodeDic[m3] = nextMonth2;
+        precodeDic[m4] = nextMonth3;
         try
         {
             // A styles file that cannot be read falls back to the default styles instead of
@@ -515,15 +516,15 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         // One quote can reach several panels when they follow the same symbol.
         if (pMob.Symbol == Selvaria.Main.ctm)
         {
-            MainHost.ReportPanel.coc(pMob);
+            MainHost.OrderForm.ApplyQuote(pMob);
         }
         if (pMob.Symbol == Selvaria.Main.CurrentSymbol)
         {
-            MainHost.Portfolio.abf(pMob);
+            MainHost.Portfolio.ApplyTradeUpdate(pMob);
         }
         if (pMob.Symbol == Selvaria.Main.cto)
         {
-            MainHost.SettingsPanel.afe(pMob);
+            MainHost.OrderForm.ApplyQuote(pMob);
         }
     }
 
@@ -693,7 +694,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                 if (cs_PID.Trim().Length > 0)
                 {
                     string dataProvider, dataProduct;
-                    if (MainHost.dcr(cs_PID, out dataProvider, out dataProduct, out value))
+                    if (MainHost.TryGetSymbolInfo(cs_PID, out dataProvider, out dataProduct, out value))
                     {
                         flexGrid1.SetCellStyle(e.Row, flexGrid1.Cols[StringTable.px(-1758707018)].Index, flexGrid1.Styles[StringTable.px(-1758669310)]);
                         flexGrid1.Rows[e.Row].UserData = StringTable.px(-1758669310);
@@ -842,13 +843,13 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             new Thread(spWatch) { IsBackground = true }.Start();
             Request mw = new Request((byte)3);
             mw.Argument = StringTable.px(-1758670712);
-            MainHost.ChartPanel.cgn(mw);
+            MainHost.ChartPanel.EnqueueMessage(mw);
         }
         catch (Exception err)
         {
             Request mw = new Request((byte)3);
             mw.Argument = err.ToString();
-            MainHost.ChartPanel.cgn(mw);
+            MainHost.ChartPanel.EnqueueMessage(mw);
         }
     }
 
@@ -897,6 +898,12 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                 int size = Client.ReceiveBufferSize;
                 byte[] streamBuffer = new byte[size];
                 int noBytes = networkStream.Read(streamBuffer, 0, size);
+                // The server has closed the stream. This receiver ends; the next send finds the
+                // client disconnected and reconnects, which starts a new receiver.
+                if (noBytes == 0)
+                {
+                    break;
+                }
                 string serverResponse = AsciiConverter.AsciiBytesToString(streamBuffer, noBytes);
                 // Text left over from the previous read goes in front of the new bytes, so a
                 // message split across two reads is rebuilt before it is parsed.
@@ -978,7 +985,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                                         }
                                     }
                                 }
-                                MainHost.Prices.cim(quote);
+                                MainHost.Prices.ShowQuote(quote);
                             }
                             catch (Exception er)
                             {
@@ -989,12 +996,12 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                         {
                             if (MainHost.journalView != null)
                             {
-                                MainHost.journalView.aws(Data[m]);
+                                MainHost.journalView.UpdateRowsOnUi(Data[m]);
                             }
                         }
                         else if (Data[m].Contains(StringTable.px(-1758670461)))
                         {
-                            MainHost.Prices.cim(Data[m]);
+                            MainHost.Prices.LoadBook(Data[m]);
                         }
                         else if (Data[m].Contains(StringTable.px(-1758670217)))
                         {
@@ -1002,13 +1009,13 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                             trade.Parse(Data[m]);
                             // Removing first lets Add succeed when a trade with this code is
                             // already stored, so the newest trade replaces it.
-                            Selvaria.Main.ctj.Remove(trade.Code);
-                            Selvaria.Main.ctj.Add(trade.Code, trade);
-                            MainHost.ReportPanel.coc(trade);
-                            MainHost.Prices.cim(trade);
+                            Selvaria.Main.TradeRecords.Remove(trade.Code);
+                            Selvaria.Main.TradeRecords.Add(trade.Code, trade);
+                            MainHost.OrderForm.ShowTrade(trade);
+                            MainHost.Prices.ShowSymbolStats(trade);
                             if (MainHost.CodecPanel != null)
                             {
-                                MainHost.CodecPanel.bhr(trade);
+                                MainHost.CodecPanel.AddRecordToGrid(trade);
                             }
                             lock (Selvaria.Main.csp)
                             {
@@ -1025,6 +1032,11 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                         else if (Data[m].Contains(StringTable.px(-1758670213)))
                         {
                             UpdatePreviousClose(Data[m]);
+                        }
+                        else if (Data[m].Contains(StringTable.px(-1758670253)))
+                        {
+                            // The symbol catalogue, marked by the text ProcessCatalog replaces.
+                            ProcessCatalog(Data[m]);
                         }
                     }
 
@@ -1083,7 +1095,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             MainHost.dcr(quote);
             if (MainHost.UpdateView != null)
             {
-                MainHost.UpdateView.bmn(quote);
+                MainHost.UpdateView.UpdateGridSafely(quote);
             }
         }
     }
@@ -1134,7 +1146,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                 // from being updated.
                 try
                 {
-                    MainHost.ReportPanel.coc(parts);
+                    MainHost.OrderForm.UpdatePreviousClose(parts);
                 }
                 catch
                 {
@@ -1144,7 +1156,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             {
                 try
                 {
-                    MainHost.Portfolio.abf(parts);
+                    MainHost.Portfolio.UpdateLastPrice(parts);
                 }
                 catch
                 {
@@ -1196,7 +1208,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                     {
                         Request mw = new Request((byte)3);
                         mw.Argument = StringTable.px(-1758670282);
-                        MainHost.ChartPanel.cgn(mw);
+                        MainHost.ChartPanel.EnqueueMessage(mw);
                         // Reconnecting opens a new client and sends the start-up message again.
                         // The message that triggered the reconnect is not resent.
                         fn_startupConnection();
@@ -1210,7 +1222,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                     {
                         Request mw = new Request((byte)3);
                         mw.Argument = StringTable.px(-1758670282);
-                        MainHost.ChartPanel.cgn(mw);
+                        MainHost.ChartPanel.EnqueueMessage(mw);
                         fn_startupConnection();
                     }
                 }
@@ -1232,8 +1244,8 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             {
                 if (Selvaria.Main.Portfolios.ContainsKey(cs_PID))
                 {
-                    MainHost.des(null, null);
-                    MainHost.CommandBar.akd(cs_PID);
+                    MainHost.OnNewOrderClick(null, null);
+                    MainHost.OrderForm.SelectSymbol(cs_PID, 0);
                 }
             }
             else if (flexGrid1.Cols[col].Name != StringTable.px(-1758701946) && flexGrid1.Cols[col].Name != StringTable.px(-1758692800))
@@ -1625,7 +1637,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     private void graphMenuItem_Click(object sender, EventArgs e)
     {
         string symbol = GetCurrentSymbol();
-        MainHost.GraphPanel.cru(symbol, 1);
+        MainHost.GraphPanel.SelectSymbol(symbol, 1);
         MainHost.dcr((PersistentChildForm)MainHost.GraphPanel);
     }
 
@@ -1960,7 +1972,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     {
         string cs_PID = flexGrid1[flexGrid1.Row, StringTable.px(-1758707018)].ToString();
         string cs_PRO = flexGrid1[flexGrid1.Row, StringTable.px(-1758692800)].ToString();
-        MainHost.Prices.cim(cs_PID, cs_PRO);
+        MainHost.Prices.SetSymbol(cs_PID, cs_PRO);
         MainHost.dcr((PersistentChildForm)MainHost.Prices);
     }
 
@@ -1992,7 +2004,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     {
         string symbol = MainHost.QuoteGrid.GetCurrentSymbol();
         MainHost.dcr((PersistentChildForm)MainHost.OrderForm);
-        MainHost.OrderForm.bny(symbol, 0);
+        MainHost.OrderForm.SelectSymbol(symbol, 0);
     }
 
     private void chartMenuItem_Click(object sender, EventArgs e)
@@ -2001,7 +2013,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         {
             string symbol = GetCurrentSymbol();
             MainHost.dcr((PersistentChildForm)MainHost.GraphPanel);
-            MainHost.GraphPanel.cru(symbol, 0);
+            MainHost.GraphPanel.SelectSymbol(symbol, 0);
         }
         catch (Exception er)
         {
@@ -2280,7 +2292,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
 
     private void styleTitleLabel_Paint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.dcv(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
     }
 
     private void flexGrid1_OwnerDrawCell(object sender, OwnerDrawCellEventArgs e)

@@ -50,7 +50,7 @@ public sealed class MergedHeaderGridForm : PersistentChildForm
 
     public void LoadDataRows(string Data)
     {
-        MainHost.dcr(PresencesFlexGrid);
+        MainHost.PrepareGrid(PresencesFlexGrid);
         lock (saveLock)
         {
             string[] DataSplit = Data.Split(new string[] { StringTable.px(-1758694393) }, StringSplitOptions.RemoveEmptyEntries);
@@ -144,7 +144,7 @@ public sealed class MergedHeaderGridForm : PersistentChildForm
 
     private void Panel_Paint(object Sender, PaintEventArgs e)
     {
-        Selvaria.Main.dij(Sender, e);
+        Selvaria.Main.PaintPanelBackground(Sender, e);
     }
 
     protected override void Dispose(bool disposing)

@@ -17,10 +17,18 @@ public sealed partial class MessageForm : PersistentChildForm
 	{
 		MainHost = host;
 		InitializeComponent();
+		// Mono reads the Groups tree from the resources without the node names that GroupsClicked
+		// finds the nodes by; there each node's name is its text.
+		trvwScp.Nodes[0].Name = trvwScp.Nodes[0].Text;
+		foreach (TreeNode node in trvwScp.Nodes[0].Nodes)
+		{
+			node.Name = node.Text;
+		}
 
 		ApplyFontSize(12);
 
-		file_ = File.CreateText(Environment.CurrentDirectory + @"\log\" + DateTime.Now.ToString("yyMMdd") + ".txt");
+		// The writer is shared by every instance; a window made again keeps the open file.
+		file_ = file_ ?? File.CreateText(Environment.CurrentDirectory + @"\log\" + DateTime.Now.ToString("yyMMdd") + ".txt");
 
 		Thread oThread = new Thread(new ThreadStart(ProcessThread));
 		oThread.IsBackground = true;
@@ -85,7 +93,7 @@ public sealed partial class MessageForm : PersistentChildForm
 				}
 				catch (Exception ex)
 				{
-					Main.Logger.Log("Callback", ex.ToString());
+					Main.Logger.WriteEntry("Callback", ex.ToString());
 				}
 
 				Thread.Sleep(2);
@@ -358,7 +366,7 @@ public sealed partial class MessageForm : PersistentChildForm
             if (unreadItems > ConfigStore.Rank)
             {
                 string[] parameter = new string[] { col1, col0 };
-                Main.ActiveAccountRef.MsgAlertForCentralisedStatement(parameter);
+                Main.dcr("show_newann", parameter[0], parameter[1], string.Empty);
             }
         }
         catch
@@ -604,7 +612,7 @@ public sealed partial class MessageForm : PersistentChildForm
 			{
 				if (ConfigStore.Mode != ReverseFieldString.viewer_mode)
 				{
-					MainHost.ReportPanel.OpenTicket(ReverseFieldString.notice_style, cellText, "DataLine", ReverseFieldString.message_caption, ReverseFieldString.side_default,
+					MainHost.OrderForm.OpenTicket(ReverseFieldString.notice_style, cellText, "DataLine", ReverseFieldString.message_caption, ReverseFieldString.side_default,
 						string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
 					MainHost.ShowReport();
 				}
@@ -649,7 +657,7 @@ public sealed partial class MessageForm : PersistentChildForm
 				return;
 			}
 
-			MainHost.ReportPanel.OpenTicket(ReverseFieldString.order_action_open, parts[12], parts[15], ReverseFieldString.order_source_message, side,
+			MainHost.OrderForm.OpenTicket(ReverseFieldString.order_action_open, parts[12], parts[15], ReverseFieldString.order_source_message, side,
 				parts[17], parts[10], parts[11], parts[6], price.ToString(ReverseFieldString.price_format), parts[1], string.Empty);
 			MainHost.ShowReport();
 		}
@@ -717,7 +725,7 @@ public sealed partial class MessageForm : PersistentChildForm
 					break;
 			}
 
-			MainHost.ReportPanel.OpenTicket(ReverseFieldString.order_action_context, parts[12], parts[15], ReverseFieldString.order_source_context, side,
+			MainHost.OrderForm.OpenTicket(ReverseFieldString.order_action_context, parts[12], parts[15], ReverseFieldString.order_source_context, side,
 				parts[17], parts[10], parts[11], parts[6], price.ToString(ReverseFieldString.price_format), parts[1], string.Empty);
 			MainHost.ShowReport();
 		}
@@ -909,7 +917,7 @@ public sealed partial class MessageForm : PersistentChildForm
 		}
 		catch(Exception ex)
 		{
-			Main.Logger.Log(ReverseFieldString.FormSpectrum_cs_m_FlexGridNews_MouseClick, ex.ToString());
+			Main.Logger.WriteEntry(ReverseFieldString.FormSpectrum_cs_m_FlexGridNews_MouseClick, ex.ToString());
 		}
 	}
 

@@ -70,11 +70,11 @@ public sealed class NewsSource : PersistentChildForm
 		// The first three styles take their text colors from session settings; the rest use fixed
 		// colors.
 		currentStyle = this.gridPurchase.Styles.Add(StringTable.px(-1758706704));
-		currentStyle.ForeColor = this.MainHost.Session.bxq.bxa;
+		currentStyle.ForeColor = this.MainHost.Session.Positive.Foreground;
 		currentStyle = this.gridPurchase.Styles.Add(StringTable.px(-1758707085));
-		currentStyle.ForeColor = this.MainHost.Session.bxr.bxa;
+		currentStyle.ForeColor = this.MainHost.Session.Negative.Foreground;
 		currentStyle = this.gridPurchase.Styles.Add(StringTable.px(-1758706696));
-		currentStyle.ForeColor = this.MainHost.Session.bxs.bxa;
+		currentStyle.ForeColor = this.MainHost.Session.Neutral.Foreground;
 		currentStyle = this.gridPurchase.Styles.Add(StringTable.px(-1758701079));
 		currentStyle.BackColor = Color.FromArgb(227, 211, 162);
 		currentStyle.ForeColor = Color.FromArgb(126, 95, 1);
@@ -448,8 +448,8 @@ public sealed class NewsSource : PersistentChildForm
 					// 1000 - 300 - 200 gives "500". A non-numeric cell makes Convert.ToInt32
 					// throw, and the empty catch below turns that into no action.
 					string quantity = string.Concat(Convert.ToInt32(this.gridHistory[this.gridHistory.Row, StringTable.px(-1758704503)]) - Convert.ToInt32(this.gridHistory[this.gridHistory.Row, StringTable.px(-1758707150)]) - Convert.ToInt32(this.gridHistory[this.gridHistory.Row, StringTable.px(-1758707157)]));
-					this.MainHost.ReportPanel.coc(StringTable.px(-1758701069), code, StringTable.px(-1758701079), StringTable.px(-1758704261), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, quantity, firm, string.Empty);
-					this.MainHost.ddo();
+					this.MainHost.OrderForm.OpenTicket(StringTable.px(-1758701069), code, StringTable.px(-1758701079), StringTable.px(-1758704261), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, quantity, firm, string.Empty);
+					this.MainHost.ShowReport();
 				}
 				if (this.gridHistory.Col == 4 || this.gridHistory.Col == 5)
 				{
@@ -474,8 +474,8 @@ public sealed class NewsSource : PersistentChildForm
 		string code = GetSelectedCode(sender);
 		string abbreviationCode = string.Empty;
 		string source = string.Empty;
-		// dcr fills abbreviationCode for the next call; source is not read afterwards.
-		this.MainHost.dcr(code, out abbreviationCode, out source);
+		// TryGetSymbolInfo fills abbreviationCode for the next call; source is not read afterwards.
+		this.MainHost.TryGetSymbolInfo(code, out abbreviationCode, out source);
 		this.MainHost.dcu(code, abbreviationCode);
 	}
 	private void DetailClicked(object sender, System.EventArgs e)
@@ -483,20 +483,20 @@ public sealed class NewsSource : PersistentChildForm
 		string code = GetSelectedCode(sender);
 		string abbreviationCode = string.Empty;
 		string source = string.Empty;
-		this.MainHost.dcr(code, out abbreviationCode, out source);
-		this.MainHost.Prices.cim(code, abbreviationCode);
+		this.MainHost.TryGetSymbolInfo(code, out abbreviationCode, out source);
+		this.MainHost.Prices.SetSymbol(code, abbreviationCode);
 		this.MainHost.dcr(this.MainHost.Prices);
 	}
 	private void TradeHistoryClicked(object sender, System.EventArgs e)
 	{
 		string code = GetSelectedCode(sender);
 		this.MainHost.dcr(this.MainHost.OrderForm);
-		this.MainHost.OrderForm.bny(code, 0);
+		this.MainHost.OrderForm.SelectSymbol(code, 0);
 	}
 	private void ChartClicked(object sender, System.EventArgs e)
 	{
 		string code = GetSelectedCode(sender);
-		this.MainHost.GraphPanel.cru(code, 0);
+		this.MainHost.GraphPanel.SelectSymbol(code, 0);
 		this.MainHost.dcr(this.MainHost.GraphPanel);
 	}
 	private void BuyTradeClicked(object sender, System.EventArgs e)
@@ -516,7 +516,7 @@ public sealed class NewsSource : PersistentChildForm
 	private void ParticipationClicked(object sender, System.EventArgs e)
 	{
 		string code = GetSelectedCode(sender);
-		this.MainHost.GraphPanel.cru(code, 1);
+		this.MainHost.GraphPanel.SelectSymbol(code, 1);
 		this.MainHost.dcr(this.MainHost.GraphPanel);
 	}
 	/// <summary>
@@ -715,13 +715,13 @@ public sealed class NewsSource : PersistentChildForm
 		if (quantity.StartsWith(StringTable.px(-1758707085)))
 		{
 			quantity = quantity.Replace(StringTable.px(-1758707085), string.Empty);
-			this.MainHost.ReportPanel.coc(StringTable.px(-1758701069), stockCode, StringTable.px(-1758701085), StringTable.px(-1758704210), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, quantity, firmCode, string.Empty);
+			this.MainHost.OrderForm.OpenTicket(StringTable.px(-1758701069), stockCode, StringTable.px(-1758701085), StringTable.px(-1758704210), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, quantity, firmCode, string.Empty);
 		}
 		else
 		{
-			this.MainHost.ReportPanel.coc(StringTable.px(-1758701069), stockCode, StringTable.px(-1758701079), StringTable.px(-1758704261), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, quantity, firmCode, string.Empty);
+			this.MainHost.OrderForm.OpenTicket(StringTable.px(-1758701069), stockCode, StringTable.px(-1758701079), StringTable.px(-1758704261), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, quantity, firmCode, string.Empty);
 		}
-		this.MainHost.ddo();
+		this.MainHost.ShowReport();
 	}
 	/// <summary>
 	/// Resets paging state before the preview renders, so the preview always starts from page one.

@@ -61,7 +61,7 @@ public sealed class NoticeForm : Form
 
    private void OnFormLoad(object sender, System.EventArgs e)
    {
-      versionLabel.Text = string.Format(StringTable.px(-1758699678), AppLauncher.SelectedTheme.asj, Selvaria.Main.cse); 
+      versionLabel.Text = string.Format(StringTable.px(-1758699678), AppLauncher.SelectedTheme.Name, Selvaria.Main.cse); 
       ShowNotice(ConfigStore.bvl);
    }
 

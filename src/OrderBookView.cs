@@ -75,8 +75,8 @@ public void ShowQuote(QuoteRecord quote){
 			upperLimitLabel.Text=upperLimit;
 			lowerLimitLabel.Text=lowerLimit;
 			// A symbol without an entry shows "NA". ClearBook empties these labels instead.
-			if(Selvaria.Main.ctj.ContainsKey(symbolTextBox.Text)){
-				TradeRecord2 cdropendatas = (TradeRecord2)Selvaria.Main.ctj[symbolTextBox.Text];
+			if(Selvaria.Main.TradeRecords.ContainsKey(symbolTextBox.Text)){
+				TradeRecord2 cdropendatas = (TradeRecord2)Selvaria.Main.TradeRecords[symbolTextBox.Text];
 				settlementLabel.Text=string.Format("最後結算價 {0}",cdropendatas.FormattedLimit);
 				lastCloseLabel.Text=string.Format("市場最後收價 {0}",cdropendatas.TimeText);
 				}
@@ -100,7 +100,7 @@ public void ShowQuote(QuoteRecord quote){
 	}
 
 void InitializeGridStyles(){
-	bookGrid.Rows.MinSize=System.Convert.ToInt16(MainHost.Session.bxj.Size)+10;
+	bookGrid.Rows.MinSize=System.Convert.ToInt16(MainHost.Session.TitleFont.Size)+10;
 	
 	for(int i=1;i<bookGrid.Rows.Count;i++){
 		// Rows 11 and 12 get their own styles further down.
@@ -108,8 +108,8 @@ void InitializeGridStyles(){
 			currentStyle=bookGrid.Styles.Add("價格"+i);
 			if(Selvaria.Properties.Settings.Default.MBPBackGround==true){
 				currentStyle.BackColor=System.Drawing.Color.FromArgb(0xa8,0xdb,0xf6);
-				currentStyle.Font=MainHost.Session.bxj;
-				currentStyle.Border.Color=MainHost.Session.bxu.bxa;
+				currentStyle.Font=MainHost.Session.TitleFont;
+				currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
 				currentStyle.ForeColor=System.Drawing.Color.FromArgb(0x1b,0x53,0x74);
 				}
 			else{
@@ -117,8 +117,8 @@ void InitializeGridStyles(){
 				// green channel would exceed 255 from row 13 onward, and Color.FromArgb throws
 				// there, so the row count must stay at 13.
 				currentStyle.BackColor=System.Drawing.Color.FromArgb(50+i*5-5,120+i*12-12,255);
-				currentStyle.Font=MainHost.Session.bxj;
-				currentStyle.Border.Color=MainHost.Session.bxu.bxa;
+				currentStyle.Font=MainHost.Session.TitleFont;
+				currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
 				currentStyle.ForeColor=System.Drawing.Color.Black;
 				}
 			currentRange = bookGrid.GetCellRange(i,0,i,2);
@@ -126,16 +126,16 @@ void InitializeGridStyles(){
 			currentStyle=bookGrid.Styles.Add("數量"+i);
 			if(Selvaria.Properties.Settings.Default.MBPBackGround==true){
 				currentStyle.BackColor=System.Drawing.Color.FromArgb(0xe1,0xd4,0x9f);
-				currentStyle.Font=MainHost.Session.bxj;
-				currentStyle.Border.Color=MainHost.Session.bxu.bxa;
+				currentStyle.Font=MainHost.Session.TitleFont;
+				currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
 				currentStyle.ForeColor=System.Drawing.Color.FromArgb(0x6a,0x55,0x26);
 				}
 			else{
 				currentStyle.ForeColor=System.Drawing.Color.Black;
 				// Row 1 is (210,190,205) and row 10 is (156,100,70).
 				currentStyle.BackColor=System.Drawing.Color.FromArgb(210-i*6+6,190-i*10+10,205-i*15+15);
-				currentStyle.Font=MainHost.Session.bxj;
-				currentStyle.Border.Color=MainHost.Session.bxu.bxa;
+				currentStyle.Font=MainHost.Session.TitleFont;
+				currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
 				}
 			currentRange=bookGrid.GetCellRange(i,3,i,5);
 			currentRange.Style=bookGrid.Styles["數量"+i];
@@ -144,40 +144,40 @@ void InitializeGridStyles(){
 	currentStyle=bookGrid.Styles.Add("橙底橙字");
 	currentStyle.BackColor=System.Drawing.Color.FromArgb(0xe3,0xd3,0xa2);
 	currentStyle.ForeColor=System.Drawing.Color.FromArgb(0xcf,0x40,0x38);
-	currentStyle.Font=currentStyle.Font=MainHost.Session.bxj;
-	currentStyle.Border.Color=MainHost.Session.bxu.bxa;
+	currentStyle.Font=currentStyle.Font=MainHost.Session.TitleFont;
+	currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
 	currentStyle=bookGrid.Styles.Add("橙底橙數");
 	currentStyle.BackColor=System.Drawing.Color.FromArgb(0xe3,0xd3,0xa2);
 	currentStyle.ForeColor=System.Drawing.Color.FromArgb(0xcf,0x40,0x38);
-	currentStyle.Font=currentStyle.Font=MainHost.Session.bxj;
-	currentStyle.Border.Color=MainHost.Session.bxu.bxa;
+	currentStyle.Font=currentStyle.Font=MainHost.Session.TitleFont;
+	currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
 	currentStyle.TextAlign=C1.Win.C1FlexGrid.TextAlignEnum.LeftCenter;
 	currentStyle=bookGrid.Styles.Add("藍底藍字");
 	currentStyle.BackColor=System.Drawing.Color.FromArgb(0xa7,0xdc,0xf6);
 	currentStyle.ForeColor=System.Drawing.Color.FromArgb(0x00,0x00,0xff);
-	currentStyle.Font=currentStyle.Font=MainHost.Session.bxj;
-	currentStyle.Border.Color=MainHost.Session.bxu.bxa;
+	currentStyle.Font=currentStyle.Font=MainHost.Session.TitleFont;
+	currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
 	currentStyle=bookGrid.Styles.Add("藍底藍數");
 	currentStyle.BackColor=System.Drawing.Color.FromArgb(0xa7,0xdc,0xf6);
 	currentStyle.ForeColor=System.Drawing.Color.FromArgb(0x00,0x00,0xff);
-	currentStyle.Font=currentStyle.Font=MainHost.Session.bxj;
-	currentStyle.Border.Color=MainHost.Session.bxu.bxa;
+	currentStyle.Font=currentStyle.Font=MainHost.Session.TitleFont;
+	currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
 	currentStyle.TextAlign=C1.Win.C1FlexGrid.TextAlignEnum.RightCenter;
 	currentStyle=bookGrid.Styles.Add("深灰色塊");
 	currentStyle.ForeColor=System.Drawing.Color.White;
 	currentStyle.BackColor=System.Drawing.Color.LightSlateGray;
-	currentStyle.Border.Color=MainHost.Session.bxu.bxa;
-	currentStyle.Font=MainHost.Session.bxj;
+	currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
+	currentStyle.Font=MainHost.Session.TitleFont;
 	currentStyle=bookGrid.Styles.Add("頭一行");
 	currentStyle.ForeColor=System.Drawing.Color.White;
 	currentStyle.BackColor=System.Drawing.Color.Gray;
-	currentStyle.Border.Color=MainHost.Session.bxu.bxa;
-	currentStyle.Font=MainHost.Session.bxj;
+	currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
+	currentStyle.Font=MainHost.Session.TitleFont;
 	currentStyle=bookGrid.Styles.Add("頭一行2");
 	currentStyle.ForeColor=System.Drawing.Color.White;
 	currentStyle.BackColor=System.Drawing.Color.Gray;
-	currentStyle.Border.Color=MainHost.Session.bxu.bxa;
-	currentStyle.Font=MainHost.Session.bxj;
+	currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
+	currentStyle.Font=MainHost.Session.TitleFont;
 	currentRange=bookGrid.GetCellRange(11,0,11,2);
 	currentRange.Style=bookGrid.Styles["深灰色塊"];
 	currentRange=bookGrid.GetCellRange(11,3,11,5);
@@ -195,9 +195,9 @@ void InitializeGridStyles(){
 	currentStyle=bookGrid.Styles.Add("XP");
 	currentStyle.ForeColor=System.Drawing.Color.Black;
 	currentStyle.BackColor=System.Drawing.Color.FromArgb(0xe1,0xe1,0x80);
-	currentStyle.Font=MainHost.Session.bxj;
-	currentStyle.Border.Color=MainHost.Session.bxu.bxa;
-	bookGrid.Styles.Fixed.Border.Color=MainHost.Session.bxu.bxa;
+	currentStyle.Font=MainHost.Session.TitleFont;
+	currentStyle.Border.Color=MainHost.Session.Disabled.Foreground;
+	bookGrid.Styles.Fixed.Border.Color=MainHost.Session.Disabled.Foreground;
 	}
 
 public void SetSymbol(string symbol,string prefix){
@@ -213,12 +213,13 @@ public void LoadBook(string data){
 	chartX.Clear();
 	chartY.Clear();
 	lock (saveLock){
-		// Row 12 is kept, so the quote summary survives each book refresh.
-		ClearBook(false);
 		data=data.Replace(StringTable.px(-1758670461),string.Empty);
 		string[] fields = data.Split(';');
-		// Books for any other symbol are dropped. The message needs at least six ';' fields.
+		// Books for any other symbol are dropped and leave this book as it is. The message needs
+		// at least six ';' fields.
 		if(fields[0]==symbolTextBox.Text){
+			// Row 12 is kept, so the quote summary survives each book refresh.
+			ClearBook(false);
 			string bidText=fields[3];
 			string askText=fields[5];
 			string[] bidLevels=bidText.Split('|');
@@ -290,7 +291,7 @@ void SymbolTextChanged(object sender,System.EventArgs args){
 		string prefix="N";
 		string title=string.Empty;
 		string symbol=symbolTextBox.Text.Trim();
-		if(MainHost.dcr(symbol,out prefix,out title)){
+		if(MainHost.TryGetSymbolInfo(symbol,out prefix,out title)){
 			this.Text=string.Format("{0} 合約市場",title);
 			// A "P" already in the box is kept when the lookup returns "N". Any other prefix is
 			// replaced by the looked-up one.
@@ -303,7 +304,7 @@ void SymbolTextChanged(object sender,System.EventArgs args){
 				}
 			ClearBook(true);
 			InitializeGridStyles();
-			MainHost.QuoteGrid.cci(symbolTextBox.Text,prefixTextBox.Text,"価格");
+			MainHost.QuoteGrid.SendProductRequest(symbolTextBox.Text,prefixTextBox.Text,"価格");
 			}
 		else{
 			ClearBook(true);
@@ -360,7 +361,7 @@ void SymbolEnter(object sender,System.EventArgs args){
 
 void SymbolLeave(object sender,System.EventArgs args){
 	// The subscription is re-sent with whatever symbol and prefix the boxes hold on leaving.
-	MainHost.QuoteGrid.cci(symbolTextBox.Text,prefixTextBox.Text,"価格");
+	MainHost.QuoteGrid.SendProductRequest(symbolTextBox.Text,prefixTextBox.Text,"価格");
 	}
 
 void HeaderPanelPaint(object sender,System.Windows.Forms.PaintEventArgs args){

@@ -319,43 +319,107 @@ public sealed class OrderForm : PersistentChildForm
         // This runs after the lock is released; UpdateTheme takes saveLock itself.
         UpdateTheme();
     }
+    /// <summary>
+    /// Fills the ticket from an order or a grid row: its kind, symbol, side (send option), title,
+    /// order type and market, then price, quantity and account code. The order key, time and
+    /// note have no box on the ticket.
+    /// </summary>
+    public void OpenTicket(string kind, string symbol, string side, string title, string orderType, string market, string key, string time, string price, string quantity, string account, string note)
+    {
+        formKind = kind;
+        LoadOrder(symbol, side, title, orderType, market);
+        lock (saveLock)
+        {
+            txtOffset.Text = price;
+            txtCount.Text = quantity;
+            num_Message.Text = account;
+        }
+    }
+
+    /// <summary>
+    /// The condition orders add a colour, which the ticket does not show.
+    /// </summary>
+    public void OpenTicket(string kind, string symbol, string side, string title, string orderType, string market, string key, string time, string price, string quantity, string account, string note, string color)
+    {
+        OpenTicket(kind, symbol, side, title, orderType, market, key, time, price, quantity, account, note);
+    }
+
+    /// <summary>
+    /// Sets the symbol, which runs its lookup, and the send option by index.
+    /// </summary>
+    public void SelectSymbol(string symbol, int sendOption)
+    {
+        lock (saveLock)
+        {
+            cbx_SendOption.SelectedIndex = sendOption;
+            txtAccount.Text = symbol;
+        }
+    }
+
+    /// <summary>
+    /// A last trade of the ticket's symbol shows its settlement and time on the status line.
+    /// </summary>
+    public void ShowTrade(TradeRecord2 trade)
+    {
+        lock (saveLock)
+        {
+            if (txtAccount.Text == trade.Code)
+            {
+                lbl_Status.Text = trade.FormattedLimit + " " + trade.TimeText;
+            }
+        }
+    }
+
+    /// <summary>
+    /// fields[1] holds the symbol and fields[3] the previous close.
+    /// </summary>
+    public void UpdatePreviousClose(string[] fields)
+    {
+        lock (saveLock)
+        {
+            if (txtAccount.Text == fields[1])
+            {
+                p_txt_Ask.Text = fields[3];
+            }
+        }
+    }
     private void initFieldValue(object sender, EventArgs e)
     {
-        p_txt_Close.ForeColor = MainHost.Session.bxo.bxa;
-        p_txt_Prev.ForeColor = MainHost.Session.bxo.bxa;
-        p_txt_Open.ForeColor = MainHost.Session.bxp.bxa;
-        p_txt_Bid.ForeColor = MainHost.Session.bxp.bxa;
+        p_txt_Close.ForeColor = MainHost.Session.Info.Foreground;
+        p_txt_Prev.ForeColor = MainHost.Session.Info.Foreground;
+        p_txt_Open.ForeColor = MainHost.Session.Warning.Foreground;
+        p_txt_Bid.ForeColor = MainHost.Session.Warning.Foreground;
 
-        p_txt_Buy.ForeColor = MainHost.Session.bxq.bxa;
-        p_txt_Sell.ForeColor = MainHost.Session.bxr.bxa;
+        p_txt_Buy.ForeColor = MainHost.Session.Positive.Foreground;
+        p_txt_Sell.ForeColor = MainHost.Session.Negative.Foreground;
 
         base.ApplyTextBoxState(num_Message, null);
-        DayRangeCaption.ForeColor = MainHost.Session.bxo.bxa;
-        SymbolCaption2.ForeColor = MainHost.Session.bxo.bxa;
-        LastCaption.ForeColor = MainHost.Session.bxp.bxa;
-        OpenCaption.ForeColor = MainHost.Session.bxp.bxa;
+        DayRangeCaption.ForeColor = MainHost.Session.Info.Foreground;
+        SymbolCaption2.ForeColor = MainHost.Session.Info.Foreground;
+        LastCaption.ForeColor = MainHost.Session.Warning.Foreground;
+        OpenCaption.ForeColor = MainHost.Session.Warning.Foreground;
 
-        p_txt_Close.BackColor = MainHost.Session.bxo.bwz;
-        p_txt_Close.ForeColor = MainHost.Session.bxo.bxa;
-        p_txt_Prev.BackColor = MainHost.Session.bxo.bwz;
-        p_txt_Prev.ForeColor = MainHost.Session.bxo.bxa;
-        p_txt_Open.BackColor = MainHost.Session.bxp.bwz;
-        p_txt_Open.ForeColor = MainHost.Session.bxp.bxa;
-        p_txt_Bid.BackColor = MainHost.Session.bxp.bwz;
-        p_txt_Bid.ForeColor = MainHost.Session.bxp.bxa;
+        p_txt_Close.BackColor = MainHost.Session.Info.Background;
+        p_txt_Close.ForeColor = MainHost.Session.Info.Foreground;
+        p_txt_Prev.BackColor = MainHost.Session.Info.Background;
+        p_txt_Prev.ForeColor = MainHost.Session.Info.Foreground;
+        p_txt_Open.BackColor = MainHost.Session.Warning.Background;
+        p_txt_Open.ForeColor = MainHost.Session.Warning.Foreground;
+        p_txt_Bid.BackColor = MainHost.Session.Warning.Background;
+        p_txt_Bid.ForeColor = MainHost.Session.Warning.Foreground;
 
-        p_txt_Day.BackColor = MainHost.Session.bxo.bwz;
-        p_txt_Ask.BackColor = MainHost.Session.bxo.bwz;
-        p_txt_WinLose.BackColor = MainHost.Session.bxo.bwz;
-        p_txt_Sell.BackColor = MainHost.Session.bxo.bwz;
-        p_txt_Buy.BackColor = MainHost.Session.bxo.bwz;
-        p_txt_Profit.BackColor = MainHost.Session.bxo.bwz;
-        p_txt_Deal.BackColor = MainHost.Session.bxo.bwz;
+        p_txt_Day.BackColor = MainHost.Session.Info.Background;
+        p_txt_Ask.BackColor = MainHost.Session.Info.Background;
+        p_txt_WinLose.BackColor = MainHost.Session.Info.Background;
+        p_txt_Sell.BackColor = MainHost.Session.Info.Background;
+        p_txt_Buy.BackColor = MainHost.Session.Info.Background;
+        p_txt_Profit.BackColor = MainHost.Session.Info.Background;
+        p_txt_Deal.BackColor = MainHost.Session.Info.Background;
     }
 
     private void pb_Info_Paint(object s, PaintEventArgs e)
     {
-        Main.dil(s, e);
+        Main.PaintPanelBackground(s, e);
     }
     private void onlyDigit(object sender, KeyPressEventArgs e)
     {
@@ -624,7 +688,7 @@ public sealed class OrderForm : PersistentChildForm
         Main.cto = txtAccount.Text;
         string acquire = txtAccount.Text;
         string def, mem;
-        if (MainHost.dcr(acquire, out def, out mem))
+        if (MainHost.TryGetSymbolInfo(acquire, out def, out mem))
         {
             dispatchCode(acquire, mem);
             // The current cbx_focus is kept for these two pairs of focus and lookup result.
@@ -638,8 +702,8 @@ public sealed class OrderForm : PersistentChildForm
                 Main.ctp = cbx_focus.Text;
                 Main.csi = txtAccount.Text;
                 Main.csj = cbx_focus.Text;
-                MainHost.QuoteGrid.cci(txtAccount.Text, cbx_focus.Text);
-                MainHost.QuoteGrid.ccq();
+                MainHost.QuoteGrid.SendProductRequest(txtAccount.Text, cbx_focus.Text);
+                MainHost.QuoteGrid.resubscribeAfterBackFromProduct();
             }
         }
 

@@ -81,6 +81,16 @@ public sealed partial class OutstandingForm : PersistentChildForm
         }
     }
 
+    /// <summary>
+    /// Searches for the pending orders alone.
+    /// </summary>
+    public void ShowPending()
+    {
+        bmatch.Checked = bdealt.Checked = bcancel.Checked = bexpired.Checked = false;
+        bpending.Checked = true;
+        tsearch_Click(this, EventArgs.Empty);
+    }
+
     private string GetStatusopen()
     {
         // The opening and closing pieces are always present. With no box checked, only those two
@@ -134,8 +144,8 @@ public sealed partial class OutstandingForm : PersistentChildForm
             // the board filter is skipped.
             if (cbecn.Text.Trim() != StringTable.px(-1758692075) && cbecn.Text.Trim() != e[17])
                 return;
-            string tickme = MainHost.did(e[1]);
-            // Compared with the value MainHost.did derives from the account, not with a field of
+            string tickme = MainHost.LookupKey(e[1]);
+            // Compared with the value MainHost.LookupKey derives from the account, not with a field of
             // the update itself.
             if (tsaf.Text.Trim() != string.Empty && tsaf.Text.Trim() != tickme)
                 return;
@@ -551,8 +561,8 @@ public sealed partial class OutstandingForm : PersistentChildForm
                 string extra = string.Empty;
                 string price = fg[row, StringTable.px(-1758706118)].ToString();
                 string time = fg[row, StringTable.px(-1758695187)].ToString();
-                MainHost.ReportPanel.coc(StringTable.px(-1758706662), symbol, status, StringTable.px(-1758692450), side, member, key, time, price, qty, account, extra);
-                MainHost.ddo();
+                MainHost.OrderForm.OpenTicket(StringTable.px(-1758706662), symbol, status, StringTable.px(-1758692450), side, member, key, time, price, qty, account, extra);
+                MainHost.ShowReport();
             }
         }
     }
@@ -595,8 +605,8 @@ public sealed partial class OutstandingForm : PersistentChildForm
                     string qty = fg[row, StringTable.px(-1758692534)].ToString();
                     string price = fg[row, StringTable.px(-1758706118)].ToString();
                     string extra = string.Empty;
-                    MainHost.ReportPanel.coc(StringTable.px(-1758706686), symbol, status, StringTable.px(-1758692469), side, member, key, time, price, qty, account, extra);
-                    MainHost.ddo();
+                    MainHost.OrderForm.OpenTicket(StringTable.px(-1758706686), symbol, status, StringTable.px(-1758692469), side, member, key, time, price, qty, account, extra);
+                    MainHost.ShowReport();
                     return;
                 }
                 catch
@@ -1067,7 +1077,7 @@ public sealed partial class OutstandingForm : PersistentChildForm
 
     private void topPanel_Paint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.dij(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
     }
 
     public void SaveColumnLayout()

@@ -179,9 +179,9 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
                 {
                     return;
                 }
-                // The account filter is compared with the value did returns for the contract
+                // The account filter is compared with the value LookupKey returns for the contract
                 // field, not with a raw field of ps.
-                match.resolvedName = MainHost.did(match.context.values[1]);
+                match.resolvedName = MainHost.LookupKey(match.context.values[1]);
                 if (this.txtAccount.Text.Trim() != string.Empty && this.txtAccount.Text.Trim() != match.resolvedName)
                 {
                     return;
@@ -593,8 +593,8 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
                 {
                     level = "M1";
                 }
-                MainHost.ReportPanel.coc("ModifyCondition", title, direction, "edit", level, code, orderId, stamp, price, quantity, account, volume);
-                MainHost.ddo();
+                MainHost.OrderForm.OpenTicket("ModifyCondition", title, direction, "edit", level, code, orderId, stamp, price, quantity, account, volume);
+                MainHost.ShowReport();
             }
         }
     }
@@ -666,13 +666,13 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
                     }
                     if (color == "红")
                     {
-                        MainHost.ReportPanel.coc("BreakCondition", title, direction, StringTable.px(-1758665772), level, code, orderId, stamp, price, quantity, account, volume, color);
+                        MainHost.OrderForm.OpenTicket("BreakCondition", title, direction, StringTable.px(-1758665772), level, code, orderId, stamp, price, quantity, account, volume, color);
                     }
                     else
                     {
-                        MainHost.ReportPanel.coc("BreakCondition", title, direction, "break", level, code, orderId, stamp, price, quantity, account, volume, color);
+                        MainHost.OrderForm.OpenTicket("BreakCondition", title, direction, "break", level, code, orderId, stamp, price, quantity, account, volume, color);
                     }
-                    MainHost.ddo();
+                    MainHost.ShowReport();
                     return;
                 }
                 catch
@@ -1245,7 +1245,7 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
 
     private void PanelPaint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.dij(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
     }
 
     private void SaveColumnLayout()

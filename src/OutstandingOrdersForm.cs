@@ -434,7 +434,7 @@ public sealed class OutstandingOrdersForm : PersistentChildForm
 
     private void OutstandingOrdersForm_Paint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.dij(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
     }
 
     private void OutstandingOrdersForm_ResizeEnd(object sender, EventArgs e)
@@ -593,7 +593,7 @@ public sealed class OutstandingOrdersForm : PersistentChildForm
         printPreview.Visible = false;
 
         ws.Credentials = null;
-        ws.Url = StringTable.px(-1758693228);
+        ws.Url = Selvaria.Properties.Settings.Default.OrderServiceUrl;
         ws.UseDefaultCredentials = false;
 
         b1.BackColor = Color.Transparent;

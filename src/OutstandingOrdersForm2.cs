@@ -89,7 +89,7 @@ public sealed partial class OutstandingOrdersForm2 : PersistentChildForm
                 if (accountTextBox.Text.Trim() != "" && accountTextBox.Text.Trim() != parts[1]) return;
                 if (referenceTextBox.Text.Trim() != "" && referenceTextBox.Text.Trim() != parts[12]) return;
                 if (ctypeComboBox.Text.Trim() != "(ALL)" && ctypeComboBox.Text.Trim() != parts[17]) return;
-                string key = MainHost.did(parts[1]);
+                string key = MainHost.LookupKey(parts[1]);
                 if (symbolTextBox.Text.Trim() != "" && symbolTextBox.Text.Trim() != key) return;
 
                 MethodInvoker adp = delegate { AddMatchedRow(parts, key); };
@@ -875,7 +875,7 @@ public sealed partial class OutstandingOrdersForm2 : PersistentChildForm
     #region Paint
     private void TopPanel_Paint(object sender, PaintEventArgs e)
     {
-        Main.dij(sender, e);
+        Main.PaintPanelBackground(sender, e);
     }
     #endregion
 

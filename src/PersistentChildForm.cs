@@ -14,6 +14,11 @@ public class PersistentChildForm : Form
     public Selvaria.Main MainHost;
     private IContainer components;
     public object saveLock = new object();
+    /// <summary>
+    /// Side captions for a buy and a sell.
+    /// </summary>
+    public static string szr = "Buy";
+    public static string szv = "Sell";
     protected bool isLayoutPending = true;
 
     public PersistentChildForm()
@@ -247,8 +252,8 @@ public class PersistentChildForm : Form
         }
         if (button != null)
         {
-            button.ForeColor = AppLauncher.SelectedTheme.ass;
-            button.BackColor = AppLauncher.SelectedTheme.asr;
+            button.ForeColor = AppLauncher.SelectedTheme.AccentColor;
+            button.BackColor = AppLauncher.SelectedTheme.BackColor;
         }
     }
 

@@ -86,7 +86,7 @@ public sealed class PivotForm : PersistentChildForm
     private void Panel_Paint(object sender, PaintEventArgs e) //Attach the handler to the mainPanel *!important
     {
         // Painting is handed to Main so this window draws the same way as the main panel.
-        Main.mainPanel_Paint(sender, e);
+        Main.PaintPanelBackground(sender, e);
     }
 
     #endregion

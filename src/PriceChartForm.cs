@@ -96,7 +96,7 @@ public sealed class PriceChartForm : PersistentChildForm
 		string exchange = this.scripTextBox.Text.ToUpper();
 		string info = string.Empty;
 		string header = this.scripTextBox.Text.ToUpper();
-		if (this.MainHost.TryGetScrip(header, out info, out exchange))
+		if (this.MainHost.TryGetSymbolInfo(header, out info, out exchange))
 		{
 			this.chart.Header.Text = this.scripTextBox.Text.ToUpper();
 			header = string.Format("{0}, Exchange={1}", this.scripTextBox.Text, exchange);
@@ -244,7 +244,7 @@ public sealed class PriceChartForm : PersistentChildForm
 			// Symbols not found in Main.Books are sent with token 0.
 			if (Main.Books.ContainsKey(text))
 			{
-				token = Main.Books[text].GetToken();
+				token = Main.Books[text].GetLastSequence();
 			}
 			// Only queues the request; the chart itself is filled later, in LoadChartData.
 			this.MainHost.SendQueued(string.Format("add {0} {1}", text, token));

@@ -53,33 +53,33 @@ public sealed class QuoteGridForm : PersistentChildForm
     {
         // Row height follows the session font, e.g. size 9.75 converts to 10, giving a minimum of
         // 20.
-        grid.Rows.MinSize = Convert.ToInt16(MainHost.Session.bxj.Size) + 10;
+        grid.Rows.MinSize = Convert.ToInt16(MainHost.Session.TitleFont.Size) + 10;
         currentStyle = grid.Styles.Add(StringTable.px(-1758687087));
-        currentStyle.ForeColor = MainHost.Session.bxq.bxa;
-        currentStyle.Font = MainHost.Session.bxj;
+        currentStyle.ForeColor = MainHost.Session.Positive.Foreground;
+        currentStyle.Font = MainHost.Session.TitleFont;
         currentStyle = grid.Styles.Add(StringTable.px(-1758687101));
-        currentStyle.ForeColor = MainHost.Session.bxr.bxa;
-        currentStyle.Font = MainHost.Session.bxj;
+        currentStyle.ForeColor = MainHost.Session.Negative.Foreground;
+        currentStyle.Font = MainHost.Session.TitleFont;
         currentStyle = grid.Styles.Add(StringTable.px(-1758697535));
-        currentStyle.ForeColor = MainHost.Session.bxs.bxa;
-        currentStyle.Font = MainHost.Session.bxj;
+        currentStyle.ForeColor = MainHost.Session.Neutral.Foreground;
+        currentStyle.Font = MainHost.Session.TitleFont;
         currentStyle = grid.Styles.Alternate;
-        currentStyle.ForeColor = MainHost.Session.bxk.bxa;
-        currentStyle.BackColor = MainHost.Session.bxk.bwz;
-        currentStyle.Border.Color = MainHost.Session.bxu.bxa;
-        currentStyle.Font = MainHost.Session.bxj;
+        currentStyle.ForeColor = MainHost.Session.Base.Foreground;
+        currentStyle.BackColor = MainHost.Session.Base.Background;
+        currentStyle.Border.Color = MainHost.Session.Disabled.Foreground;
+        currentStyle.Font = MainHost.Session.TitleFont;
         currentStyle = grid.Styles.Normal;
-        currentStyle.ForeColor = MainHost.Session.bxl.bxa;
-        currentStyle.BackColor = MainHost.Session.bxl.bwz;
-        currentStyle.Border.Color = MainHost.Session.bxu.bxa;
-        currentStyle.Font = MainHost.Session.bxj;
+        currentStyle.ForeColor = MainHost.Session.Dim.Foreground;
+        currentStyle.BackColor = MainHost.Session.Dim.Background;
+        currentStyle.Border.Color = MainHost.Session.Disabled.Foreground;
+        currentStyle.Font = MainHost.Session.TitleFont;
         currentStyle = grid.Styles.Fixed;
-        currentStyle.Border.Color = MainHost.Session.bxu.bxa;
+        currentStyle.Border.Color = MainHost.Session.Disabled.Foreground;
         currentStyle = grid.Styles.Highlight;
-        currentStyle.Border.Color = MainHost.Session.bxu.bxa;
+        currentStyle.Border.Color = MainHost.Session.Disabled.Foreground;
         currentStyle = grid.Styles.Highlight;
-        currentStyle.BackColor = MainHost.Session.bxt.bwz;
-        currentStyle.Font = MainHost.Session.bxj;
+        currentStyle.BackColor = MainHost.Session.Selection.Background;
+        currentStyle.Font = MainHost.Session.TitleFont;
     }
 
     public void LoadRows(string data)
@@ -158,7 +158,7 @@ public sealed class QuoteGridForm : PersistentChildForm
 
     private void OnPanelPaint(object sender, PaintEventArgs args)
     {
-        Selvaria.Main.dij(sender, args);
+        Selvaria.Main.PaintPanelBackground(sender, args);
     }
 
     private void OnFormLoad(object sender, EventArgs args)

@@ -119,7 +119,7 @@ public sealed class SettingsForm : Form
     {
         if (fontDialog.ShowDialog() != DialogResult.OK)
             return;
-        main.ChartPanel.cgn(fontDialog.Font.Size);
+        main.ChartPanel.ApplyFontSize(fontDialog.Font.Size);
         Settings.Default.MessageFontSize = fontDialog.Font.Size;
         Settings.Default.Save();
     }
@@ -128,7 +128,7 @@ public sealed class SettingsForm : Form
     {
         if (fontDialog.ShowDialog() != DialogResult.OK)
             return;
-        main.PositionsPanel.cqq(fontDialog.Font.Size);
+        main.PositionsPanel.ApplyFontSize(fontDialog.Font.Size);
         Settings.Default.OutstandingFontSize = fontDialog.Font.Size;
         Settings.Default.Save();
     }
@@ -137,7 +137,7 @@ public sealed class SettingsForm : Form
     {
         if (fontDialog.ShowDialog() != DialogResult.OK)
             return;
-        main.MarketPanel.auw(fontDialog.Font.Size);
+        main.MarketPanel.ApplyFontSize(fontDialog.Font.Size);
         Settings.Default.TradelogFontSize = fontDialog.Font.Size;
         Settings.Default.Save();
     }
@@ -404,7 +404,7 @@ public sealed class SettingsForm : Form
     {
         Settings.Default.MWProfileAllowSort = allowSortCheckBox.Checked;
         Settings.Default.Save();
-        main.QuoteGrid.cct();
+        main.QuoteGrid.fn_columnToVisable();
     }
 
     /// <summary>
@@ -433,12 +433,12 @@ public sealed class SettingsForm : Form
         // TitleFont comes from the shared fontDialog. It is whatever font that dialog last held,
         // including one picked with a font-size button after entering the tab.
         main.Session.TitleFont = fontDialog.Font;
-        main.QuoteGrid.dht();
+        main.QuoteGrid.ApplyGridStyles();
         main.Session.SaveStyles();
         // Runs after SaveStyles so mktMinSize is written to disk in the same step.
         Settings.Default.Save();
-        main.QuoteGrid.cck();
-        main.QuoteGrid.cci(main.QuoteGrid.byn);
+        main.QuoteGrid.Save_Grid_Config();
+        main.QuoteGrid.SaveProfile(main.QuoteGrid.currentSymbolKey);
     }
 
     /// <summary>
@@ -624,7 +624,7 @@ public sealed class SettingsForm : Form
         Settings.Default.Save();
         // Reapplies the saved message font size through the same call the message font button
         // uses.
-        main.ChartPanel.cgn(Settings.Default.MessageFontSize);
+        main.ChartPanel.ApplyFontSize(Settings.Default.MessageFontSize);
     }
 
     private void OnShowCapsChanged(object sender, EventArgs e)

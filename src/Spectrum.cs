@@ -96,7 +96,7 @@ public sealed class QuoteRecord {
             // while earlier fields keep their values.
             IsLoaded = true;
         } catch (Exception x) {
-            Selvaria.Main.Logger.lv(StringTable.px(-1758707093), x.ToString());
+            Selvaria.Main.Logger.WriteEntry(StringTable.px(-1758707093), x.ToString());
         }
     }
 
@@ -112,7 +112,7 @@ public sealed class QuoteRecord {
             double.TryParse(e[5], out LowPrice);
             double.TryParse(e[6], out ClosePrice);
         } catch (Exception x) {
-            Selvaria.Main.Logger.lv(StringTable.px(-1758707093), x.ToString());
+            Selvaria.Main.Logger.WriteEntry(StringTable.px(-1758707093), x.ToString());
         }
     }
 }

@@ -68,4 +68,14 @@ public sealed class StatParser
     public int ParseLine;
 
     public List<TradeMetrics> Items = new List<TradeMetrics>();
+
+    /// <summary>
+    /// Symbol shown by Watchlist.ShowQuote.
+    /// </summary>
+    public string dhc;
+
+    /// <summary>
+    /// Firm code shown by NewsSource.UpdateOnUiThread.
+    /// </summary>
+    public string bva;
 }

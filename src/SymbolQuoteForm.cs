@@ -74,7 +74,7 @@ public sealed class SymbolQuoteForm : PersistentChildForm
 
 	public void LoadGrid(string data)
 	{
-		MainHost.__lock_object(simpleView);
+		MainHost.PrepareGrid(simpleView);
 		object accLock = saveLock;
 		System.Threading.Monitor.Enter(accLock);
 		try
@@ -240,7 +240,7 @@ public sealed class SymbolQuoteForm : PersistentChildForm
 
 	private void ControlPainted(object sender, PaintEventArgs e)
 	{
-		Selvaria.Main.DoCPaint(sender, e);
+		Selvaria.Main.PaintPanelBackground(sender, e);
 		
 	}
 

@@ -60,7 +60,7 @@ public sealed class TotalsGridForm : PersistentChildForm
     /// </summary>
     public void LoadGridRows(string Data)
     {
-        MainHost.dcr(PositionsFlexGrid);
+        MainHost.PrepareGrid(PositionsFlexGrid);
         lock (saveLock)
         {
             string[] DataSplit = Data.Split(new string[] { StringTable.px(-1758694393) }, StringSplitOptions.RemoveEmptyEntries);
@@ -142,7 +142,7 @@ public sealed class TotalsGridForm : PersistentChildForm
 
     private void Panel_Paint(object Sender, PaintEventArgs e)
     {
-        Selvaria.Main.dij(Sender, e);
+        Selvaria.Main.PaintPanelBackground(Sender, e);
     }
 
     private void prb_Click(object Sender, EventArgs e)

@@ -296,6 +296,15 @@ public sealed class TradeDetailForm : PersistentChildForm {
         priceSeries.SymbolStyle.Size = 3;
         priceSeries.SymbolStyle.Shape = C1.Win.C1Chart.SymbolShapeEnum.None;
     }
+    /// <summary>
+    /// The market is set before the symbol, whose TextChanged lookup then requests the data.
+    /// </summary>
+    public void SetSymbol(string symbol, string market) {
+        lock (saveLock) {
+            marketComboBox.Text = market;
+            symbolTextBox.Text = symbol;
+        }
+    }
     public void UpdateLastPrice(string[] fields) {
         lock (saveLock) {
             // fields[1] holds the symbol and fields[3] the price, so at least four entries are
@@ -367,7 +376,7 @@ public sealed class TradeDetailForm : PersistentChildForm {
                 }
             }
         } catch (System.Exception ex) {
-            Selvaria.Main.Logger.Log(StringTable.Get(-1758685919), ex.ToString());
+            Selvaria.Main.Logger.WriteEntry(StringTable.Get(-1758685919), ex.ToString());
         }
     }
     /// <summary>
@@ -422,8 +431,8 @@ public sealed class TradeDetailForm : PersistentChildForm {
             }
             lock (saveLock) {
                 Selvaria.Main.CurrentSymbol = symbolTextBox.Text;
-                MainHost.QuoteGrid.ShowSymbol(symbolTextBox.Text, info.Tertiary);
-                MainHost.QuoteGrid.RefreshView();
+                MainHost.QuoteGrid.SendProductRequest(symbolTextBox.Text, info.Tertiary);
+                MainHost.QuoteGrid.resubscribeAfterBackFromProduct();
                 // Sends the last sequence held for this symbol's book, or 0 when no book is held.
                 int sequence = 0;
                 if (Selvaria.Main.Books.ContainsKey(Selvaria.Main.CurrentSymbol)) {

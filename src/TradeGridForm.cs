@@ -76,7 +76,7 @@ public sealed class TradeGridForm : PersistentChildForm
 		grid.Cols["QL"].AllowMerging = true;
 		grid.Rows[0].AllowMerging = true;
 		grid.Rows[1].AllowMerging = true;
-		MainHost.dcr(grid);
+		MainHost.PrepareGrid(grid);
 	}
 
 
@@ -138,7 +138,7 @@ public sealed class TradeGridForm : PersistentChildForm
 
 	public                  void     LoadRowsFromBatch ( StatParser obj         ) // fill mkt breadth
 	{
-		MainHost.dcr(grid);
+		MainHost.PrepareGrid(grid);
 		lock (saveLock)
 		{
 			// Data starts at row 2, below the two header rows. Rows.Add then puts the total row at
@@ -212,7 +212,7 @@ public sealed class TradeGridForm : PersistentChildForm
 	}
 	void HeaderPanelPaint   ( object sender, PaintEventArgs e )
 	{
-		Main.dij(sender, e);
+		Main.PaintPanelBackground(sender, e);
 	}
 	void GridAfterSelChange ( object sender, RangeEventArgs e )
 	{
@@ -240,7 +240,7 @@ public sealed class TradeGridForm : PersistentChildForm
 	void TickerTextChanged  ( object sender, EventArgs e )
 	{
 		string ticker, title;
-		if (MainHost.dcr(tickerTextBox.Text, out ticker, out title))
+		if (MainHost.TryGetSymbolInfo(tickerTextBox.Text, out ticker, out title))
 			titleLabel.Text = title;
 		else
 			titleLabel.Text = string.Empty;

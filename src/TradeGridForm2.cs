@@ -150,7 +150,7 @@ public sealed class TradeGridForm2 : PersistentChildForm
     {
         if (!this.Visible)
         {
-            this.MainHost.QuoteGrid.ccn("BTDT");
+            this.MainHost.QuoteGrid.fn_sendMessageToFeeder("BTDT");
         }
     }
 

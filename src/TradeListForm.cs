@@ -78,7 +78,7 @@ public sealed class TradeListForm : PersistentChildForm
         // Sends the request only when the window is hidden, not when it is shown.
         if (!this.Visible)
         {
-            MainHost.QuoteGrid.SendRequest(StringTable.Get(
+            MainHost.QuoteGrid.fn_sendMessageToFeeder(StringTable.Get(
             -1758718965));
         }
     }

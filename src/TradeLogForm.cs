@@ -441,7 +441,7 @@ public sealed partial class TradeLogForm : PersistentChildForm
         // Picker text goes into the filter without escaping. The pickers produce only their custom
         // format.
         query.AppendFormat(StringTable.px(-1758686470), fromTimePicker.Text, toTimePicker.Text);
-        state.Result = Selvaria.Main.Database.Query(query.ToString());
+        state.Result = Selvaria.Main.Database.SelectRows(query.ToString());
         this.Invoke(new MethodInvoker(state.ShowResult));
     }
     #endregion
@@ -1323,7 +1323,7 @@ public sealed partial class TradeLogForm : PersistentChildForm
 
     private void topPanel_Paint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.DrawPanelBackground(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
     }
     #endregion
 
@@ -1387,7 +1387,7 @@ public sealed partial class TradeLogForm : PersistentChildForm
                             {
                                 string row2 = flexGridTradelog[row1, name].ToString();
                                 MainHost.tacticLog(true);
-                                MainHost.AlertsPanel.SetSelectedValue(name, row2);
+                                MainHost.AlertsPanel.SetFilters(name, row2);
                             }
                         }
                     }
@@ -1421,7 +1421,7 @@ public sealed partial class TradeLogForm : PersistentChildForm
                         {
                             string row4 = flexGridTradelog[row1, name].ToString();
                             MainHost.tacticLog(false);
-                            MainHost.AlertsPanel.SetSelectedValue(name, row4);
+                            MainHost.AlertsPanel.SetFilters(name, row4);
                         }
                     }
                 }

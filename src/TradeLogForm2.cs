@@ -572,7 +572,7 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
     // Control Color Setting and UI Setting
     private void WindowTrade_Paint(object sender, PaintEventArgs e)
 	{
-		Selvaria.Main.PaintBackground(sender, e);
+		Selvaria.Main.PaintPanelBackground(sender, e);
 	}
 
     // Header column layout

@@ -777,7 +777,7 @@ public sealed class TradeLogForm3 : PersistentChildForm
 
     private void pnl_tradelog_Paint(object sender, PaintEventArgs e)
     {
-        Main.DrawPictureEdit(sender, e);
+        Main.PaintPanelBackground(sender, e);
     }
 
     /// <summary>

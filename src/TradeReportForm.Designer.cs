@@ -621,7 +621,7 @@ public sealed class TradeReportForm : PersistentChildForm
 
     private void OnPaint(object sender, PaintEventArgs e)
     {
-        Selvaria.Main.GetPaintCallBack(sender, e);
+        Selvaria.Main.PaintPanelBackground(sender, e);
 
         grdFLEX.Cols[StringTable.px(-1758720802)].Visible = false;
     }

@@ -99,11 +99,11 @@ public sealed class Watchlist : PersistentChildForm
 	private void CreateStyles()
 	{
 		sharedStyle = positionsGrid.Styles.Add(StringTable.px(-1758706704));
-		sharedStyle.ForeColor = MainHost.Session.bxq.bxa;
+		sharedStyle.ForeColor = MainHost.Session.Positive.Foreground;
 		sharedStyle = positionsGrid.Styles.Add(StringTable.px(-1758707085));
-		sharedStyle.ForeColor = MainHost.Session.bxr.bxa;
+		sharedStyle.ForeColor = MainHost.Session.Negative.Foreground;
 		sharedStyle = positionsGrid.Styles.Add(StringTable.px(-1758706696));
-		sharedStyle.ForeColor = MainHost.Session.bxs.bxa;
+		sharedStyle.ForeColor = MainHost.Session.Neutral.Foreground;
 
 		sharedStyle = positionsGrid.Styles.Add(StringTable.px(-1758701079));
 		sharedStyle.BackColor = System.Drawing.Color.FromArgb(227, 211, 162);
@@ -492,8 +492,8 @@ public sealed class Watchlist : PersistentChildForm
 					// The quantity passed on is the first named column minus the other two, each
 					// converted with Convert.ToInt32.
 					string quantity = Convert.ToInt32(this.ordersGrid[this.ordersGrid.Row, StringTable.px(-1758704503)]) - Convert.ToInt32(this.ordersGrid[this.ordersGrid.Row, StringTable.px(-1758707150)]) - Convert.ToInt32(this.ordersGrid[this.ordersGrid.Row, StringTable.px(-1758707157)]) + "";
-					MainHost.ReportPanel.coc(StringTable.px(-1758701069), code, StringTable.px(-1758701079), StringTable.px(-1758704261), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, quantity, symbol, string.Empty);
-					MainHost.ddo();
+					MainHost.OrderForm.OpenTicket(StringTable.px(-1758701069), code, StringTable.px(-1758701079), StringTable.px(-1758704261), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, quantity, symbol, string.Empty);
+					MainHost.ShowReport();
 				}
 				if (this.ordersGrid.Row > 3 && this.ordersGrid.Col < 8)
 				{
@@ -512,7 +512,7 @@ public sealed class Watchlist : PersistentChildForm
 
 		string resolved;
 		string description;
-		MainHost.dcr(code, out resolved, out description);
+		MainHost.TryGetSymbolInfo(code, out resolved, out description);
 		MainHost.dcu(code, resolved);
 	}
 
@@ -522,30 +522,30 @@ public sealed class Watchlist : PersistentChildForm
 
 		string resolved;
 		string description;
-		MainHost.dcr(code, out resolved, out description);
-		MainHost.Prices.cim(code, resolved);
+		MainHost.TryGetSymbolInfo(code, out resolved, out description);
+		MainHost.Prices.SetSymbol(code, resolved);
 		MainHost.dcr(MainHost.Prices);
 	}
 
 	/// <summary>
-	/// OrderForm is passed to dcr before bny receives the code.
+	/// OrderForm is passed to dcr before SelectSymbol receives the code.
 	/// </summary>
 	private void OnBuyMenuClick(object e, EventArgs x)
 	{
 		string code = GetSelectedCode(e);
 
 		MainHost.dcr(MainHost.OrderForm);
-		MainHost.OrderForm.bny(code, 0);
+		MainHost.OrderForm.SelectSymbol(code, 0);
 	}
 
 	/// <summary>
-	/// Differs from OnChartMenuClick only in the second argument to cru, 0 instead of 1.
+	/// Differs from OnChartMenuClick only in the second argument to SelectSymbol, 0 instead of 1.
 	/// </summary>
 	private void OnSellMenuClick(object e, EventArgs x)
 	{
 		string code = GetSelectedCode(e);
 
-		MainHost.GraphPanel.cru(code, 0);
+		MainHost.GraphPanel.SelectSymbol(code, 0);
 
 		MainHost.dcr(MainHost.GraphPanel);
 	}
@@ -575,7 +575,7 @@ public sealed class Watchlist : PersistentChildForm
 	{
 		string code = GetSelectedCode(e);
 
-		MainHost.GraphPanel.cru(code, 1);
+		MainHost.GraphPanel.SelectSymbol(code, 1);
 
 		MainHost.dcr(MainHost.GraphPanel);
 	}
@@ -776,7 +776,7 @@ public sealed class Watchlist : PersistentChildForm
 	private void OnPositionsDoubleClick(object e, MouseEventArgs x)
 	{
 		// Columns above 10 go to dct. Every other click, including one on a header row, goes to
-		// ReportPanel.coc with the value from column 5.
+		// OrderForm.OpenTicket with the value from column 5.
 		if (this.positionsGrid.Row > 1 && this.positionsGrid.Col > 10)
 		{
 			string code = this.positionsGrid[this.positionsGrid.Row, 0].ToString();
@@ -789,19 +789,19 @@ public sealed class Watchlist : PersistentChildForm
 			string symbol = this.symbolBox.Text;
 			string value = this.positionsGrid[this.positionsGrid.Row, 5].ToString();
 
-			// When the value starts with this prefix, the prefix is stripped and coc is called
+			// When the value starts with this prefix, the prefix is stripped and OpenTicket is called
 			// with a different set of arguments.
 			if (value.StartsWith(StringTable.px(-1758707085)))
 			{
 				value = value.Replace(StringTable.px(-1758707085), string.Empty);
-				MainHost.ReportPanel.coc(StringTable.px(-1758701069), code, StringTable.px(-1758701085), StringTable.px(-1758704210), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, value, symbol, string.Empty);
+				MainHost.OrderForm.OpenTicket(StringTable.px(-1758701069), code, StringTable.px(-1758701085), StringTable.px(-1758704210), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, value, symbol, string.Empty);
 			}
 			else
 			{
-				MainHost.ReportPanel.coc(StringTable.px(-1758701069), code, StringTable.px(-1758701079), StringTable.px(-1758704261), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, value, symbol, string.Empty);
+				MainHost.OrderForm.OpenTicket(StringTable.px(-1758701069), code, StringTable.px(-1758701079), StringTable.px(-1758704261), StringTable.px(-1758705987), string.Empty, string.Empty, string.Empty, string.Empty, value, symbol, string.Empty);
 			}
 
-			MainHost.ddo();
+			MainHost.ShowReport();
 		}
 	}
 

@@ -75,7 +75,7 @@ public sealed class TradeSearchForm : PersistentChildForm
     private void gridbonds_Load(object dt_, System.EventArgs ea)
     {
         ApplyTextBoxState(null, this.buttonsearch);
-        this.MainHost.usegrid(gridbonds);
+        this.MainHost.PrepareGrid(gridbonds);
         if (ConfigStore.PrimaryOrders.Count != 0)
         {
             // Перебор всех доступных записей.

@@ -111,7 +111,7 @@ namespace Selvaria
             string name = string.Empty;
             // Without a name the header shows the symbol upper-cased; with one it shows the symbol
             // as typed plus the name.
-            bool readresult = MainHost.ReadInstrumentName(code, out codename, out name);
+            bool readresult = MainHost.TryGetSymbolInfo(code, out codename, out name);
             if (readresult)
             {
                 msg = txtSymbol.Text + "  " + name;
@@ -202,7 +202,7 @@ namespace Selvaria
                 highprice = highprice == 0 ? closeprice : highprice;
                 lowprice = lowprice == 0 ? closeprice : lowprice;
 
-                DateTime tempDateTime = DateTime.Parse(foundRow[i]["Date"].ToString());
+                DateTime tempDateTime = DateTime.Parse(foundRow[i]["Timestamp"].ToString());
                 // Rows with open <= close, flat ones included, go to the green rising series and
                 // the rest go to the red falling series. The unsplit arrays keep every row in
                 // order for the single-series style and the volume bars.
@@ -273,7 +273,7 @@ namespace Selvaria
                 {
                     string esodbTableName;
                     string esodbConnectOptionInfo;
-                    Main.ChartRecorder.getEsodbClientListTableInfo(txtSymbol.Text, out esodbTableName, out esodbConnectOptionInfo);
+                    Main.ChartRecorder.GetDateRange(txtSymbol.Text, out esodbTableName, out esodbConnectOptionInfo);
                     MainHost.SendQueued(string.Format("QDB ANY/0/5//ANY/{0}/{1}//Q", txtSymbol.Text, esodbTableName, esodbConnectOptionInfo));
                 }
             }
@@ -287,16 +287,16 @@ namespace Selvaria
         {
             lock (saveLock)
             {
-                MainHost.ClearGrid(grdClientList);
+                MainHost.PrepareGrid(grdClientList);
                 cmdRefresh.Enabled = false;
                 try
                 {
-                    DataRow[] foundRow = Main.ChartRecorder.getRow(code);
+                    DataRow[] foundRow = Main.ChartRecorder.SelectRows(code);
                     if (foundRow.Length > 0)
                     {
-                        double pricehigh = Main.ChartRecorder.getMax(code);
-                        double pricelow = Main.ChartRecorder.getMin(code);
-                        long highvol = Main.ChartRecorder.getMaxVol(code);
+                        double pricehigh = Main.ChartRecorder.GetLatestValue(code);
+                        double pricelow = Main.ChartRecorder.GetFirstValue(code);
+                        long highvol = Main.ChartRecorder.GetVolumeTotal(code);
 
                         // The locals above hide the fields, so the fields are set through this.
                         // The top is padded by 3% or by at least 1 and then truncated: a high of
@@ -313,7 +313,7 @@ namespace Selvaria
                         {
                             for (int i = 0; i < foundRow.Length; i++)
                             {
-                                grdClientList[i + 1, 0] = foundRow[i]["Date"];
+                                grdClientList[i + 1, 0] = foundRow[i]["Timestamp"];
                                 grdClientList[i + 1, 1] = Convert.ToDouble(foundRow[i]["Open"]);
                                 grdClientList[i + 1, 2] = Convert.ToDouble(foundRow[i]["High"]);
                                 grdClientList[i + 1, 3] = Convert.ToDouble(foundRow[i]["Low"]);
@@ -380,7 +380,7 @@ namespace Selvaria
         {
             lock (saveLock)
             {
-                MainHost.ClearGrid(grdClientList);
+                MainHost.PrepareGrid(grdClientList);
                 cmdRefresh.Enabled = false;
                 try
                 {
@@ -748,7 +748,7 @@ namespace Selvaria
                     {
                         string esodbTableName;
                         string esodbConnectOptionInfo;
-                        Main.ChartRecorder.getEsodbClientListTableInfo(txtSymbol.Text, out esodbTableName, out esodbConnectOptionInfo);
+                        Main.ChartRecorder.GetDateRange(txtSymbol.Text, out esodbTableName, out esodbConnectOptionInfo);
                         MainHost.SendQueued(string.Format("QDB ANY/0/5//ANY/{0}/{1}//Q", txtSymbol.Text, esodbTableName, esodbConnectOptionInfo));
                     }
                 }

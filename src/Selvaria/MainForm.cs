@@ -15,6 +15,7 @@ namespace Selvaria
         public Main()
         {
             InitializeComponent();
+            host = this;
         }
 
         #region 菜单与窗口事件
@@ -33,6 +34,7 @@ namespace Selvaria
 
         private void OnConnectMenuClick(object sender, System.EventArgs e)
         {
+            Reconnect();
         }
 
         private void OnNewAccountClick(object sender, System.EventArgs e)
@@ -41,102 +43,132 @@ namespace Selvaria
 
         private void OnSignOutClick(object sender, System.EventArgs e)
         {
+            SignOut();
         }
 
         private void OnExitMenuClick(object sender, System.EventArgs e)
         {
+            Close();
         }
 
         private void OnDealOpenClick(object sender, System.EventArgs e)
         {
+            dcr(OrderForm);
         }
 
-        private void OnExplorerClick(object sender, System.EventArgs e)
+        public void OnExplorerClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeSearchForm(this)));
         }
 
         private void OnCompetitionClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new QuoteGridForm(this)));
         }
 
         private void OnPositionMonitorClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeLogForm3(this)));
         }
 
         private void OnChartClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new PriceChartForm(this)));
         }
 
         private void OnJournalClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeLogForm2(this)));
         }
 
         private void OnMarkClick(object sender, System.EventArgs e)
         {
+            dcr(MarketPanel);
         }
 
         private void ShowFirstChildWindow(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TotalsGridForm(this)));
         }
 
         private void OnDealingDeskClick(object sender, System.EventArgs e)
         {
+            dcr(PositionsPanel);
         }
 
         private void OnSyncClick(object sender, System.EventArgs e)
         {
+            dcr(AlertsPanel);
         }
 
         private void OnRefreshClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeGridForm2(this)));
         }
 
         private void OnTradingDeskClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new NewsSource(this)));
         }
 
         private void OnPortfolioSignalsClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new Watchlist(this)));
         }
 
-        private void OnNewOrderClick(object sender, System.EventArgs e)
+        public void OnNewOrderClick(object sender, System.EventArgs e)
         {
+            dcr(OrderForm);
         }
 
         private void OnOrderManagementClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new OutstandingOrdersForm(this)));
         }
 
         private void OnOrderMonitorClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new OutstandingOrdersForm2(this)));
         }
 
         private void OnSignalsViewClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeReportForm(this)));
         }
 
         private void OnOperationsClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeGridForm(this)));
         }
 
         private void OnPendingOrdersClick(object sender, System.EventArgs e)
         {
+            dcr(PositionsPanel);
+            PositionsPanel.ShowPending();
         }
 
         private void OnSettingsClick(object sender, System.EventArgs e)
         {
+            using (SettingsForm settings = new SettingsForm(this, 0))
+            {
+                settings.StartPosition = FormStartPosition.CenterScreen;
+                settings.ShowDialog(this);
+            }
         }
 
         private void OnConfigurationsClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new AccountSecurityForm(this)));
         }
 
         private void OnDataPlansClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new LookupForm(this)));
         }
 
         private void OnCallerControlClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new LookupForm2(this)));
         }
 
         private void OnCamerasClick(object sender, System.EventArgs e)
@@ -145,10 +177,12 @@ namespace Selvaria
 
         private void OnCommunicationClick(object sender, System.EventArgs e)
         {
+            dcr(ChartPanel);
         }
 
         private void OnSpecsClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new CodeLookupForm(this)));
         }
 
         private void OnRestClick(object sender, System.EventArgs e)
@@ -161,10 +195,12 @@ namespace Selvaria
 
         private void OnQuotesRepairClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new MarketGridForm(this)));
         }
 
         private void ShowDetailWindow(object sender, System.EventArgs e)
         {
+            dcr(Portfolio);
         }
 
         private void OnServicesClick(object sender, System.EventArgs e)
@@ -173,6 +209,7 @@ namespace Selvaria
 
         private void ShowSecondChildWindow(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new MergedHeaderGridForm(this)));
         }
 
         private void ToggleSidePanel(object sender, System.EventArgs e)
@@ -189,6 +226,7 @@ namespace Selvaria
 
         private void OnMarketOrderClick(object sender, System.EventArgs e)
         {
+            OpenOrderForSelection((ToolStripItem)sender);
         }
 
         private void OnCloseAllClick(object sender, System.EventArgs e)
@@ -201,46 +239,65 @@ namespace Selvaria
 
         private void OnOrderWindowClick(object sender, System.EventArgs e)
         {
+            OpenOrderForSelection((ToolStripItem)sender);
         }
 
         private void ReportMenuClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeReportForm(this)));
         }
 
         private void OnActionOneClick(object sender, System.EventArgs e)
         {
+            // Each click opens another pricing window; the quote feed updates every one in csp.
+            BondPricingForm pricing = new BondPricingForm(this);
+            pricing.MdiParent = this;
+            lock (csp)
+            {
+                csp.Add(pricing);
+            }
+            pricing.SetCodes(csi, csj);
+            dcr(pricing);
         }
 
         private void OnActionTwoClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new GridForm(this)));
         }
 
         private void ShowProgress(object sender, System.EventArgs e)
         {
+            ProgressBar.Visible = true;
         }
 
         private void HideProgress(object sender, System.EventArgs e)
         {
+            ProgressBar.Visible = false;
         }
 
         private void OnManagerClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeListForm(this)));
         }
 
         private void OnWriterClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new TradeGridForm3(this)));
         }
 
         private void OnSqlLibraryClick(object sender, System.EventArgs e)
         {
+            dcr(Window(() => new SymbolQuoteForm(this)));
         }
 
         private void OnSqlBarsClick(object sender, System.EventArgs e)
         {
+            dcr(GraphPanel);
         }
 
         private void ShowLicenseDialog(object sender, System.EventArgs e)
         {
+            new NoticeForm().Show(this);
         }
 
         private void OnSnapAdjustmentClick(object sender, System.EventArgs e)
@@ -253,10 +310,13 @@ namespace Selvaria
 
         private void OnHelpLineClick(object sender, System.EventArgs e)
         {
+            new MainWindow().Show(this);
         }
 
         private void OnAskClick(object sender, System.EventArgs e)
         {
+            Prices.SetSymbol(csi, csj);
+            dcr(Prices);
         }
 
         private void OnTouchAlignClick(object sender, System.EventArgs e)
@@ -265,6 +325,7 @@ namespace Selvaria
 
         private void OpenHelpLink(object sender, System.EventArgs e)
         {
+            ExecuteNewProcess(string.Empty, string.Empty, string.Empty, LanguageLabel.Text);
         }
 
         private void OnPlaceholderNoOp(object sender, System.EventArgs e)
@@ -273,6 +334,7 @@ namespace Selvaria
 
         private void OnProductButtonClick(object sender, System.EventArgs e)
         {
+            new FileTransferForm().Show(this);
         }
 
         private void OnCopyKeyClick(object sender, System.EventArgs e)
@@ -293,50 +355,70 @@ namespace Selvaria
 
         private void OnLoginPanelPaint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
+            PaintPanelBackground(sender, e);
         }
 
         private void UpdateTagFieldColor(object sender, System.EventArgs e)
         {
+            ShowPlaceholderColor(ServerBox);
         }
 
         private void OnTextBoxFocus(object sender, System.EventArgs e)
         {
+            ClearPlaceholder(ServerBox);
         }
 
         private void OnLoginFieldKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
+            if (e.KeyChar == '\r')
+            {
+                e.Handled = true;
+                LoginFromPanel();
+            }
         }
 
         private void OnTagFieldLeave(object sender, System.EventArgs e)
         {
+            RestorePlaceholder(ServerBox);
         }
 
         private void TogglePasswordMask(object sender, System.EventArgs e)
         {
+            ShowPlaceholderColor(ConfirmBox);
+            // The placeholder stays readable; a typed password is masked.
+            ConfirmBox.PasswordChar = ConfirmBox.Text == ConfirmBox.Tag as string ? '\0' : '*';
         }
 
         private void OnPasswordEnter(object sender, System.EventArgs e)
         {
+            ClearPlaceholder(ConfirmBox);
         }
 
         private void OnPasswordLeave(object sender, System.EventArgs e)
         {
+            RestorePlaceholder(ConfirmBox);
         }
 
         private void ExitApplication(object sender, System.EventArgs e)
         {
+            Close();
         }
 
         private void ShowRecoveryPanel(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
+            LoginPanel.Visible = false;
+            ResultPanel.Visible = false;
+            DetailsPanel.Visible = true;
         }
 
         private void UpdatePlaceholderColor(object sender, System.EventArgs e)
         {
+            ShowPlaceholderColor((TextBox)sender);
         }
 
         private void OnTextBoxEnter(object sender, System.EventArgs e)
         {
+            ClearPlaceholder((TextBox)sender);
         }
 
         private void OnNoOpHandler(object sender, System.EventArgs e)
@@ -345,6 +427,7 @@ namespace Selvaria
 
         private void OnSavePasswordChanged(object sender, System.EventArgs e)
         {
+            PasswordBox.Enabled = SavePasswordCheck.Checked;
         }
 
         private void OnForgotPasswordClick(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -357,26 +440,36 @@ namespace Selvaria
 
         private void OnLoginButtonClick(object sender, System.EventArgs e)
         {
+            LoginFromPanel();
         }
 
         private void OnRefreshTimerTick(object sender, System.EventArgs e)
         {
+            StatusVersion.Text = DateTime.Now.ToLongTimeString();
         }
 
         private void OnLanguageLabelClick(object sender, System.EventArgs e)
         {
+            ExecuteNewProcess(string.Empty, string.Empty, string.Empty, LanguageLabel.Text);
         }
 
         private void OnNewsPanelPaint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
+            PaintPanelBackground(sender, e);
         }
 
         private void OnTrayBalloonClicked(object sender, System.EventArgs e)
         {
+            if (WindowState == FormWindowState.Minimized)
+            {
+                WindowState = FormWindowState.Normal;
+            }
+            Activate();
         }
 
         private void OnResultPanelPaint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
+            PaintPanelBackground(sender, e);
         }
 
         private void OnProxyKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
@@ -385,6 +478,10 @@ namespace Selvaria
 
         private void ShowLoginPanel(object sender, System.EventArgs e)
         {
+            ResultPanel.Visible = false;
+            DetailsPanel.Visible = false;
+            LoginPanel.Visible = true;
+            ServerBox.Focus();
         }
 
         private void OnSaveClick(object sender, System.EventArgs e)
@@ -401,6 +498,7 @@ namespace Selvaria
 
         private void OnDigitsOnlyKeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
+            e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar);
         }
 
         private void OnResetClick(object sender, System.EventArgs e)
@@ -417,14 +515,57 @@ namespace Selvaria
 
         private void OnMainFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            // From here on the child windows close for good instead of hiding.
+            IsReading = false;
         }
 
         private void OnMainLoad(object sender, System.EventArgs e)
         {
+            using (SplashForm splash = new SplashForm())
+            {
+                splash.ShowDialog(this);
+            }
+            ddb();
+            OnMainResize(sender, e);
+            ShowLoginPanel(sender, e);
         }
 
         private void OnMainResize(object sender, System.EventArgs e)
         {
+            // The login, password and reset panels take turns in the middle of the area above the logo.
+            foreach (Panel panel in new Panel[] { LoginPanel, ResultPanel, DetailsPanel })
+            {
+                panel.Left = Math.Max(0, (WaitPanel.ClientSize.Width - panel.Width) / 2);
+                panel.Top = Math.Max(0, (WaitPanel.ClientSize.Height - LogoBox.Height - panel.Height) / 2);
+            }
+        }
+
+        #endregion
+
+        #region 输入框提示
+
+        /// <summary>
+        /// A box whose Tag is its placeholder shows it grey, and typed text black.
+        /// </summary>
+        private static void ShowPlaceholderColor(TextBox box)
+        {
+            box.ForeColor = box.Text == box.Tag as string ? Color.Gray : Color.Black;
+        }
+
+        private static void ClearPlaceholder(TextBox box)
+        {
+            if (box.Text == box.Tag as string)
+            {
+                box.Text = string.Empty;
+            }
+        }
+
+        private static void RestorePlaceholder(TextBox box)
+        {
+            if (box.Text.Length == 0)
+            {
+                box.Text = box.Tag as string;
+            }
         }
 
         #endregion

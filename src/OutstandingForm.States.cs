@@ -1,0 +1,31 @@
+using System;
+
+public sealed partial class OutstandingForm
+{
+    private sealed partial class StringUpdateState
+    {
+        /// <summary>
+        /// One live update as text, its fields separated as in the list.
+        /// </summary>
+        internal void ayl()
+        {
+            Form.InsertRow(Message.Split(new[] { StringTable.px(-1758694386) }, StringSplitOptions.None));
+        }
+    }
+
+    private sealed partial class StringArrayUpdateState
+    {
+        internal void ayo()
+        {
+            Form.InsertRow(Rows);
+        }
+    }
+
+    private sealed partial class SplitUpdateState
+    {
+        internal void ayr()
+        {
+            Form.LoadRows(Lines);
+        }
+    }
+}

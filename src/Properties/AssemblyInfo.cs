@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests reach the program's internal classes (Settings, ConfigStore, ...).
+[assembly: InternalsVisibleTo("Selvaria.Tests")]

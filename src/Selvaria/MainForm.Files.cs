@@ -1,0 +1,22 @@
+namespace Selvaria
+{
+    public sealed partial class Main
+    {
+        #region 文件服务器协议
+
+        /// <summary>
+        /// Message heads of the file server's protocol, as FileTransferForm compares and sends them:
+        /// the server's get_file_info, its matching (challenge) and upload_success heads, and the
+        /// client's answer to a challenge.
+        /// </summary>
+        public const string bkm = "get_file_info";
+
+        public const string bkn = "matching";
+
+        public const string bko = "upload_success";
+
+        public const string bkl = "receive_file_challenge";
+
+        #endregion
+    }
+}

@@ -1,0 +1,200 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+// The main window's start and its menu: each item that opens a window, clicked in the main window.
+public class MainMenuTests
+{
+    [Fact]
+    public void StartShowsTheSplashThenTheLoginPanel()
+    {
+        using (Selvaria.Main main = new Selvaria.Main())
+        using (Timer timer = new Timer { Interval = 50 })
+        {
+            bool splash = false;
+            timer.Tick += delegate { splash |= Shown(typeof(SplashForm)) != null; };
+            timer.Start();
+            main.Show();
+            timer.Stop();
+
+            Assert.True(splash);
+            Assert.True(main.Controls.Find("pnlLin", true)[0].Visible);
+        }
+    }
+
+    [Theory]
+    [InlineData("mnuDealOpen", typeof(OrderForm))]
+    [InlineData("toolStripMyAcc", typeof(OrderForm))]
+    [InlineData("mnuNewOrders", typeof(OrderForm))]
+    [InlineData("toolStripSIDivest", typeof(OrderForm))]
+    [InlineData("mnuCtxChtNewSellShift", typeof(OrderForm))]
+    [InlineData("mnuCtxChtNewBuyShift", typeof(OrderForm))]
+    [InlineData("mnuCtxChtNewAddShift", typeof(OrderForm))]
+    [InlineData("mnuretNAddShift", typeof(OrderForm))]
+    [InlineData("mnuChtNew", typeof(OrderForm))]
+    [InlineData("retNAtsell", typeof(OrderForm))]
+    [InlineData("mnuChtNewAdd", typeof(OrderForm))]
+    [InlineData("mnuCtxChtNewSellAdd", typeof(OrderForm))]
+    [InlineData("retNewadd", typeof(OrderForm))]
+    [InlineData("toolStripBO", typeof(OrderForm))]
+    [InlineData("toolStripSO", typeof(OrderForm))]
+    [InlineData("mnuDealsExplorer", typeof(TradeSearchForm))]
+    [InlineData("mnuDealsRobot", typeof(QuoteGridForm))]
+    [InlineData("mnuPosMoc", typeof(TradeLogForm3))]
+    [InlineData("mnuposChart", typeof(PriceChartForm))]
+    [InlineData("mnuposJournal", typeof(TradeLogForm2))]
+    [InlineData("mnumonArk", typeof(TradeLogForm))]
+    [InlineData("mnuFinance", typeof(TotalsGridForm))]
+    [InlineData("ToolStripMenuItem130", typeof(MergedHeaderGridForm))]
+    [InlineData("mnuOpnAddOps", typeof(OutstandingForm))]
+    [InlineData("toolStripStopAll", typeof(OutstandingForm))]
+    [InlineData("mnuLiveOrders", typeof(OutstandingForm))]
+    [InlineData("mnuOpnAccops", typeof(OutstandingForm2))]
+    [InlineData("mnuNos", typeof(OutstandingOrdersForm))]
+    [InlineData("mnuActiveOrder", typeof(OutstandingOrdersForm2))]
+    [InlineData("toolStripSIU", typeof(OutstandingOrdersForm2))]
+    [InlineData("mnualgoScalp", typeof(TradeGridForm2))]
+    [InlineData("mnuOpnAccopsTmp", typeof(NewsSource))]
+    [InlineData("toolStripSIABu", typeof(NewsSource))]
+    [InlineData("mnuAccopsSignals", typeof(Watchlist))]
+    [InlineData("mnuReport", typeof(TradeReportForm))]
+    [InlineData("ToolMtchIncStart", typeof(TradeReportForm))]
+    [InlineData("mnuOperactions", typeof(TradeGridForm))]
+    [InlineData("mnuOpConfig", typeof(AccountSecurityForm))]
+    [InlineData("ToolStripMenuItem4", typeof(LookupForm))]
+    [InlineData("ToolStripMenuItem69", typeof(LookupForm2))]
+    [InlineData("ToolStripMenuItem71", typeof(MessageForm))]
+    [InlineData("mnuInfo", typeof(CodeLookupForm))]
+    [InlineData("mnuOpRates", typeof(MarketGridForm))]
+    [InlineData("mnuXSenderSyncronization", typeof(TradeDetailForm))]
+    [InlineData("ElnetecSQLBarsToolStripMenuItem", typeof(Selvaria.GraphHistory))]
+    [InlineData("ElnetecrtymgmntToolStripMenuItem", typeof(TradeListForm))]
+    [InlineData("butnewTxt", typeof(TradeListForm))]
+    [InlineData("ElnetecwriterToolStripMenuItem", typeof(TradeGridForm3))]
+    [InlineData("toolStripButtontfdWinTrade", typeof(TradeGridForm3))]
+    [InlineData("ElnetecSQLToolStripMenuItem", typeof(SymbolQuoteForm))]
+    [InlineData("toolStripSQLLib", typeof(SymbolQuoteForm))]
+    [InlineData("ToolStripMenuItemSLAskDing", typeof(OrderBookView))]
+    [InlineData("Mnunxtools", typeof(BondPricingForm))]
+    [InlineData("mnuChtAuxTool", typeof(GridForm))]
+    [InlineData("mnuoGT", typeof(NoticeForm))]
+    [InlineData("butDEAL", typeof(NoticeForm))]
+    [InlineData("ToolStripHelp1", typeof(MainWindow))]
+    public void MenuItemShowsItsWindow(string item, Type window)
+    {
+        using (Selvaria.Main main = Started())
+        {
+            Click(main, item);
+            Form shown = Shown(window);
+            try
+            {
+                Assert.NotNull(shown);
+            }
+            finally
+            {
+                if (shown != null)
+                {
+                    shown.Dispose();
+                }
+            }
+        }
+    }
+
+    [Fact]
+    public void SettingsItemShowsTheSettingsDialog()
+    {
+        using (Selvaria.Main main = Started())
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            bool shown = false;
+            timer.Tick += delegate
+            {
+                Form settings = Shown(typeof(SettingsForm));
+                if (settings != null && settings.IsHandleCreated)
+                {
+                    shown = true;
+                    timer.Stop();
+                    settings.Close();
+                }
+            };
+            timer.Start();
+            Click(main, "mnuOptions");
+
+            Assert.True(shown);
+        }
+    }
+
+    [Fact]
+    public void WindowClosedWithItsCloseBoxOpensAgainFromItsMenuItem()
+    {
+        using (Selvaria.Main main = Started())
+        {
+            // TradeLogForm3 hides on close; Watchlist closes itself for good (disposed on Mono).
+            Click(main, "mnuPosMoc");
+            Form log = Shown(typeof(TradeLogForm3));
+            log.Close();
+            Assert.Null(Shown(typeof(TradeLogForm3)));
+            Click(main, "mnuPosMoc");
+            Assert.Same(log, Shown(typeof(TradeLogForm3)));
+
+            Click(main, "mnuAccopsSignals");
+            Shown(typeof(Watchlist)).Close();
+            Assert.Null(Shown(typeof(Watchlist)));
+            Click(main, "mnuAccopsSignals");
+            Assert.NotNull(Shown(typeof(Watchlist)));
+        }
+    }
+
+    /// <summary>
+    /// The main window as the program starts it: shown, so that its child windows show too.
+    /// </summary>
+    private static Selvaria.Main Started()
+    {
+        // AppLauncher.Main, which the tests do not run, selects a theme before the main window.
+        if (AppLauncher.SelectedTheme == null)
+        {
+            AppLauncher.SelectedTheme = new SkinConfig("000001", "Classic", false, false, Color.White, Color.Transparent, Color.Black, true, null, null, null, false, string.Empty, false);
+        }
+        Selvaria.Main main = new Selvaria.Main();
+        main.Show();
+        return main;
+    }
+
+    /// <summary>
+    /// Clicks an item by its designer name. Items that the program keeps disabled until a login
+    /// are enabled first.
+    /// </summary>
+    private static void Click(Selvaria.Main main, string name)
+    {
+        ToolStripItem item = Find(main.MainMenuStrip.Items, name);
+        item.Enabled = true;
+        item.PerformClick();
+    }
+
+    private static ToolStripItem Find(ToolStripItemCollection items, string name)
+    {
+        foreach (ToolStripItem item in items)
+        {
+            ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+            ToolStripItem found = item.Name == name ? item : dropDown != null ? Find(dropDown.DropDownItems, name) : null;
+            if (found != null)
+            {
+                return found;
+            }
+        }
+        return null;
+    }
+
+    private static Form Shown(Type window)
+    {
+        foreach (Form form in Application.OpenForms)
+        {
+            if (form.GetType() == window && form.Visible && !form.IsDisposed)
+            {
+                return form;
+            }
+        }
+        return null;
+    }
+}

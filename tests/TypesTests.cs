@@ -1,0 +1,336 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using Selvaria.Properties;
+using Xunit;
+
+// The jobs that the settings, the small types and the helper halves make work, through the windows
+// and classes that use them.
+public class TypesTests
+{
+    public TypesTests()
+    {
+        // The windows colour their buttons from the theme that AppLauncher.Main picks.
+        if (AppLauncher.SelectedTheme == null)
+        {
+            AppLauncher.SelectedTheme = new SkinConfig("T0", "Test", false, false, Color.White, Color.Navy, Color.Black, true, null, null, null, false, string.Empty, false);
+        }
+    }
+
+    [Fact]
+    public void SettingChangedInSettingsFormIsReadBackAfterSave()
+    {
+        bool before = Settings.Default.AnnNotify_Checked;
+        try
+        {
+            using (Selvaria.Main main = new Selvaria.Main())
+            using (SettingsForm form = new SettingsForm(main, 1))
+            {
+                // Load shows the stored values in the controls first.
+                form.Show();
+                ((CheckBox)Field(form, "announcementCheckBox")).Checked = !before;
+            }
+            // A new instance reads the user settings file, not the memory of Settings.Default.
+            Assert.Equal(!before, new Settings().AnnNotify_Checked);
+            // Settings the dialog did not touch keep their values through the save.
+            Assert.Equal(Settings.Default.BuyColor, new Settings().BuyColor);
+        }
+        finally
+        {
+            Settings.Default.AnnNotify_Checked = before;
+            Settings.Default.Save();
+        }
+    }
+
+    [Fact]
+    public void PriceDataIsSavedCompressedAndLoadsBack()
+    {
+        PriceStore saved = new PriceStore();
+        saved.InsertRow("GZ1", "10", "12", "9", "11", "500", "02 Jan 24 9:30");
+        saved.SaveToFile();
+        string file = Selvaria.Main.path_MainFolder + "\\datacentre.spt";
+        try
+        {
+            Assert.DoesNotContain("GZ1", File.ReadAllText(file));
+            PriceStore loaded = new PriceStore();
+            loaded.LoadFromFile();
+            Assert.Equal(11.0, (double)loaded.SelectRows("GZ1")[0]["Close"]);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void PasswordChangeComparesAndSendsEncodedPasswords()
+    {
+        string role = ConfigStore.Role;
+        ConfigStore.Role = XorHexCodec.XorHexEncode("Oldpass1");
+        try
+        {
+            using (Selvaria.Main main = new Selvaria.Main())
+            using (AccountSecurityForm form = new AccountSecurityForm(main))
+            {
+                TextBox oldBox = (TextBox)Field(form, "oldUserPasswordBox");
+                ((TextBox)Field(form, "newUserPasswordBox")).Text = "Newpass12";
+                ((TextBox)Field(form, "confirmUserPasswordBox")).Text = "Newpass12";
+                Label status = (Label)Field(form, "statusLabel");
+
+                oldBox.Text = "Oldpass2";
+                Run(form, "OnChangeUserPasswordClick");
+                Assert.Equal("Неправильный старый пароль пользователя", status.Text);
+
+                oldBox.Text = "Oldpass1";
+                Run(form, "OnChangeUserPasswordClick");
+                Assert.Equal(string.Empty, status.Text);
+                string sent = ((Queue<string>)Field(main, "sendQueue")).Dequeue();
+                Assert.Contains("eww=" + ConfigStore.Role, sent);
+                Assert.DoesNotContain("Newpass12", sent);
+            }
+        }
+        finally
+        {
+            ConfigStore.Role = role;
+        }
+    }
+
+    [Fact]
+    public void ChildWindowButtonsTakeTheThemeColours()
+    {
+        SkinConfig theme = AppLauncher.SelectedTheme;
+        AppLauncher.SelectedTheme = new SkinConfig("T1", "Test", false, false, Color.Honeydew, Color.Navy, Color.Black, true, null, null, null, false, string.Empty, false);
+        try
+        {
+            using (Selvaria.Main main = new Selvaria.Main())
+            using (AccountSecurityForm form = new AccountSecurityForm(main))
+            {
+                form.Show();
+                Button button = (Button)Field(form, "changeUserPasswordButton");
+                Assert.Equal(Color.Navy, button.ForeColor);
+                Assert.Equal(Color.Honeydew, button.BackColor);
+            }
+        }
+        finally
+        {
+            AppLauncher.SelectedTheme = theme;
+        }
+    }
+
+    [Fact]
+    public void OrderTicketTakesTheSessionStyleColours()
+    {
+        using (Selvaria.Main main = new Selvaria.Main())
+        using (OrderForm form = new OrderForm(main))
+        {
+            main.Session.Info = new ColorPair(Color.Ivory, Color.Teal);
+            main.Session.Warning.Foreground = Color.Maroon;
+            Run(form, "initFieldValue");
+            Control close = (Control)Field(form, "p_txt_Close");
+            Assert.Equal(Color.Teal, close.ForeColor);
+            Assert.Equal(Color.Ivory, close.BackColor);
+            Assert.Equal(Color.Maroon, ((Control)Field(form, "p_txt_Open")).ForeColor);
+        }
+    }
+
+    [Fact]
+    public void NoticeShowsTheSessionTitleAndKeepsTheExportNote()
+    {
+        SkinConfig theme = AppLauncher.SelectedTheme;
+        AppLauncher.SelectedTheme = new SkinConfig("T1", "Test", false, false, Color.White, Color.Navy, Color.Black, true, null, null, null, false, string.Empty, false);
+        ConfigStore.bvm = "Session title";
+        ConfigStore.bvl = "0|1|Name|Street|City|Zip|Country|Export note|Disclaimer|Text";
+        try
+        {
+            using (NoticeForm form = new NoticeForm())
+            {
+                form.Show();
+                Assert.Equal("Session title", ((Label)Field(form, "titleLabel")).Text);
+                Assert.Equal("Export note", ConfigStore.Notes);
+            }
+        }
+        finally
+        {
+            AppLauncher.SelectedTheme = theme;
+            ConfigStore.bvm = string.Empty;
+            ConfigStore.bvl = null;
+        }
+    }
+
+    [Fact]
+    public void MainWindowClosesWithItsButton()
+    {
+        using (MainWindow window = new MainWindow())
+        {
+            System.Windows.Forms.Timer click = new System.Windows.Forms.Timer { Interval = 100 };
+            click.Tick += delegate
+            {
+                click.Stop();
+                ((Button)window.Controls.Find("closeButton", true)[0]).PerformClick();
+            };
+            click.Start();
+            Assert.Equal(DialogResult.OK, window.ShowDialog());
+        }
+    }
+
+    // The tests below open windows whose designer code reads their resources.
+
+    [Fact]
+    public void QueuedNewsIsShownAsAMessageRow()
+    {
+        Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "log"));
+        CloseMessageLog();
+        using (Selvaria.Main main = new Selvaria.Main())
+        using (MessageForm form = new MessageForm(main))
+        {
+            try
+            {
+                form.Show();
+                form.EnqueueMessage(new Request(3) { Argument = "Market opens at nine" });
+                WaitFor(() => form.MessageGrid.Rows.Count > 0);
+                Assert.Equal("Market opens at nine", form.MessageGrid[0, 1]);
+            }
+            finally
+            {
+                CloseMessageLog();
+            }
+        }
+    }
+
+    [Fact]
+    public void RecoveredStatementFillsTheDetailAndTheGroupsTrades()
+    {
+        string[] tags =
+        {
+            Tag(ReverseFieldString.stmt_account, FIXCPropertyFileStrings.deals_text),
+            Tag(ReverseFieldString.stmt_branch, "BR7"),
+            Tag(ReverseFieldString.stmt_date, "2024-01-02"),
+            Tag(ReverseFieldString.stmt_time, "09:30:00"),
+            Tag(ReverseFieldString.stmt_msgtype, FIXCPropertyFileStrings.lc_recover),
+            Tag("symbol", "GZ7"),
+        };
+        string statement = "{" + string.Join(FIXCPropertyFileStrings.tag_separator, tags) + "}";
+        Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "log"));
+        CloseMessageLog();
+        using (Selvaria.Main main = new Selvaria.Main())
+        using (MessageForm form = new MessageForm(main))
+        {
+            try
+            {
+                form.AppendDetailRows("S|" + GzipStringCodec.Compress(statement) + "|0");
+
+                Assert.StartsWith("BR7 - ", form.DetailGrid[0, 0].ToString());
+                Trade trade = TradeRegistry.Trades.Find(t => t.Symbol == "GZ7");
+                Assert.Equal(FIXCPropertyFileStrings.deals_text, trade.Account);
+                Assert.Equal(new DateTime(2024, 1, 2, 9, 30, 0), trade.TradeDate);
+                TradeRegistry.Trades.Remove(trade);
+            }
+            finally
+            {
+                CloseMessageLog();
+            }
+        }
+    }
+
+    [Fact]
+    public void AccountListingIsCachedWithItsTime()
+    {
+        string listing = "K9\tx\tSYM A\tB\t100\t40" + Environment.NewLine;
+        using (Selvaria.Main main = new Selvaria.Main())
+        using (SymbolQuoteForm form = new SymbolQuoteForm(main))
+        {
+            form.LoadGrid(listing);
+            Record entry = SymbolQuoteForm.EntryCache["K9"];
+            Assert.Equal(listing, entry.Description);
+            Assert.True(DateTime.Now.Subtract(entry.CreatedAt).TotalMinutes < 1);
+            SymbolQuoteForm.EntryCache.Remove("K9");
+        }
+    }
+
+    [Fact]
+    public void ListReplyFillsTheLookupGrid()
+    {
+        using (Selvaria.Main main = new Selvaria.Main())
+        using (LookupForm form = new LookupForm(main))
+        {
+            IntPtr handle = form.Handle;
+            form.ShowAsync("L1|one*L2|two*");
+            C1FlexGrid grid = (C1FlexGrid)Field(form, "grid");
+            Assert.Equal(grid.Rows.Fixed + 2, grid.Rows.Count);
+            Assert.Equal("two", grid[grid.Rows.Fixed + 1, 1]);
+        }
+    }
+
+    [Fact]
+    public void TradeRecordsFillTheTradeLog()
+    {
+        string[] fields = new string[21];
+        for (int i = 0; i < fields.Length; i++)
+        {
+            fields[i] = i.ToString();
+        }
+        fields[1] = "T100";
+        using (Selvaria.Main main = new Selvaria.Main())
+        using (TradeLogForm2 form = new TradeLogForm2(main))
+        {
+            IntPtr handle = form.Handle;
+            form.UpdateRowsOnUi(string.Join("|", fields) + "*");
+            C1FlexGrid grid = (C1FlexGrid)Field(form, "flexGrid");
+            Assert.Equal("T100", grid[1, "TradeID"]);
+        }
+    }
+
+    [Fact]
+    public void StatusTextIsShownOnTheStopOrderList()
+    {
+        using (Selvaria.Main main = new Selvaria.Main())
+        using (OutstandingForm2 form = new OutstandingForm2(main, string.Empty, string.Empty))
+        {
+            form.Show();
+            form.ShowStatusText("Orders updated");
+            Assert.Equal("Orders updated", ((Label)Field(form, "tspn1")).Text);
+        }
+    }
+
+    private static string Tag(string name, string value)
+    {
+        string quote = FIXCPropertyFileStrings.squote_character;
+        return quote + name + quote + FIXCPropertyFileStrings.equal_character + quote + value + quote;
+    }
+
+    // The window keeps its day's message file open in a static field, so a window made after
+    // another one in the same process could not create it again.
+    private static void CloseMessageLog()
+    {
+        TextWriter log = (TextWriter)typeof(MessageForm).GetField("file_", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        if (log != null)
+        {
+            log.Close();
+        }
+    }
+
+    private static object Field(object owner, string name)
+    {
+        return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+    }
+
+    private static void Run(object owner, string handler)
+    {
+        owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
+    }
+
+    private static void WaitFor(Func<bool> done)
+    {
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (!done() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+// The child windows' resources (.resx): what the windows' code reads from them. That every such
+// window builds and shows from its menu item is in MainMenuTests.
+public class WindowsTests
+{
+    [Fact]
+    public void WindowsBuildWhatTheirCodeNeedsFromTheirResources()
+    {
+        if (AppLauncher.SelectedTheme == null)
+        {
+            AppLauncher.SelectedTheme = new SkinConfig("000001", "Classic", false, false, Color.White, Color.Transparent, Color.Black, true, null, null, null, false, string.Empty, false);
+        }
+        using (Selvaria.Main main = new Selvaria.Main())
+        {
+            main.Show();
+            // The quote window has no menu item; the main window opens it for the other windows.
+            main.dcr(main.QuoteGrid);
+            Assert.True(main.QuoteGrid.Visible);
+
+            // The message window's Groups tab looks its tree up by the node names in the resources.
+            main.dcr(main.ChartPanel);
+            TreeView tree = (TreeView)main.ChartPanel.Controls.Find("trvwScp", true)[0];
+            foreach (string account in new string[] { "Deals", "DPU", "Quotes", "Stream" })
+            {
+                Assert.NotNull(tree.Nodes["All"].Nodes[account]);
+            }
+        }
+    }
+}
