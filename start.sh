@@ -15,5 +15,5 @@ export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then
     mono Selvaria.exe "$@"
 else
-    xvfb-run -a -s "-screen 0 1600x900x24" mono Selvaria.exe "$@"
+    xvfb-run -a -s "-screen 0 1920x1080x24" mono Selvaria.exe "$@"
 fi

@@ -83,7 +83,7 @@ public sealed class TradeGridForm3 : PersistentChildForm
         {
             Row row = grid.Rows.Add();
             row[StringTable.Get(
-            -1758696552)] = quote.Symbol;
+            -1758696527)] = quote.Symbol;
             row[StringTable.Get(-1758696539)] = quote.OpenPrice;
             row[StringTable.Get(-1758701720)] = quote.HighPrice;
             row[StringTable.Get(-1758704456)] = quote.LowPrice;

@@ -10,6 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
+using static TestHost;
 
 // The connection to the trading server: the login, the request and reply threads, and each reply
 // handed through the main window's routing into the window that sends its request.
@@ -51,7 +52,7 @@ public class ConnectionTests
             }
             finally
             {
-                Handler(main, "OnSignOutClick");
+                Run(main, "OnSignOutClick");
                 server.Stop();
                 ConfigStore.Mode = string.Empty;
             }
@@ -89,7 +90,7 @@ public class ConnectionTests
                 LogIn(main, Port(server), "demo", "Secret1");
                 SymbolQuoteForm ledger = Open<SymbolQuoteForm>(main, "ElnetecSQLToolStripMenuItem");
                 ((TextBox)Field(ledger, "txtAccountNo")).Text = "AL1";
-                Handler(ledger, "txtAccountNo_TextChanged");
+                Run(ledger, "txtAccountNo_TextChanged");
                 C1FlexGrid grid = (C1FlexGrid)Field(ledger, "simpleView");
                 for (int wait = 0; wait < 100 && !"CU".Equals(grid[1, 0]); wait++)
                 {
@@ -103,7 +104,7 @@ public class ConnectionTests
             }
             finally
             {
-                Handler(main, "OnSignOutClick");
+                Run(main, "OnSignOutClick");
                 server.Stop();
                 ConfigStore.Mode = string.Empty;
             }
@@ -298,7 +299,7 @@ public class ConnectionTests
         main.Controls.Find("txtPort", true)[0].Text = port.ToString();
         main.Controls.Find("txtAcntNum", true)[0].Text = account;
         main.Controls.Find("UserId", true)[0].Text = password;
-        Handler(main, "OnLoginButtonClick");
+        Run(main, "OnLoginButtonClick");
     }
 
     private static string Status(Selvaria.Main main)
@@ -309,58 +310,5 @@ public class ConnectionTests
     private static string Fields(params string[] fields)
     {
         return string.Join(FieldSeparator, fields);
-    }
-
-    private static Selvaria.Main Started()
-    {
-        if (AppLauncher.SelectedTheme == null)
-        {
-            AppLauncher.SelectedTheme = new SkinConfig("000001", "Classic", false, false, Color.White, Color.Transparent, Color.Black, true, null, null, null, false, string.Empty, false);
-        }
-        Selvaria.Main main = new Selvaria.Main();
-        main.Show();
-        return main;
-    }
-
-    /// <summary>
-    /// Opens a window by clicking its menu item (enabled first, as a login does).
-    /// </summary>
-    private static T Open<T>(Selvaria.Main main, string item) where T : Form
-    {
-        ToolStripItem found = Find(main.MainMenuStrip.Items, item);
-        found.Enabled = true;
-        found.PerformClick();
-        foreach (Form form in main.MdiChildren)
-        {
-            if (form is T)
-            {
-                return (T)form;
-            }
-        }
-        return null;
-    }
-
-    private static ToolStripItem Find(ToolStripItemCollection items, string name)
-    {
-        foreach (ToolStripItem item in items)
-        {
-            ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
-            ToolStripItem found = item.Name == name ? item : dropDown != null ? Find(dropDown.DropDownItems, name) : null;
-            if (found != null)
-            {
-                return found;
-            }
-        }
-        return null;
-    }
-
-    private static object Field(object owner, string name)
-    {
-        return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-    }
-
-    private static void Handler(object owner, string name)
-    {
-        owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
     }
 }

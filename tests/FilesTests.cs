@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
+using static TestHost;
 
 // The outside services: the file server's download, the web page's market table and print preview.
 // The file server and the web page are the stand-ins of stubs/Servers, started here in-process.
@@ -109,27 +110,6 @@ public class FilesTests
         }
         Directory.CreateDirectory(folder);
         return folder;
-    }
-
-    private static object Field(object owner, string name)
-    {
-        return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-    }
-
-    // Runs a window's event handler as its control would.
-    private static void Run(object owner, string handler)
-    {
-        owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
-    }
-
-    private static void WaitFor(Func<bool> done)
-    {
-        DateTime end = DateTime.Now.AddSeconds(20);
-        while (!done() && DateTime.Now < end)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
     }
 
     // Closes the modal dialog a handler opens (message box, print preview) once ready() holds, or

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
+using static TestHost;
 
 // The main window's start and its menu: each item that opens a window, clicked in the main window.
 public class MainMenuTests
@@ -144,57 +145,5 @@ public class MainMenuTests
             Click(main, "mnuAccopsSignals");
             Assert.NotNull(Shown(typeof(Watchlist)));
         }
-    }
-
-    /// <summary>
-    /// The main window as the program starts it: shown, so that its child windows show too.
-    /// </summary>
-    private static Selvaria.Main Started()
-    {
-        // AppLauncher.Main, which the tests do not run, selects a theme before the main window.
-        if (AppLauncher.SelectedTheme == null)
-        {
-            AppLauncher.SelectedTheme = new SkinConfig("000001", "Classic", false, false, Color.White, Color.Transparent, Color.Black, true, null, null, null, false, string.Empty, false);
-        }
-        Selvaria.Main main = new Selvaria.Main();
-        main.Show();
-        return main;
-    }
-
-    /// <summary>
-    /// Clicks an item by its designer name. Items that the program keeps disabled until a login
-    /// are enabled first.
-    /// </summary>
-    private static void Click(Selvaria.Main main, string name)
-    {
-        ToolStripItem item = Find(main.MainMenuStrip.Items, name);
-        item.Enabled = true;
-        item.PerformClick();
-    }
-
-    private static ToolStripItem Find(ToolStripItemCollection items, string name)
-    {
-        foreach (ToolStripItem item in items)
-        {
-            ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
-            ToolStripItem found = item.Name == name ? item : dropDown != null ? Find(dropDown.DropDownItems, name) : null;
-            if (found != null)
-            {
-                return found;
-            }
-        }
-        return null;
-    }
-
-    private static Form Shown(Type window)
-    {
-        foreach (Form form in Application.OpenForms)
-        {
-            if (form.GetType() == window && form.Visible && !form.IsDisposed)
-            {
-                return form;
-            }
-        }
-        return null;
     }
 }

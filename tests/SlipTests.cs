@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
+using static TestHost;
 
 // The rules mended in issue 10, each through the class the program uses.
 public class SlipTests
@@ -106,29 +107,5 @@ public class SlipTests
 
             Assert.Equal(C1.Win.C1Chart.Chart2DTypeEnum.Line, chart.ChartGroups[0].ChartType);
         }
-    }
-
-    internal static Selvaria.Main Started()
-    {
-        if (AppLauncher.SelectedTheme == null)
-        {
-            AppLauncher.SelectedTheme = new SkinConfig("000001", "Classic", false, false, Color.White, Color.Transparent, Color.Black, true, null, null, null, false, string.Empty, false);
-        }
-        Selvaria.Main main = new Selvaria.Main();
-        main.Show();
-        return main;
-    }
-
-    internal static C1FlexGrid Grid(Control parent)
-    {
-        foreach (Control control in parent.Controls)
-        {
-            C1FlexGrid grid = control as C1FlexGrid ?? Grid(control);
-            if (grid != null)
-            {
-                return grid;
-            }
-        }
-        return null;
     }
 }

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Selvaria.Properties;
 using Xunit;
+using static TestHost;
 
 // The jobs that the settings, the small types and the helper halves make work, through the windows
 // and classes that use them.
@@ -183,22 +184,13 @@ public class TypesTests
     [Fact]
     public void QueuedNewsIsShownAsAMessageRow()
     {
-        Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "log"));
-        CloseMessageLog();
         using (Selvaria.Main main = new Selvaria.Main())
         using (MessageForm form = new MessageForm(main))
         {
-            try
-            {
-                form.Show();
-                form.EnqueueMessage(new Request(3) { Argument = "Market opens at nine" });
-                WaitFor(() => form.MessageGrid.Rows.Count > 0);
-                Assert.Equal("Market opens at nine", form.MessageGrid[0, 1]);
-            }
-            finally
-            {
-                CloseMessageLog();
-            }
+            form.Show();
+            form.EnqueueMessage(new Request(3) { Argument = "Market opens at nine" });
+            WaitFor(() => form.MessageGrid.Rows.Count > 0);
+            Assert.Equal("Market opens at nine", form.MessageGrid[0, 1]);
         }
     }
 
@@ -215,25 +207,16 @@ public class TypesTests
             Tag("symbol", "GZ7"),
         };
         string statement = "{" + string.Join(FIXCPropertyFileStrings.tag_separator, tags) + "}";
-        Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "log"));
-        CloseMessageLog();
         using (Selvaria.Main main = new Selvaria.Main())
         using (MessageForm form = new MessageForm(main))
         {
-            try
-            {
-                form.AppendDetailRows("S|" + GzipStringCodec.Compress(statement) + "|0");
+            form.AppendDetailRows("S|" + GzipStringCodec.Compress(statement) + "|0");
 
-                Assert.StartsWith("BR7 - ", form.DetailGrid[0, 0].ToString());
-                Trade trade = TradeRegistry.Trades.Find(t => t.Symbol == "GZ7");
-                Assert.Equal(FIXCPropertyFileStrings.deals_text, trade.Account);
-                Assert.Equal(new DateTime(2024, 1, 2, 9, 30, 0), trade.TradeDate);
-                TradeRegistry.Trades.Remove(trade);
-            }
-            finally
-            {
-                CloseMessageLog();
-            }
+            Assert.StartsWith("BR7 - ", form.DetailGrid[0, 0].ToString());
+            Trade trade = TradeRegistry.Trades.Find(t => t.Symbol == "GZ7");
+            Assert.Equal(FIXCPropertyFileStrings.deals_text, trade.Account);
+            Assert.Equal(new DateTime(2024, 1, 2, 9, 30, 0), trade.TradeDate);
+            TradeRegistry.Trades.Remove(trade);
         }
     }
 
@@ -301,36 +284,5 @@ public class TypesTests
     {
         string quote = FIXCPropertyFileStrings.squote_character;
         return quote + name + quote + FIXCPropertyFileStrings.equal_character + quote + value + quote;
-    }
-
-    // The window keeps its day's message file open in a static field, so a window made after
-    // another one in the same process could not create it again.
-    private static void CloseMessageLog()
-    {
-        TextWriter log = (TextWriter)typeof(MessageForm).GetField("file_", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-        if (log != null)
-        {
-            log.Close();
-        }
-    }
-
-    private static object Field(object owner, string name)
-    {
-        return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-    }
-
-    private static void Run(object owner, string handler)
-    {
-        owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
-    }
-
-    private static void WaitFor(Func<bool> done)
-    {
-        DateTime end = DateTime.Now.AddSeconds(10);
-        while (!done() && DateTime.Now < end)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
     }
 }

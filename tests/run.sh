@@ -17,4 +17,4 @@ lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups
 lpadmin -d PDF
 dotnet build tests/Selvaria.Tests.csproj -nologo -v q
 runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3" -name xunit.console.exe -path '*net48*' | head -n 1)"
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1600x900x24" mono "$runner" tests/bin/Debug/net48/Selvaria.Tests.dll -parallel none "$@"
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1920x1080x24" mono "$runner" tests/bin/Debug/net48/Selvaria.Tests.dll -parallel none "$@"

@@ -126,7 +126,10 @@ namespace Selvaria
                 ShowConnectionStatus("Invalid port: " + UserNameBox.Text);
                 return;
             }
-            Login(PasswordBox.Text.Trim(), port, ServerBox.Text.Trim(), ConfirmBox.Text);
+            if (Login(PasswordBox.Text.Trim(), port, ServerBox.Text.Trim(), ConfirmBox.Text))
+            {
+                dcr(QuoteGrid);
+            }
         }
 
         /// <summary>
@@ -391,6 +394,10 @@ namespace Selvaria
             else if (TakeBody(line, StringTable.Get(-1758696215), out body))
             {
                 Opened<LookupForm>()?.FillChoices(body);
+            }
+            else if (TakeBody(line, StringTable.px(-1758669878), out body))
+            {
+                Opened<MarketWatchForm>()?.ReloadGrid(body);
             }
         }
 

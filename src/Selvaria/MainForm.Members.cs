@@ -29,6 +29,11 @@ namespace Selvaria
         public static string csv = Folder("Download");
         public static string path_MainFolder = Folder("Data");
 
+        /// <summary>
+        /// The folder MessageForm writes its day's message log into.
+        /// </summary>
+        private static string logFolder = Folder("log");
+
         public static string cse = Application.ProductVersion;
 
         public static Image LogoImage = ImageResources.GetImage15();

@@ -165,6 +165,11 @@ internal sealed class TradingServer
         {
             replies.Add(line + Join(Kind("choices").Take(1), 1, "|", ""));
         }
+        else if (line.StartsWith(StringTable.px(-1758669878)))
+        {
+            // The watch list's request for a server list: its header, then the codes of the lists.
+            replies.Add(StringTable.px(-1758669878) + StringTable.px(-1758721125) + string.Join(",", Kind("list").Select(l => l[2])));
+        }
         return user;
     }
 
