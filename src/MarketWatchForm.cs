@@ -2557,8 +2557,9 @@ public sealed partial class MarketWatchForm : PersistentChildForm
 
     private void sortMenuItem_Click(object sender, EventArgs e)
     {
-        // Sorting raises AfterSort, which rebuilds the row lookup.
+        // A sort from code raises no AfterSort, so the row lookup is rebuilt here.
         flexGrid1.Sort(SortFlags.Ascending, 2);
+        RebuildRowIndex();
     }
 
     private void ohlColorCheckBox_CheckedChanged(object sender, EventArgs e)

@@ -1,6 +1,7 @@
-using System.Drawing;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
 using Xunit;
+using static TestHost;
 
 // The child windows' resources (.resx): what the windows' code reads from them. That every such
 // window builds and shows from its menu item is in MainMenuTests.
@@ -9,13 +10,8 @@ public class WindowsTests
     [Fact]
     public void WindowsBuildWhatTheirCodeNeedsFromTheirResources()
     {
-        if (AppLauncher.SelectedTheme == null)
+        using (Selvaria.Main main = Started())
         {
-            AppLauncher.SelectedTheme = new SkinConfig("000001", "Classic", false, false, Color.White, Color.Transparent, Color.Black, true, null, null, null, false, string.Empty, false);
-        }
-        using (Selvaria.Main main = new Selvaria.Main())
-        {
-            main.Show();
             // The quote window has no menu item; the main window opens it for the other windows.
             main.dcr(main.QuoteGrid);
             Assert.True(main.QuoteGrid.Visible);
@@ -27,6 +23,24 @@ public class WindowsTests
             {
                 Assert.NotNull(tree.Nodes["All"].Nodes[account]);
             }
+        }
+    }
+
+    [Fact]
+    public void WatchListSortKeepsItsHeaderAndOrdersTheSymbols()
+    {
+        using (Selvaria.Main main = Started())
+        {
+            MarketWatchForm watch = main.QuoteGrid;
+            main.dcr(watch);
+            watch.ReloadGrid("CU2406,AL2406,ZN2406");
+            C1FlexGrid grid = Grid(watch);
+            object header = grid[0, 2];
+
+            Run(watch, "sortMenuItem_Click");
+
+            Assert.Equal(header, grid[0, 2]);
+            Assert.Equal(new object[] { "AL2406", "CU2406", "ZN2406" }, new[] { grid[1, 2], grid[2, 2], grid[3, 2] });
         }
     }
 }
