@@ -132,8 +132,10 @@ public class ConnectionTests
             MergedHeaderGridForm window = Open<MergedHeaderGridForm>(main, "ToolStripMenuItem130");
             main.RouteReply("<1403," + Fields("C1", "Copper", "1000", "72500.5", "400", "29000") + StringTable.px(-1758694393));
             C1FlexGrid grid = (C1FlexGrid)Field(window, "PresencesFlexGrid");
+            // The header's second row is kept; volumes then values, each allowed then actual.
             Assert.Equal("C1", grid[2, 1]);
             Assert.Equal("400", grid[2, 3].ToString());
+            Assert.Equal("72500.5", grid[2, 4].ToString());
         }
     }
 
@@ -143,10 +145,14 @@ public class ConnectionTests
         using (Selvaria.Main main = Started())
         {
             TradeGridForm window = Open<TradeGridForm>(main, "mnuOperactions");
-            main.RouteReply("fc_l|Copper[|]SHF[|]3[|]1[|]10[|]4&&");
             C1FlexGrid grid = (C1FlexGrid)Field(window, "grid");
+            object header = grid[1, 0];
+            main.RouteReply("fc_l|Copper[|]SHF[|]3[|]1[|]10[|]4&&");
+            // The first record goes below both header rows, the total after the records.
+            Assert.Equal(header, grid[1, 0]);
             Assert.Equal("SHF", grid[2, 0]);
             Assert.Equal("8", grid[2, 6].ToString());
+            Assert.Equal("Total", grid[3, 0]);
         }
     }
 

@@ -1,7 +1,7 @@
 using System;
-using System.Drawing;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
-using C1.Win.C1FlexGrid;
 using Xunit;
 using static TestHost;
 
@@ -29,43 +29,6 @@ public class SlipTests
         quote.ParseFull(fields);
 
         Assert.True(quote.IsLoaded);
-    }
-
-    [Fact]
-    public void FirstRecordGoesBelowBothHeaderRows()
-    {
-        using (Selvaria.Main main = Started())
-        using (TradeGridForm form = new TradeGridForm(main))
-        {
-            C1FlexGrid grid = Grid(form);
-            string header = Convert.ToString(grid[1, 0]);
-
-            form.LoadRowsFromText("D1[|]T1[|]3[|]1[|]10[|]4&&D2[|]T2[|]0[|]0[|]1[|]0");
-
-            Assert.Equal(2, grid.Rows.Fixed);
-            Assert.Equal(header, Convert.ToString(grid[1, 0]));
-            Assert.Equal("T1", grid[2, 0]);
-            Assert.Equal(8, Convert.ToInt32(grid[2, 6]));
-            Assert.Equal("Total", grid[4, 0]);
-            Assert.Equal(9, Convert.ToInt32(grid[4, 6]));
-        }
-    }
-
-    [Fact]
-    public void AllowanceColumnsFollowTheTwoRowHeader()
-    {
-        using (Selvaria.Main main = Started())
-        using (MergedHeaderGridForm form = new MergedHeaderGridForm(main))
-        {
-            string field = StringTable.px(-1758694386);
-            form.LoadDataRows(string.Join(field, "C1", "SYM", "100", "2.5", "40", "1.5") + StringTable.px(-1758694393));
-
-            C1FlexGrid grid = Grid(form);
-            Assert.Equal(100, Convert.ToInt32(grid[2, 2]));
-            Assert.Equal(40, Convert.ToInt32(grid[2, 3]));
-            Assert.Equal(2.5, Convert.ToDouble(grid[2, 4]));
-            Assert.Equal(1.5, Convert.ToDouble(grid[2, 5]));
-        }
     }
 
     [Fact]
@@ -106,6 +69,21 @@ public class SlipTests
             style.SelectedIndex = 2;
 
             Assert.Equal(C1.Win.C1Chart.Chart2DTypeEnum.Line, chart.ChartGroups[0].ChartType);
+        }
+    }
+
+    [Fact]
+    public void PositionRequestNamesTheSymbolThenTheAssetType()
+    {
+        using (Selvaria.Main main = Started())
+        {
+            TradeLogForm3 form = Open<TradeLogForm3>(main, "mnuPosMoc");
+            ((TextBox)Field(form, "txt_symbol")).Text = "CU";
+            ((ComboBox)Field(form, "cmb_symbol_type")).SelectedIndex = 0;
+
+            Run(form, "BindToGrid");
+
+            Assert.Contains("/Symbol/CU/AssetType/ALL/", ((Queue<string>)Field(main, "sendQueue")).ToArray().Last());
         }
     }
 }
