@@ -365,7 +365,7 @@ public sealed class OrderForm : PersistentChildForm
         {
             if (txtAccount.Text == trade.Code)
             {
-                lbl_Status.Text = trade.FormattedLimit + " " + trade.TimeText;
+                lbl_Status.Text = string.Format(StringTable.px(-1758673554), trade.FormattedLimit) + " " + string.Format(StringTable.px(-1758694937), trade.TimeText);
             }
         }
     }

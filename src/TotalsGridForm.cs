@@ -44,6 +44,7 @@ public sealed class TotalsGridForm : PersistentChildForm
         else
         {
             EnterAccountNumberTextBox.Text = AccountNumber;
+            NaraxData.Text = string.Empty;
 
             if (EnterAccountNumberTextBox.Text.Trim().Length > 1)
             {

@@ -92,11 +92,7 @@ public class ConnectionTests
                 ((TextBox)Field(ledger, "txtAccountNo")).Text = "AL1";
                 Run(ledger, "txtAccountNo_TextChanged");
                 C1FlexGrid grid = (C1FlexGrid)Field(ledger, "simpleView");
-                for (int wait = 0; wait < 100 && !"CU".Equals(grid[1, 0]); wait++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
+                WaitFor(() => "CU".Equals(grid[1, 0]));
 
                 Assert.Equal("ASK,A1,", received[1]);
                 Assert.Equal("CU", grid[1, 0]);
@@ -162,10 +158,20 @@ public class ConnectionTests
         using (Selvaria.Main main = Started())
         {
             OutstandingForm2 window = Open<OutstandingForm2>(main, "mnuOpnAccops");
-            main.RouteReply("b=42&" + Fields("CU", "Copper", "72500.5", "2", "A1", "T0930", "买一", "", "M", "2", "8001", "A1", "L1", "") + StringTable.px(-1758698309));
+            string separator = StringTable.px(-1758698309);
+            main.RouteReply("b=42&" + Fields("CU", "Copper", "72500.5", "2", "A1", "T0930", "买一", "", "M", "2", "8001", "A1", "L1", "") + separator
+                + Fields("AL", "Aluminium", "19000", "5", "A2", "T1015", "卖", "", "M", "5", "8002", "A2", "L1", "") + separator);
             C1FlexGrid grid = (C1FlexGrid)Field(window, "grid");
             Assert.Equal("CU", grid[1, "clm7"]);
             Assert.Equal("8001", grid[1, "clm17"]);
+
+            // A click on the security or the account header groups the rows under their totals.
+            MethodInfo afterSort = window.GetType().GetMethod("GridAfterSort", BindingFlags.Instance | BindingFlags.NonPublic);
+            afterSort.Invoke(window, new object[] { grid, new SortColEventArgs(grid.Cols["证券"].Index) });
+            Assert.Equal("A1的统计", grid[2, "证券"]);
+            Assert.Equal(2, grid[2, "clm4"]);
+            afterSort.Invoke(window, new object[] { grid, new SortColEventArgs(grid.Cols["clm3"].Index) });
+            Assert.Equal(" 123-123-123-A1,", grid[2, "证券"]);
         }
     }
 

@@ -31,8 +31,11 @@ public class FeedTests
                 {
                     // The grid lists the symbol in the default market and its row is selected; the
                     // windows open on it as the watch list's menu items and the main menu open them.
-                    watch.ReloadGrid("CU2406");
+                    // Sorted by symbol, CU2406 moves to row 1, where its quotes must then go.
+                    watch.ReloadGrid("ZN2406,CU2406");
+                    TestHost.Run(watch, "sortMenuItem_Click");
                     C1FlexGrid grid = (C1FlexGrid)watch.Controls.Find(StringTable.px(-1758667062), true)[0];
+                    Assert.Equal("CU2406", grid[1, 2]);
                     grid.Row = 1;
                     main.dcu("CU2406", market);
                     main.Prices.SetSymbol("CU2406", market);
@@ -62,6 +65,7 @@ public class FeedTests
                     Assert.Equal(72495d, grid[1, StringTable.px(-1758701085)]);
                     Assert.Equal(5d, grid[1, StringTable.px(-1758670751)]);
                     Assert.Equal(72480d, grid[1, StringTable.px(-1758670735)]);
+                    Assert.NotEqual(72495d, grid[2, StringTable.px(-1758701085)]);
                     // Detail window: the previous close message.
                     Assert.Equal("72480", Text(main.Portfolio, "priceTextBox"));
                     // Depth window: the full quote and the book.

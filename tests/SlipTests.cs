@@ -86,4 +86,31 @@ public class SlipTests
             Assert.Contains("/Symbol/CU/AssetType/ALL/", ((Queue<string>)Field(main, "sendQueue")).ToArray().Last());
         }
     }
+
+    [Fact]
+    public void FoundAccountClearsTheNotFoundLabel()
+    {
+        ConfigStore.ValueMap["TG1"] = "Totals one";
+        try
+        {
+            using (Selvaria.Main main = Started())
+            {
+                TotalsGridForm form = Open<TotalsGridForm>(main, "mnuFinance");
+                TextBox account = (TextBox)Field(form, "EnterAccountNumberTextBox");
+                Label label = (Label)Field(form, "NaraxData");
+                account.Text = "NOSUCH";
+                Run(form, "FindPositionsButton_Click");
+                Assert.NotEqual(string.Empty, label.Text);
+
+                account.Text = "TG1";
+                Run(form, "FindPositionsButton_Click");
+
+                Assert.Equal(string.Empty, label.Text);
+            }
+        }
+        finally
+        {
+            ConfigStore.ValueMap.Remove("TG1");
+        }
+    }
 }

@@ -4,6 +4,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // What the tests share: the main window as the program starts it, its menu, and the windows' parts.
 internal static class TestHost

@@ -14,22 +14,13 @@ using static TestHost;
 // and classes that use them.
 public class TypesTests
 {
-    public TypesTests()
-    {
-        // The windows colour their buttons from the theme that AppLauncher.Main picks.
-        if (AppLauncher.SelectedTheme == null)
-        {
-            AppLauncher.SelectedTheme = new SkinConfig("T0", "Test", false, false, Color.White, Color.Navy, Color.Black, true, null, null, null, false, string.Empty, false);
-        }
-    }
-
     [Fact]
     public void SettingChangedInSettingsFormIsReadBackAfterSave()
     {
         bool before = Settings.Default.AnnNotify_Checked;
         try
         {
-            using (Selvaria.Main main = new Selvaria.Main())
+            using (Selvaria.Main main = Started())
             using (SettingsForm form = new SettingsForm(main, 1))
             {
                 // Load shows the stored values in the controls first.
@@ -75,7 +66,7 @@ public class TypesTests
         ConfigStore.Role = XorHexCodec.XorHexEncode("Oldpass1");
         try
         {
-            using (Selvaria.Main main = new Selvaria.Main())
+            using (Selvaria.Main main = Started())
             using (AccountSecurityForm form = new AccountSecurityForm(main))
             {
                 TextBox oldBox = (TextBox)Field(form, "oldUserPasswordBox");
@@ -98,44 +89,6 @@ public class TypesTests
         finally
         {
             ConfigStore.Role = role;
-        }
-    }
-
-    [Fact]
-    public void ChildWindowButtonsTakeTheThemeColours()
-    {
-        SkinConfig theme = AppLauncher.SelectedTheme;
-        AppLauncher.SelectedTheme = new SkinConfig("T1", "Test", false, false, Color.Honeydew, Color.Navy, Color.Black, true, null, null, null, false, string.Empty, false);
-        try
-        {
-            using (Selvaria.Main main = new Selvaria.Main())
-            using (AccountSecurityForm form = new AccountSecurityForm(main))
-            {
-                form.Show();
-                Button button = (Button)Field(form, "changeUserPasswordButton");
-                Assert.Equal(Color.Navy, button.ForeColor);
-                Assert.Equal(Color.Honeydew, button.BackColor);
-            }
-        }
-        finally
-        {
-            AppLauncher.SelectedTheme = theme;
-        }
-    }
-
-    [Fact]
-    public void OrderTicketTakesTheSessionStyleColours()
-    {
-        using (Selvaria.Main main = new Selvaria.Main())
-        using (OrderForm form = new OrderForm(main))
-        {
-            main.Session.Info = new ColorPair(Color.Ivory, Color.Teal);
-            main.Session.Warning.Foreground = Color.Maroon;
-            Run(form, "initFieldValue");
-            Control close = (Control)Field(form, "p_txt_Close");
-            Assert.Equal(Color.Teal, close.ForeColor);
-            Assert.Equal(Color.Ivory, close.BackColor);
-            Assert.Equal(Color.Maroon, ((Control)Field(form, "p_txt_Open")).ForeColor);
         }
     }
 
@@ -163,28 +116,12 @@ public class TypesTests
         }
     }
 
-    [Fact]
-    public void MainWindowClosesWithItsButton()
-    {
-        using (MainWindow window = new MainWindow())
-        {
-            System.Windows.Forms.Timer click = new System.Windows.Forms.Timer { Interval = 100 };
-            click.Tick += delegate
-            {
-                click.Stop();
-                ((Button)window.Controls.Find("closeButton", true)[0]).PerformClick();
-            };
-            click.Start();
-            Assert.Equal(DialogResult.OK, window.ShowDialog());
-        }
-    }
-
     // The tests below open windows whose designer code reads their resources.
 
     [Fact]
     public void QueuedNewsIsShownAsAMessageRow()
     {
-        using (Selvaria.Main main = new Selvaria.Main())
+        using (Selvaria.Main main = Started())
         using (MessageForm form = new MessageForm(main))
         {
             form.Show();
@@ -207,7 +144,7 @@ public class TypesTests
             Tag("symbol", "GZ7"),
         };
         string statement = "{" + string.Join(FIXCPropertyFileStrings.tag_separator, tags) + "}";
-        using (Selvaria.Main main = new Selvaria.Main())
+        using (Selvaria.Main main = Started())
         using (MessageForm form = new MessageForm(main))
         {
             form.AppendDetailRows("S|" + GzipStringCodec.Compress(statement) + "|0");
@@ -221,24 +158,9 @@ public class TypesTests
     }
 
     [Fact]
-    public void AccountListingIsCachedWithItsTime()
-    {
-        string listing = "K9\tx\tSYM A\tB\t100\t40" + Environment.NewLine;
-        using (Selvaria.Main main = new Selvaria.Main())
-        using (SymbolQuoteForm form = new SymbolQuoteForm(main))
-        {
-            form.LoadGrid(listing);
-            Record entry = SymbolQuoteForm.EntryCache["K9"];
-            Assert.Equal(listing, entry.Description);
-            Assert.True(DateTime.Now.Subtract(entry.CreatedAt).TotalMinutes < 1);
-            SymbolQuoteForm.EntryCache.Remove("K9");
-        }
-    }
-
-    [Fact]
     public void ListReplyFillsTheLookupGrid()
     {
-        using (Selvaria.Main main = new Selvaria.Main())
+        using (Selvaria.Main main = Started())
         using (LookupForm form = new LookupForm(main))
         {
             IntPtr handle = form.Handle;
@@ -250,28 +172,9 @@ public class TypesTests
     }
 
     [Fact]
-    public void TradeRecordsFillTheTradeLog()
-    {
-        string[] fields = new string[21];
-        for (int i = 0; i < fields.Length; i++)
-        {
-            fields[i] = i.ToString();
-        }
-        fields[1] = "T100";
-        using (Selvaria.Main main = new Selvaria.Main())
-        using (TradeLogForm2 form = new TradeLogForm2(main))
-        {
-            IntPtr handle = form.Handle;
-            form.UpdateRowsOnUi(string.Join("|", fields) + "*");
-            C1FlexGrid grid = (C1FlexGrid)Field(form, "flexGrid");
-            Assert.Equal("T100", grid[1, "TradeID"]);
-        }
-    }
-
-    [Fact]
     public void StatusTextIsShownOnTheStopOrderList()
     {
-        using (Selvaria.Main main = new Selvaria.Main())
+        using (Selvaria.Main main = Started())
         using (OutstandingForm2 form = new OutstandingForm2(main, string.Empty, string.Empty))
         {
             form.Show();

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using C1.Win.C1FlexGrid;
 using Xunit;
 using static TestHost;
 
@@ -23,24 +22,6 @@ public class WindowsTests
             {
                 Assert.NotNull(tree.Nodes["All"].Nodes[account]);
             }
-        }
-    }
-
-    [Fact]
-    public void WatchListSortKeepsItsHeaderAndOrdersTheSymbols()
-    {
-        using (Selvaria.Main main = Started())
-        {
-            MarketWatchForm watch = main.QuoteGrid;
-            main.dcr(watch);
-            watch.ReloadGrid("CU2406,AL2406,ZN2406");
-            C1FlexGrid grid = Grid(watch);
-            object header = grid[0, 2];
-
-            Run(watch, "sortMenuItem_Click");
-
-            Assert.Equal(header, grid[0, 2]);
-            Assert.Equal(new object[] { "AL2406", "CU2406", "ZN2406" }, new[] { grid[1, 2], grid[2, 2], grid[3, 2] });
         }
     }
 }

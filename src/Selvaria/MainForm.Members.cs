@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
@@ -251,26 +250,11 @@ namespace Selvaria
         }
 
         /// <summary>
-        /// Paints a panel or window with the theme's colours: a vertical gradient from its back
-        /// colour to a light tint of its accent colour. Without a theme, the grey gradient.
+        /// Paints a panel or window with the grey gradient.
         /// </summary>
         public static void PaintPanelBackground(object sender, PaintEventArgs e)
         {
-            SkinConfig theme = AppLauncher.SelectedTheme;
-            if (theme == null)
-            {
-                GradientPainter.PaintGradientBackground(sender, e);
-                return;
-            }
-            Control control = (Control)sender;
-            if (control.Width <= 0 || control.Height <= 0)
-            {
-                return;
-            }
-            using (LinearGradientBrush brush = new LinearGradientBrush(new Point(0, 0), new Point(0, control.Height), theme.BackColor, Color.FromArgb(60, theme.AccentColor)))
-            {
-                e.Graphics.FillRectangle(brush, 0, 0, control.Width, control.Height);
-            }
+            GradientPainter.PaintGradientBackground(sender, e);
         }
 
         #endregion
