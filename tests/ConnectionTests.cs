@@ -23,6 +23,7 @@ public class ConnectionTests
         "LOGIN|INSTRUMENT|CU|Copper|B|K1|10|12.5\n" +
         "LOGIN|ENTRY|K1|P|S|SHF\n" +
         "LOGIN|LIST|Metals|CU\n" +
+        "LOGIN|NOTICE|Desk|0|1|Name|Street|City|Zip|Country|Export note|Disclaimer|Text\n" +
         "LOGIN|PORTFOLIO|CU|P1|" + Convert.ToBase64String(Encoding.UTF8.GetBytes("book")) + "|" + DateTime.Now.ToString(StringTable.px(-1758706527)) + "|" + DateTime.Now.ToString(StringTable.px(-1758706527)) + "\n" +
         "LOGIN|OK|demo|ROLE|T1|0|list|L|P|CAT|E|KEY|0|R|5|0|Y|N|1|0|0|0|0|0|0|0|0\n";
 
@@ -48,11 +49,42 @@ public class ConnectionTests
                 Assert.Equal("SHF", ConfigStore.EntryMap["K1"].Tertiary);
                 Assert.True(ConfigStore.Cache.ContainsKey("Metals"));
                 Assert.True(Selvaria.Main.Portfolios.ContainsKey("CU"));
+                Assert.Equal("Desk", ConfigStore.bvm);
+                Assert.Equal("0|1|Name|Street|City|Zip|Country|Export note|Disclaimer|Text", ConfigStore.bvl);
                 Assert.False(main.Controls.Find("pnlWait", true)[0].Visible);
             }
             finally
             {
                 Run(main, "OnSignOutClick");
+                server.Stop();
+                ConfigStore.Mode = string.Empty;
+            }
+        }
+    }
+
+    [Fact]
+    public void LoginEnablesTheSessionMenusAndSignOutClosesTheWindows()
+    {
+        TcpListener server = Serve(new List<string>(), line => string.Empty);
+        using (Selvaria.Main main = Started())
+        {
+            try
+            {
+                ToolStripMenuItem tools = (ToolStripMenuItem)main.MainMenuStrip.Items["toolTool"];
+                Assert.False(tools.Enabled);
+                LogIn(main, Port(server), "demo", "Secret1");
+                Assert.True(tools.Enabled && tools.Visible);
+                tools.DropDownItems["Mnunxtools"].PerformClick();
+                Form pricing = Shown(typeof(BondPricingForm));
+                Assert.NotNull(pricing);
+
+                Run(main, "OnSignOutClick");
+
+                Assert.False(pricing.Visible);
+                Assert.False(tools.Enabled);
+            }
+            finally
+            {
                 server.Stop();
                 ConfigStore.Mode = string.Empty;
             }

@@ -39,6 +39,31 @@ public class FilesTests
     }
 
     [Fact]
+    public void UpdateItemDownloadsTheFileTheServerNames()
+    {
+        string served = NewFolder("update");
+        File.WriteAllText(Path.Combine(served, "update.txt"), "Version 2\n");
+        FileServer server = new FileServer(5000, served);
+        server.Start();
+        try
+        {
+            using (Selvaria.Main main = Started())
+            {
+                Selvaria.Main.cts = "127.0.0.1";
+                Selvaria.Main.csv = NewFolder("update-download");
+                Click(main, "butLANRARA");
+                WaitFor(() => Shown(typeof(FileTransferForm)) == null);
+
+                Assert.Equal("Version 2\n", File.ReadAllText(Path.Combine(Selvaria.Main.csv, "update.txt")));
+            }
+        }
+        finally
+        {
+            server.Stop();
+        }
+    }
+
+    [Fact]
     public void WebTableFillsTheMarketGrid()
     {
         string data = Path.Combine(NewFolder("web"), "market.txt");

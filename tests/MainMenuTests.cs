@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static TestHost;
@@ -63,7 +64,6 @@ public class MainMenuTests
     [InlineData("Mnunxtools", typeof(BondPricingForm))]
     [InlineData("mnuChtAuxTool", typeof(GridForm))]
     [InlineData("mnuoGT", typeof(NoticeForm))]
-    [InlineData("ToolStripHelp1", typeof(MainWindow))]
     public void MenuItemShowsItsWindow(string item, Type window)
     {
         using (Selvaria.Main main = Started())
@@ -126,6 +126,48 @@ public class MainMenuTests
             Assert.Null(Shown(typeof(Watchlist)));
             Click(main, "mnuAccopsSignals");
             Assert.NotNull(Shown(typeof(Watchlist)));
+        }
+    }
+
+    [Theory]
+    [InlineData("OnExitMenuClick")]
+    [InlineData("OnForgotPasswordClick")]
+    public void ExitAndCancelConnectionCloseTheMainWindowOverItsChildren(string handler)
+    {
+        Selvaria.Main main = Started();
+        try
+        {
+            Click(main, "mnuPosMoc");
+            main.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null });
+
+            Assert.True(main.IsDisposed);
+        }
+        finally
+        {
+            Selvaria.Main.IsReading = true;
+            main.Dispose();
+        }
+    }
+
+    [Fact]
+    public void HelpLineWindowClosesWithItsButton()
+    {
+        using (Selvaria.Main main = Started())
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            timer.Tick += delegate
+            {
+                Form help = Shown(typeof(MainWindow));
+                if (help != null && help.IsHandleCreated)
+                {
+                    timer.Stop();
+                    ((Button)help.Controls.Find("closeButton", true)[0]).PerformClick();
+                }
+            };
+            timer.Start();
+            Click(main, "ToolStripHelp1");
+
+            Assert.Null(Shown(typeof(MainWindow)));
         }
     }
 }

@@ -92,8 +92,7 @@ namespace Selvaria
                         new Thread(SenderLoop) { IsBackground = true, Name = "trade sender" }.Start(writer);
                         new Thread(ReceiverLoop) { IsBackground = true, Name = "trade receiver" }.Start(new object[] { client, reader });
                         WaitPanel.Visible = false;
-                        LogoutMenuItem.Enabled = true;
-                        ReconnectMenuItem.Enabled = true;
+                        EnableSessionMenus(true);
                         ShowConnectionStatus("Connected to " + host + ":" + port + " as " + ConfigStore.SourceName);
                         return true;
                     }
@@ -151,16 +150,32 @@ namespace Selvaria
         private void SignOut()
         {
             Disconnect("Signed out");
+            foreach (Form child in MdiChildren)
+            {
+                child.Close();
+            }
             WaitPanel.Visible = true;
-            LogoutMenuItem.Enabled = false;
-            ReconnectMenuItem.Enabled = false;
+            EnableSessionMenus(false);
+        }
+
+        /// <summary>
+        /// The items the designer leaves disabled (Additional Tools also hidden) until a login.
+        /// </summary>
+        private void EnableSessionMenus(bool enabled)
+        {
+            foreach (ToolStripItem item in new ToolStripItem[] { LogoutMenuItem, ReconnectMenuItem, ContextDisconnectItem, QuotesItem, TileItem, ContextHistoryItem, ContextCancelItem, HelpAboutItem, HelpUpdateItem, CascadeItem, ReloadItem })
+            {
+                item.Enabled = enabled;
+            }
+            ReloadItem.Visible = enabled;
         }
 
         /// <summary>
         /// One record of the login reply: LOGIN|ACCOUNT|code|alias|pin|value,
         /// LOGIN|INSTRUMENT|code|description|B or S|key|quantity|margin,
-        /// LOGIN|ENTRY|key|primary|secondary|tertiary, LOGIN|LIST|name|value and
-        /// LOGIN|PORTFOLIO|symbol|tag|base64 payload|created|updated.
+        /// LOGIN|ENTRY|key|primary|secondary|tertiary, LOGIN|LIST|name|value,
+        /// LOGIN|PORTFOLIO|symbol|tag|base64 payload|created|updated and
+        /// LOGIN|NOTICE|title|the notice record's ten fields.
         /// </summary>
         private static void ApplyLoginRecord(string[] fields)
         {
@@ -201,6 +216,10 @@ namespace Selvaria
                     ParsedRecord record = new ParsedRecord();
                     record.ParseRecord(new string[] { fields[3], fields[4], fields[5], fields[6] });
                     Portfolios[fields[2]] = record;
+                    break;
+                case "NOTICE":
+                    ConfigStore.bvm = fields[2];
+                    ConfigStore.bvl = string.Join("|", fields, 3, fields.Length - 3);
                     break;
             }
         }

@@ -77,6 +77,10 @@ namespace Selvaria
             {
                 form.WindowState = FormWindowState.Normal;
             }
+            // Mono shows a hidden child again at its old place in the stack, where another child
+            // may cover it; moving it back first makes the move to the front take effect.
+            form.SendToBack();
+            form.BringToFront();
             form.Activate();
         }
 

@@ -310,7 +310,11 @@ namespace Selvaria
 
         private void OnHelpLineClick(object sender, System.EventArgs e)
         {
-            new MainWindow().Show(this);
+            // Its Close button only sets DialogResult, so it is shown as a dialog.
+            using (MainWindow help = new MainWindow())
+            {
+                help.ShowDialog(this);
+            }
         }
 
         private void OnAskClick(object sender, System.EventArgs e)
@@ -334,7 +338,10 @@ namespace Selvaria
 
         private void OnProductButtonClick(object sender, System.EventArgs e)
         {
-            new FileTransferForm().Show(this);
+            // An empty path asks the file server for its update file, which it names in its answer.
+            FileTransferForm transfer = new FileTransferForm();
+            transfer.Show(this);
+            transfer.SendMessage(string.Empty);
         }
 
         private void OnCopyKeyClick(object sender, System.EventArgs e)
@@ -432,6 +439,7 @@ namespace Selvaria
 
         private void OnForgotPasswordClick(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
+            ExitApplication(sender, e);
         }
 
         private void OnCancelButtonClick(object sender, System.EventArgs e)
@@ -515,8 +523,10 @@ namespace Selvaria
 
         private void OnMainFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // From here on the child windows close for good instead of hiding.
+            // From here on the child windows close for good instead of hiding; their cancel of an
+            // MDI close does not keep this window open.
             IsReading = false;
+            e.Cancel = false;
         }
 
         private void OnMainLoad(object sender, System.EventArgs e)

@@ -181,7 +181,7 @@ internal sealed class TradingServer
             replies.Add("LOGIN|REFUSED|unknown account or wrong password");
             return null;
         }
-        foreach (string kind in new string[] { "account", "instrument", "entry", "list" })
+        foreach (string kind in new string[] { "account", "instrument", "entry", "list", "notice" })
         {
             foreach (string[] record in Kind(kind))
             {
