@@ -362,6 +362,32 @@ namespace Selvaria
             {
                 Opened<TradeLogForm2>()?.UpdateRowsOnUi(body);
             }
+            else if (TakeBody(line, StringTable.px(-1758723178), out body))
+            {
+                Opened<TradeReportForm>()?.LoadReport(body);
+            }
+            else if (TakeBody(line, StringTable.px(-1758686732), out body))
+            {
+                // Trade records in the field layout of TradeTable.AddRow, fields split by '|',
+                // records by '*'; a trade number (field 8) already held is not added again.
+                foreach (string record in body.Split(new char[] { '*' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] f = record.Split('|');
+                    if (Database.SelectRows("TradeNum = " + f[8]).Length == 0)
+                    {
+                        Database.AddRow(f);
+                    }
+                }
+                Opened<TradeLogForm>()?.RefreshData();
+            }
+            else if (TakeBody(line, StringTable.px(-1758687067), out body))
+            {
+                Opened<QuoteGridForm>()?.LoadRows(body);
+            }
+            else if (TakeBody(line, "STATS|", out body))
+            {
+                Opened<CodeLookupForm>()?.FillGrids(body);
+            }
             else if (TakeBody(line, "Insert UserPass", out body))
             {
                 Opened<AccountSecurityForm>()?.HandleServerResponse(line.Split('|'));

@@ -145,11 +145,13 @@ namespace Selvaria
 
         /// <summary>
         /// Remembers the code last resolved in a window, which the windows opened later start
-        /// from.
+        /// from, and asks the server for the code's statistics record (the code look-up window
+        /// shows it).
         /// </summary>
         public void SetCurrentLocale(string code)
         {
             AppState.CachedValue = code;
+            SendQueued("STATS|" + code);
         }
 
         /// <summary>

@@ -138,6 +138,23 @@ internal sealed class TradingServer
         {
             replies.Add("TRADELOG" + Join(Kind("trade"), 1, "|", "*"));
         }
+        else if (line.StartsWith(StringTable.px(-1758723178)))
+        {
+            replies.Add(StringTable.px(-1758723178) + Join(Kind("report"), 1, FieldSeparator, OrderRowSeparator));
+        }
+        else if (line.StartsWith(StringTable.px(-1758686732)))
+        {
+            replies.Add(StringTable.px(-1758686732) + Join(Kind("blotter"), 1, "|", "*"));
+        }
+        else if (line.StartsWith(StringTable.px(-1758687067)))
+        {
+            replies.Add(StringTable.px(-1758687067) + Join(Kind("board"), 1, "|", "*"));
+        }
+        else if (line.StartsWith("STATS|"))
+        {
+            // The code's statistics record, whose field 0 is the code; none for an unknown code.
+            replies.AddRange(Match("stats", 1, line.Substring(6)).Select(s => "STATS|" + string.Join(FieldSeparator, s, 1, s.Length - 1)));
+        }
         else if (line.StartsWith("/TermID/"))
         {
             replies.Add("/TermID/" + Join(Kind("position"), 1, ",", "*"));
