@@ -1029,6 +1029,15 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                                 }
                             }
                         }
+                        else if (Data[m].StartsWith("BTDT"))
+                        {
+                            // A line of the trade tape, which its window shows while it is open.
+                            TradeGridForm2 tape = MainHost.TapeView;
+                            if (tape != null)
+                            {
+                                tape.BeginInvoke(new Action<string>(tape.PushRow), Data[m]);
+                            }
+                        }
                         else if (Data[m].Contains(StringTable.px(-1758670213)))
                         {
                             UpdatePreviousClose(Data[m]);

@@ -43,12 +43,14 @@ public class FeedTests
                     TestHost.Click(main, "Mnunxtools");
                     TestHost.Click(main, "ElnetecrtymgmntToolStripMenuItem");
                     TestHost.Click(main, "ElnetecwriterToolStripMenuItem");
+                    TestHost.Click(main, "mnualgoScalp");
 
                     string text = string.Join("$",
                         StringTable.px(-1758670398) + ";CU2406;" + market + ";;SHF;12;72490;72510;8;72500;320;CNY;72500;" + StringTable.px(-1758706704) + ";72505;72550;72400;5;5;0;50;60;72470;72530;40;3;" + end,
                         StringTable.px(-1758670348) + ";CU2406;" + market + ";15;72495;72515;9;" + end,
                         StringTable.px(-1758670217) + ";CU2406;" + market + ";72505;72500;093015",
                         StringTable.px(-1758670213) + ";CU2406;" + market + ";72480",
+                        "BTDT;CU2406;09:30:15;" + market + ";SHF;3;320;72510;72480;72490;;;;;;;;72505;",
                         StringTable.px(-1758670592) + "CU2406;" + market + ";1;72495,15,2,X1|;1;72515,9,1,X2|",
                         StringTable.px(-1758670461) + "CU2406;" + market + ";1;2,15,72495|;1;1,9,72515|",
                         // The body starts one character after the head's fourth separator, so with
@@ -75,8 +77,12 @@ public class FeedTests
                     Assert.Equal(StringTable.px(-1758706704), Text(main.OrderForm, "p_txt_Day"));
                     // Bond pricing window: the book by order.
                     Assert.Equal("X1", ((C1FlexGrid)TestHost.Field(Selvaria.Main.csp[Selvaria.Main.csp.Count - 1], "depthGrid"))[1, 3]);
-                    // Trade list: the trade.
+                    // Trade list: the trade; trade tape: its line.
                     Assert.Equal("72505", trades[3, trades.RowCount - 1].Value);
+                    C1FlexGrid tape = (C1FlexGrid)TestHost.Field(main.TapeView, "grid");
+                    TestHost.WaitFor(() => "CU2406".Equals(tape[1, "tick_code"]));
+                    Assert.Equal(72505d, tape[1, "last_price"]);
+                    Assert.Equal(3d, tape[1, "last_vol"]);
                     // Catalogue: the stored entry, the followed symbol's last price and the catalogue
                     // window's row.
                     Assert.Equal(72505d, MarketWatchForm.symbolCatalog["CU2406"].ClosePrice);

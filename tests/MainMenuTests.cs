@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -146,6 +147,7 @@ public class MainMenuTests
         {
             Selvaria.Main.IsReading = true;
             main.Dispose();
+            File.Delete(Selvaria.Main.path_MainFolder + "\\datacentre.spt");
         }
     }
 

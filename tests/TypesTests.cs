@@ -40,21 +40,29 @@ public class TypesTests
     }
 
     [Fact]
-    public void PriceDataIsSavedCompressedAndLoadsBack()
+    public void ChartBarsAreSavedCompressedAtCloseAndLoadedAtStart()
     {
-        PriceStore saved = new PriceStore();
-        saved.InsertRow("GZ1", "10", "12", "9", "11", "500", "02 Jan 24 9:30");
-        saved.SaveToFile();
+        PriceStore store = Selvaria.Main.ChartRecorder;
         string file = Selvaria.Main.path_MainFolder + "\\datacentre.spt";
         try
         {
+            Selvaria.Main main = Started();
+            Selvaria.Main.ChartRecorder.InsertRow("GZ1", "10", "12", "9", "11", "500", "02 Jan 24 9:30");
+            Run(main, "OnExitMenuClick");
             Assert.DoesNotContain("GZ1", File.ReadAllText(file));
-            PriceStore loaded = new PriceStore();
-            loaded.LoadFromFile();
-            Assert.Equal(11.0, (double)loaded.SelectRows("GZ1")[0]["Close"]);
+
+            // The next start begins with an empty store.
+            Selvaria.Main.IsReading = true;
+            Selvaria.Main.ChartRecorder = new PriceStore();
+            using (Started())
+            {
+                Assert.Equal(11.0, (double)Selvaria.Main.ChartRecorder.SelectRows("GZ1")[0]["Close"]);
+            }
         }
         finally
         {
+            Selvaria.Main.IsReading = true;
+            Selvaria.Main.ChartRecorder = store;
             File.Delete(file);
         }
     }

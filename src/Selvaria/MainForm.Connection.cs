@@ -391,10 +391,12 @@ namespace Selvaria
                 // records by '*'; a trade number (field 8) already held is not added again.
                 foreach (string record in body.Split(new char[] { '*' }, StringSplitOptions.RemoveEmptyEntries))
                 {
-                    string[] f = record.Split('|');
-                    if (Database.SelectRows("TradeNum = " + f[8]).Length == 0)
+                    try
                     {
-                        Database.AddRow(f);
+                        Database.AddRow(record.Split('|'));
+                    }
+                    catch (System.Data.ConstraintException)
+                    {
                     }
                 }
                 Opened<TradeLogForm>()?.RefreshData();

@@ -30,11 +30,12 @@ namespace Selvaria
         public OutstandingForm2 AlertsPanel { get { return Window(() => new OutstandingForm2(this, string.Empty, string.Empty)); } }
 
         /// <summary>
-        /// These three are fed only while they exist, so they stay null until opened.
+        /// These four are fed only while they exist, so they stay null until opened.
         /// </summary>
         public TradeGridForm3 UpdateView { get { return Opened<TradeGridForm3>(); } }
         public TradeListForm CodecPanel { get { return Opened<TradeListForm>(); } }
         public TradeLogForm2 journalView { get { return Opened<TradeLogForm2>(); } }
+        public TradeGridForm2 TapeView { get { return Opened<TradeGridForm2>(); } }
 
         /// <summary>
         /// The window of class T, created with create when there is none. The quote feed asks

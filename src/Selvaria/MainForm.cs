@@ -527,6 +527,7 @@ namespace Selvaria
             // MDI close does not keep this window open.
             IsReading = false;
             e.Cancel = false;
+            ChartRecorder.SaveToFile();
         }
 
         private void OnMainLoad(object sender, System.EventArgs e)
@@ -536,6 +537,7 @@ namespace Selvaria
                 splash.ShowDialog(this);
             }
             ddb();
+            ChartRecorder.LoadFromFile();
             OnMainResize(sender, e);
             ShowLoginPanel(sender, e);
         }

@@ -1,6 +1,6 @@
 // Stand-in for the broker's quote feed (not the broker's software), the stream MarketWatchForm reads
 // on 127.0.0.1:5005. It takes the subscription, answers it with the catalogue, then sends full
-// quotes, summaries, trades, previous closes and books for the subscribed instruments of
+// quotes, summaries, trades, tape lines, previous closes and books for the subscribed instruments of
 // data/quotes.txt, with prices that move every second. Messages are cut by '$' and a batch ends
 // with the terminator, as MarketWatchForm.fn_socketReceiver reads them; markers, terminator and
 // market texts come from the same StringTable calls the program parses, so both ends agree.
@@ -183,6 +183,7 @@ internal sealed class QuoteFeed
         batch.Append(FullQuote(instrument)).Append('$');
         batch.Append(PreviousClose(instrument)).Append('$');
         batch.Append(Trade(instrument)).Append('$');
+        batch.Append(Tape(instrument)).Append('$');
         batch.Append(Holdings(instrument)).Append('$');
         batch.Append(Book(instrument)).Append('$');
     }
@@ -238,6 +239,18 @@ internal sealed class QuoteFeed
     {
         return string.Join(";", StringTable.px(-1758670217), i.Symbol, i.Market, i.Price(i.Last), i.Price(i.PreviousClose),
             DateTime.Now.ToString("HHmmss", CultureInfo.InvariantCulture));
+    }
+
+    /// <summary>
+    /// Trade tape line (TradeGridForm2.PushRow): "BTDT", code, time, market, exchange, last quantity,
+    /// total volume, ask, previous close, bid, then fields 10 to 16 empty (the data has no price
+    /// limits), the last price and an empty floor.
+    /// </summary>
+    private static string Tape(Instrument i)
+    {
+        return string.Join(";", "BTDT", i.Symbol, DateTime.Now.ToString("HH:mm:ss", CultureInfo.InvariantCulture), i.Market, i.Exchange,
+            Whole(i.LastQuantity), Whole(i.Volume), i.Price(i.Ask), i.Price(i.PreviousClose), i.Price(i.Bid),
+            string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, i.Price(i.Last), string.Empty);
     }
 
     /// <summary>
