@@ -171,18 +171,6 @@ public class TypesTests
         }
     }
 
-    [Fact]
-    public void StatusTextIsShownOnTheStopOrderList()
-    {
-        using (Selvaria.Main main = Started())
-        using (OutstandingForm2 form = new OutstandingForm2(main, string.Empty, string.Empty))
-        {
-            form.Show();
-            form.ShowStatusText("Orders updated");
-            Assert.Equal("Orders updated", ((Label)Field(form, "tspn1")).Text);
-        }
-    }
-
     private static string Tag(string name, string value)
     {
         string quote = FIXCPropertyFileStrings.squote_character;

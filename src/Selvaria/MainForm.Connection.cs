@@ -354,6 +354,30 @@ namespace Selvaria
             {
                 Opened<OutstandingForm2>()?.LoadRows(body);
             }
+            else if (TakeBody(line, StringTable.px(-1758692485), out body))
+            {
+                Opened<OutstandingForm>()?.InsertOrderLine(body);
+            }
+            else if (TakeBody(line, StringTable.px(-1758691554), out body) || TakeBody(line, StringTable.px(-1758691339), out body)
+                || TakeBody(line, StringTable.px(-1758691348), out body) || TakeBody(line, StringTable.px(-1758691389), out body))
+            {
+                Opened<OutstandingOrdersForm>()?.LoadRows(body);
+            }
+            else if (TakeBody(line, StringTable.px(-1758698261), out body))
+            {
+                Opened<OutstandingOrdersForm2>()?.LoadGridRows(body);
+            }
+            else if (TakeBody(line, "ORDER|", out body))
+            {
+                // An order update, sent when an order is placed: '|' fields 1 client, 5 quantity,
+                // 6 price, 10 order id, 11 stamp, 12 code, 13 time, 15 direction, 16 level,
+                // 17 exchange, then 18 the status text.
+                string[] fields = line.Split('|');
+                Opened<OutstandingForm>()?.AddRowFields(fields);
+                Opened<OutstandingOrdersForm2>()?.PostMessage(line);
+                Opened<OutstandingForm2>()?.ApplyRowUpdate(fields);
+                Opened<OutstandingForm2>()?.ShowStatusText(fields[18]);
+            }
             else if (TakeBody(line, "ASK,", out body))
             {
                 Opened<SymbolQuoteForm>()?.LoadGrid(body);

@@ -126,9 +126,23 @@ internal sealed class TradingServer
         {
             replies.Add("b=42&" + Join(SynchronisedOrders(Pairs(line.Split('&'))), 2, FieldSeparator, OrderRowSeparator));
         }
+        else if (line.StartsWith(StringTable.px(-1758692485)))
+        {
+            // The pending orders' request; its hidden format leaves no filter in the line.
+            replies.Add(StringTable.px(-1758692485) + Join(Orders(2, 1, 4, 5, 6, 7, 8, 7, -1, 9, 12, -1, 14, 15, 11), 0, FieldSeparator, RecordSeparator));
+        }
+        else if (line == StringTable.px(-1758691554) || line == StringTable.px(-1758691339) || line == StringTable.px(-1758691348) || line == StringTable.px(-1758691389))
+        {
+            // The order management's four searches, answered with their own head.
+            replies.Add(line + Join(Orders(12, 2, 5, 4, 8, 7, 1, 7, 13), 0, "|", "*"));
+        }
+        else if (line.StartsWith(StringTable.px(-1758698261)))
+        {
+            replies.Add(StringTable.px(-1758698261) + Join(Orders(2, 1, 4, 5, 6, 7, 8, 7, 13, 9, -1, 12, 14, 15), 0, FieldSeparator, "!"));
+        }
         else if (line.StartsWith("<message><symbol>"))
         {
-            PlaceOrder(line, user);
+            replies.Add(PlaceOrder(line, user));
         }
         else if (line.StartsWith("ASK,"))
         {
@@ -215,9 +229,11 @@ internal sealed class TradingServer
 
     /// <summary>
     /// Keeps an order sent as &lt;message&gt;&lt;symbol&gt;cipher text&lt;/symbol&gt;&lt;/message&gt;,
-    /// encrypted with the user's key (settings value 6), as a new synchronised order.
+    /// encrypted with the user's key (settings value 6), as a new synchronised order, and gives its
+    /// update: ORDER|client|||| quantity|price||||order id|stamp|code|stamp||direction|level|
+    /// exchange|status text.
     /// </summary>
-    private void PlaceOrder(string line, string[] user)
+    private string PlaceOrder(string line, string[] user)
     {
         string cipher = line.Substring(17, line.IndexOf("</symbol>") - 17);
         Dictionary<string, string> order = Pairs(StringCipher.Decrypt(cipher, user[10]).Split('&'));
@@ -229,12 +245,27 @@ internal sealed class TradingServer
             case "dp": direction = "卖一"; break;
             default: direction = "卖"; break;
         }
-        records.Add(new string[]
+        string[] placed = new string[]
         {
             "order", string.Empty, order["Price"], order["ContractCode"], order["quote_date"], order["Direct"],
             order["TradingDayEX"], order["MsgType"], direction, string.Empty, string.Empty, order["Direct"],
             (nextOrderId++).ToString(CultureInfo.InvariantCulture), user[1], "L1", string.Empty
-        });
+        };
+        records.Add(placed);
+        return "ORDER|" + string.Join("|", Pick(placed, 6, -1, -1, -1, 5, 4, -1, -1, -1, 12, 7, 2, 7, -1, 8, 14, 1)) + "|Order " + placed[12] + " placed";
+    }
+
+    /// <summary>
+    /// The orders, each as the fields at the given indexes (-1 an empty field).
+    /// </summary>
+    private IEnumerable<string[]> Orders(params int[] fields)
+    {
+        return Kind("order").Select(o => Pick(o, fields));
+    }
+
+    private static string[] Pick(string[] record, params int[] fields)
+    {
+        return fields.Select(f => f < 0 ? string.Empty : record[f]).ToArray();
     }
 
     /// <summary>
