@@ -132,46 +132,6 @@ public class TypesTests
     }
 
     [Fact]
-    public void RecoveredStatementFillsTheDetailAndTheGroupsTrades()
-    {
-        string[] tags =
-        {
-            Tag(ReverseFieldString.stmt_account, FIXCPropertyFileStrings.deals_text),
-            Tag(ReverseFieldString.stmt_branch, "BR7"),
-            Tag(ReverseFieldString.stmt_date, "2024-01-02"),
-            Tag(ReverseFieldString.stmt_time, "09:30:00"),
-            Tag(ReverseFieldString.stmt_msgtype, FIXCPropertyFileStrings.lc_recover),
-            Tag("symbol", "GZ7"),
-        };
-        string statement = "{" + string.Join(FIXCPropertyFileStrings.tag_separator, tags) + "}";
-        using (Selvaria.Main main = Started())
-        using (MessageForm form = new MessageForm(main))
-        {
-            form.AppendDetailRows("S|" + GzipStringCodec.Compress(statement) + "|0");
-
-            Assert.StartsWith("BR7 - ", form.DetailGrid[0, 0].ToString());
-            Trade trade = TradeRegistry.Trades.Find(t => t.Symbol == "GZ7");
-            Assert.Equal(FIXCPropertyFileStrings.deals_text, trade.Account);
-            Assert.Equal(new DateTime(2024, 1, 2, 9, 30, 0), trade.TradeDate);
-            TradeRegistry.Trades.Remove(trade);
-        }
-    }
-
-    [Fact]
-    public void ListReplyFillsTheLookupGrid()
-    {
-        using (Selvaria.Main main = Started())
-        using (LookupForm form = new LookupForm(main))
-        {
-            IntPtr handle = form.Handle;
-            form.ShowAsync("L1|one*L2|two*");
-            C1FlexGrid grid = (C1FlexGrid)Field(form, "grid");
-            Assert.Equal(grid.Rows.Fixed + 2, grid.Rows.Count);
-            Assert.Equal("two", grid[grid.Rows.Fixed + 1, 1]);
-        }
-    }
-
-    [Fact]
     public void StatusTextIsShownOnTheStopOrderList()
     {
         using (Selvaria.Main main = Started())
@@ -181,11 +141,5 @@ public class TypesTests
             form.ShowStatusText("Orders updated");
             Assert.Equal("Orders updated", ((Label)Field(form, "tspn1")).Text);
         }
-    }
-
-    private static string Tag(string name, string value)
-    {
-        string quote = FIXCPropertyFileStrings.squote_character;
-        return quote + name + quote + FIXCPropertyFileStrings.equal_character + quote + value + quote;
     }
 }

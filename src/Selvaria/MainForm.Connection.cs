@@ -395,6 +395,53 @@ namespace Selvaria
             {
                 Opened<LookupForm>()?.FillChoices(body);
             }
+            else if (TakeBody(line, StringTable.Get(-1758698593), out body))
+            {
+                // The query for a typed code is answered with the choices for that code.
+                Opened<LookupForm>()?.FillChoices(body);
+            }
+            else if (TakeBody(line, StringTable.Get(-1758698613), out body))
+            {
+                Opened<LookupForm>()?.ShowAsync(body);
+            }
+            else if (TakeBody(line, StringTable.Get(-1758722965), out body))
+            {
+                // Ticks "code|HH:mm:ss|price|total volume", split by '*', go into the code's book,
+                // whose sequence counts the ticks held; the detail window draws its symbol's book.
+                foreach (string tick in body.Split(new char[] { '*' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] f = tick.Split('|');
+                    if (!Books.ContainsKey(f[0]))
+                    {
+                        try
+                        {
+                            Books[f[0]] = new TradeLedger(f[0]);
+                        }
+                        catch (ArgumentNullException)
+                        {
+                            // The book's column types are hidden type names; where they name no
+                            // type (the placeholder), no book can be made and the ticks are dropped.
+                            return;
+                        }
+                    }
+                    double price = double.Parse(f[2], CultureInfo.InvariantCulture);
+                    Books[f[0]].AddRow(price, f[1], f[3]);
+                    Books[f[0]].UpdateRange(price, price, Books[f[0]].GetLastSequence() + 1);
+                }
+                if (Books.ContainsKey(CurrentSymbol))
+                {
+                    Opened<TradeDetailForm>()?.LoadHistory(Books[CurrentSymbol]);
+                }
+            }
+            else if (TakeBody(line, StringTable.Get(-1758685732), out body))
+            {
+                Opened<TradeDetailForm>()?.FillDepthGrid(body);
+            }
+            else if (TakeBody(line, "STATEMENT|", out body))
+            {
+                // head|gzip text|unread count, sent by the server after an order.
+                Opened<MessageForm>()?.AppendDetailRows(line);
+            }
             else if (TakeBody(line, StringTable.px(-1758669878), out body))
             {
                 Opened<MarketWatchForm>()?.ReloadGrid(body);

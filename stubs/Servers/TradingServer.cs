@@ -129,6 +129,7 @@ internal sealed class TradingServer
         else if (line.StartsWith("<message><symbol>"))
         {
             PlaceOrder(line, user);
+            replies.AddRange(Kind("statement").Select(Statement));
         }
         else if (line.StartsWith("ASK,"))
         {
@@ -164,6 +165,27 @@ internal sealed class TradingServer
         else if (line == StringTable.Get(-1758696215))
         {
             replies.Add(line + Join(Kind("choices").Take(1), 1, "|", ""));
+        }
+        else if (line.StartsWith(StringTable.Get(-1758698593)))
+        {
+            // The query for a typed code (lost with the placeholder) is answered with the choices.
+            replies.Add(StringTable.Get(-1758698593) + Join(Kind("choices").Take(1), 1, "|", ""));
+        }
+        else if (line.StartsWith(StringTable.Get(-1758698613)))
+        {
+            replies.Add(StringTable.Get(-1758698613) + Join(Kind("allotment"), 1, "|", "*"));
+        }
+        else if (line.StartsWith(StringTable.Get(-1758722965)))
+        {
+            // The detail window's ticks after a sequence: code and sequence are lost with the
+            // placeholder, so every tick is sent, each with its code.
+            replies.Add(StringTable.Get(-1758722965) + Join(Kind("tick"), 1, "|", "*"));
+        }
+        else if (line.StartsWith(StringTable.Get(-1758685732)))
+        {
+            // The detail window's depth; the code is lost with the placeholder, so the levels held
+            // are sent.
+            replies.Add(StringTable.Get(-1758685732) + Join(Kind("depth"), 2, "|", "*"));
         }
         else if (line.StartsWith(StringTable.px(-1758669878)))
         {
@@ -270,6 +292,16 @@ internal sealed class TradingServer
             (rates.Length > 0 ? rates.Max() : 0).ToString(CultureInfo.InvariantCulture),
             (rates.Length > 0 ? rates.Min() : 0).ToString(CultureInfo.InvariantCulture),
             "0", Join(ticks, 2, ",", "*"));
+    }
+
+    /// <summary>
+    /// The statement message "STATEMENT|gzip text|unread count" of a statement record; the text is
+    /// "{'tag'='value', ...}" made of the record's tag=value fields.
+    /// </summary>
+    private static string Statement(string[] record)
+    {
+        string text = "{" + string.Join(", ", record.Skip(2).Select(t => "'" + t.Replace("=", "'='") + "'")) + "}";
+        return string.Join("|", "STATEMENT", GzipStringCodec.Compress(text), record[1]);
     }
 
     private IEnumerable<string[]> Kind(string kind)
