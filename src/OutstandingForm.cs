@@ -189,7 +189,7 @@ public sealed partial class OutstandingForm : PersistentChildForm
             double.TryParse(e[6], out wa);
             double.TryParse(e[5], out wp);
             st = e[15];
-            rw[StringTable.px(-1758701946)] = e[12];
+            rw[StringTable.px(-1758706771)] = e[12];
             rw[StringTable.px(-1758695231)] = e[17];
             rw[StringTable.px(-1758706118)] = wa;
             rw[StringTable.px(-1758692534)] = wp;
@@ -336,7 +336,7 @@ public sealed partial class OutstandingForm : PersistentChildForm
                                 {
                                 }
 
-                                fg[row, StringTable.px(-1758701946)] = orderId;
+                                fg[row, StringTable.px(-1758706771)] = orderId;
                                 fg[row, StringTable.px(-1758695231)] = board;
                                 fg[row, StringTable.px(-1758706118)] = price;
                                 fg[row, StringTable.px(-1758692534)] = qty;

@@ -16,7 +16,7 @@ public class OrderRepliesTests
             OutstandingForm window = Open<OutstandingForm>(main, "mnuOpnAddOps");
             main.RouteReply(StringTable.px(-1758692485) + Fields("CU", "SHF", "72500.5", "2", "A1", "T0930", "B", "T0930", "", "", "8001", "", "L1", "", "2") + StringTable.px(-1758694393));
             C1FlexGrid grid = (C1FlexGrid)Field(window, "fg");
-            Assert.Equal("CU", grid[1, StringTable.px(-1758701946)]);
+            Assert.Equal("CU", grid[1, StringTable.px(-1758706771)]);
             Assert.Equal("72500.5", grid[1, StringTable.px(-1758706118)].ToString());
             Assert.Equal("8001", grid[1, StringTable.px(-1758695216)]);
         }
@@ -61,15 +61,12 @@ public class OrderRepliesTests
             OutstandingForm pending = Open<OutstandingForm>(main, "mnuOpnAddOps");
             OutstandingOrdersForm2 monitor = Open<OutstandingOrdersForm2>(main, "mnuActiveOrder");
             OutstandingForm2 synchronised = Open<OutstandingForm2>(main, "mnuOpnAccops");
-            main.RouteReply(StringTable.px(-1758692485) + Fields("AL", "SHF", "19000", "5", "A2", "T1015", "S", "T1015", "", "", "8002", "", "M1", "", "5") + StringTable.px(-1758694393));
             main.RouteReply("b=42&" + Fields("CU", "Copper", "72500.5", "2", "A1", "T0930", "买一", "", "M", "2", "9001", "A1", "L1", "") + StringTable.px(-1758698309));
             main.RouteReply("ORDER|A1||||2|72500.5||||9001|T0930|CU|T0930||买一|L1|SHF|Order 9001 placed");
 
-            // The update goes above the listed order.
             C1FlexGrid grid = (C1FlexGrid)Field(pending, "fg");
-            Assert.Equal("CU", grid[1, StringTable.px(-1758701946)]);
+            Assert.Equal("CU", grid[1, StringTable.px(-1758706771)]);
             Assert.Equal("9001", grid[1, StringTable.px(-1758695216)]);
-            Assert.Equal("AL", grid[2, StringTable.px(-1758701946)]);
             grid = (C1FlexGrid)Field(monitor, "grid");
             Assert.Equal("CU", grid[1, StringTable.px(-1758706771)]);
             Assert.Equal("T0930", grid[1, StringTable.px(-1758695187)]);

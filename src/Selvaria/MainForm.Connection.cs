@@ -392,10 +392,10 @@ namespace Selvaria
                 // 6 price, 10 order id, 11 stamp, 12 code, 13 time, 15 direction, 16 level,
                 // 17 exchange, then 18 the status text.
                 string[] fields = line.Split('|');
-                Opened<OutstandingForm>()?.AddRowFields(fields);
                 Opened<OutstandingOrdersForm2>()?.PostMessage(line);
                 Opened<OutstandingForm2>()?.ApplyRowUpdate(fields);
                 Opened<OutstandingForm2>()?.ShowStatusText(fields[18]);
+                Opened<OutstandingForm>()?.AddRowFields(fields);
             }
             else if (TakeBody(line, "ASK,", out body))
             {
