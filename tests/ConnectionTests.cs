@@ -16,8 +16,6 @@ using static TestHost;
 // handed through the main window's routing into the window that sends its request.
 public class ConnectionTests
 {
-    private static readonly string FieldSeparator = StringTable.px(-1758694386);
-
     private static readonly string LoginReply =
         "LOGIN|ACCOUNT|A1|AL1|Alpha|Alpha Co\n" +
         "LOGIN|INSTRUMENT|CU|Copper|B|K1|10|12.5\n" +
@@ -349,10 +347,5 @@ public class ConnectionTests
     private static string Status(Selvaria.Main main)
     {
         return ((StatusStrip)main.Controls.Find("statusStrip1", true)[0]).Items["xCStatusLbl"].Text;
-    }
-
-    private static string Fields(params string[] fields)
-    {
-        return string.Join(FieldSeparator, fields);
     }
 }

@@ -6,8 +6,6 @@ using static TestHost;
 // The order windows' list replies and the order update, handed through the main window's routing.
 public class OrderRepliesTests
 {
-    private static readonly string FieldSeparator = StringTable.px(-1758694386);
-
     [Fact]
     public void PendingOrdersReplyFillsTheOrderList()
     {
@@ -75,10 +73,5 @@ public class OrderRepliesTests
             Assert.Equal("Order 9001 placed", ((Label)Field(synchronised, "tspn1")).Text);
         }
         ConfigStore.Suffix = suffix;
-    }
-
-    private static string Fields(params string[] fields)
-    {
-        return string.Join(FieldSeparator, fields);
     }
 }

@@ -7,8 +7,6 @@ using static TestHost;
 // The report, trade log, quote list and code look-up replies handed through the main window's routing.
 public class ReportRepliesTests
 {
-    private static readonly string FieldSeparator = StringTable.px(-1758694386);
-
     [Fact]
     public void ReportReplyFillsTheReportGrid()
     {
@@ -69,10 +67,5 @@ public class ReportRepliesTests
             Assert.Equal(StringTable.px(-1758661179), grid[12, 2]);
             Assert.Equal(StringTable.px(-1758661198), grid[12, 3]);
         }
-    }
-
-    private static string Fields(params string[] fields)
-    {
-        return string.Join(FieldSeparator, fields);
     }
 }

@@ -100,6 +100,14 @@ internal static class TestHost
         }
     }
 
+    /// <summary>
+    /// Fields joined with the field separator the reply methods split on.
+    /// </summary>
+    public static string Fields(params string[] fields)
+    {
+        return string.Join(StringTable.px(-1758694386), fields);
+    }
+
     private static ToolStripItem Find(ToolStripItemCollection items, string name)
     {
         foreach (ToolStripItem item in items)
