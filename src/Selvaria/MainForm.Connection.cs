@@ -482,11 +482,12 @@ namespace Selvaria
                 foreach (string tick in body.Split(new char[] { '*' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string[] f = tick.Split('|');
-                    if (!Books.ContainsKey(f[0]))
+                    TradeLedger book;
+                    if (!Books.TryGetValue(f[0], out book))
                     {
                         try
                         {
-                            Books[f[0]] = new TradeLedger(f[0]);
+                            book = Books[f[0]] = new TradeLedger(f[0]);
                         }
                         catch (ArgumentNullException)
                         {
@@ -496,12 +497,13 @@ namespace Selvaria
                         }
                     }
                     double price = double.Parse(f[2], CultureInfo.InvariantCulture);
-                    Books[f[0]].AddRow(price, f[1], f[3]);
-                    Books[f[0]].UpdateRange(price, price, Books[f[0]].GetLastSequence() + 1);
+                    book.AddRow(price, f[1], f[3]);
+                    book.UpdateRange(price, price, book.GetLastSequence() + 1);
                 }
-                if (Books.ContainsKey(CurrentSymbol))
+                TradeLedger shown;
+                if (Books.TryGetValue(CurrentSymbol, out shown))
                 {
-                    Opened<TradeDetailForm>()?.LoadHistory(Books[CurrentSymbol]);
+                    Opened<TradeDetailForm>()?.LoadHistory(shown);
                 }
             }
             else if (TakeBody(line, StringTable.Get(-1758685732), out body))
