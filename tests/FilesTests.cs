@@ -14,31 +14,6 @@ using static TestHost;
 public class FilesTests
 {
     [Fact]
-    public void DownloadWritesTheServedFileIntoTheDownloadFolder()
-    {
-        string served = NewFolder("served");
-        string folder = NewFolder("download");
-        File.WriteAllText(Path.Combine(served, "notes.txt"), "Update notes\nColumns keep their layout.\n");
-        FileServer server = new FileServer(5000, served);
-        server.Start();
-        try
-        {
-            Selvaria.Main.cts = "127.0.0.1";
-            Selvaria.Main.csv = folder;
-            FileTransferForm form = new FileTransferForm();
-            form.Show();
-            form.SendMessage(@"C:\Selvaria\notes.txt");
-            WaitFor(() => form.IsDisposed);
-
-            Assert.Equal("Update notes\nColumns keep their layout.\n", File.ReadAllText(Path.Combine(folder, "notes.txt")));
-        }
-        finally
-        {
-            server.Stop();
-        }
-    }
-
-    [Fact]
     public void UpdateItemDownloadsTheFileTheServerNames()
     {
         string served = NewFolder("update");

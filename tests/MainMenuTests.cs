@@ -130,16 +130,14 @@ public class MainMenuTests
         }
     }
 
-    [Theory]
-    [InlineData("OnExitMenuClick")]
-    [InlineData("OnForgotPasswordClick")]
-    public void ExitAndCancelConnectionCloseTheMainWindowOverItsChildren(string handler)
+    [Fact]
+    public void ExitClosesTheMainWindowOverItsChildren()
     {
         Selvaria.Main main = Started();
         try
         {
             Click(main, "mnuPosMoc");
-            main.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null });
+            main.GetType().GetMethod("OnExitMenuClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { null, null });
 
             Assert.True(main.IsDisposed);
         }

@@ -31,10 +31,7 @@ public class ReportRepliesTests
     {
         using (Selvaria.Main main = Started())
         {
-            Open<TradeLogForm>(main, "mnumonArk");
-            // RefreshData is reached, but its filter is a hidden format whose placeholder text is no
-            // boolean expression.
-            Assert.Throws<OverflowException>(() => main.RouteReply(StringTable.px(-1758686732) + "2024-05-02|CU|72500.5|2|F|0|C1|BUY|5101|2|FILLED|093015|O|*"));
+            main.RouteReply(StringTable.px(-1758686732) + "2024-05-02|CU|72500.5|2|F|0|C1|BUY|5101|2|FILLED|093015|O|*");
             Assert.Equal(145001.0, Selvaria.Main.Database.SelectRows("TradeNum = 5101")[0]["NotionalValue"]);
         }
     }

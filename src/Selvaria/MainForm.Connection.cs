@@ -14,8 +14,9 @@ namespace Selvaria
     /// "LOGIN|account|encoded password" and reads "LOGIN|..." lines until "LOGIN|OK|..." or
     /// "LOGIN|REFUSED|reason". After it, a sender thread writes the queued requests and a receiver
     /// thread reads the replies; each reply begins with the head of the request it answers and is
-    /// handed, on the UI thread, to the window that sends that request. Line breaks inside a reply
-    /// travel as LineBreakMark.
+    /// handed, on the UI thread, to the window that sends that request. The server also pushes, after
+    /// an order, an order update "ORDER|..." and a statement "STATEMENT|...", which go to the windows
+    /// that show them. Line breaks inside a reply travel as LineBreakMark.
     /// </summary>
     public sealed partial class Main
     {
@@ -352,7 +353,8 @@ namespace Selvaria
 
         /// <summary>
         /// Hands a reply to the window that sends the request it answers, through that window's
-        /// reply method, when that window is open. The reply begins with the request's head.
+        /// reply method, when that window is open. The reply begins with the request's head; a
+        /// pushed order update or statement goes to the windows that show it.
         /// </summary>
         internal void RouteReply(string line)
         {
@@ -462,13 +464,9 @@ namespace Selvaria
                 string[] parts = body.Split('|');
                 Opened<PriceChartForm>()?.LoadChartData(ScheduleParser.Build(parts[0], double.Parse(parts[1], CultureInfo.InvariantCulture), double.Parse(parts[2], CultureInfo.InvariantCulture), int.Parse(parts[3]), parts[4]));
             }
-            else if (TakeBody(line, StringTable.Get(-1758696215), out body))
+            else if (TakeBody(line, StringTable.Get(-1758696215), out body) || TakeBody(line, StringTable.Get(-1758698593), out body))
             {
-                Opened<LookupForm>()?.FillChoices(body);
-            }
-            else if (TakeBody(line, StringTable.Get(-1758698593), out body))
-            {
-                // The query for a typed code is answered with the choices for that code.
+                // The list, and the query for a typed code, are answered with the choices.
                 Opened<LookupForm>()?.FillChoices(body);
             }
             else if (TakeBody(line, StringTable.Get(-1758698613), out body))

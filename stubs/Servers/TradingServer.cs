@@ -1,6 +1,7 @@
 // Stand-in for the broker's trading server (not the broker's software). It speaks the small line
 // protocol of src/Selvaria/MainForm.Connection.cs: one line is one message, a reply begins with the
-// head of the request it answers, and line breaks inside a reply travel as LineBreakMark. Every
+// head of the request it answers (after an order, an order update "ORDER|..." and a statement
+// "STATEMENT|..." are pushed), and line breaks inside a reply travel as LineBreakMark. Every
 // answer is computed from the records of data/trading.txt; what the client sends (password
 // changes, orders) is kept in memory, so an order placed is listed by the next order query.
 using System;
@@ -193,14 +194,11 @@ internal sealed class TradingServer
         {
             replies.Add("add " + Samples(line.Split(' ')[1]));
         }
-        else if (line == StringTable.Get(-1758696215))
+        else if (line == StringTable.Get(-1758696215) || line == StringTable.Get(-1758698593))
         {
+            // The list, and the query for a typed code (lost with the placeholder), are answered
+            // with the choices under their own head.
             replies.Add(line + Join(Kind("choices").Take(1), 1, "|", ""));
-        }
-        else if (line.StartsWith(StringTable.Get(-1758698593)))
-        {
-            // The query for a typed code (lost with the placeholder) is answered with the choices.
-            replies.Add(StringTable.Get(-1758698593) + Join(Kind("choices").Take(1), 1, "|", ""));
         }
         else if (line.StartsWith(StringTable.Get(-1758698613)))
         {
