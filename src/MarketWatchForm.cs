@@ -929,7 +929,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                                     BondPricingForm ohl = Selvaria.Main.csp[z];
                                     if (!ohl.IsDisposed)
                                     {
-                                        ohl.LoadHoldings(Data[m]);
+                                        OnUiThread(new Action<string>(ohl.LoadHoldings), Data[m]);
                                     }
                                 }
                             }
@@ -948,14 +948,16 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                                 // cached quote it starts from an empty record.
                                 if (Selvaria.Main.SummaryTotals.ContainsKey(key))
                                 {
-                                    quote = Selvaria.Main.SummaryTotals[key];
+                                    // A copy is updated and cached, so a quote already handed to the
+                                    // UI thread stays as it was sent.
+                                    quote = Selvaria.Main.SummaryTotals[key] = Selvaria.Main.SummaryTotals[key].Copy();
                                 }
                                 else
                                 {
                                     quote = new QuoteRecord();
                                 }
                                 quote.ParseSummary(serverMessage);
-                                processRate(quote);
+                                OnUiThread(new Action<QuoteRecord>(processRate), quote);
                             }
                             catch (Exception er)
                             {
@@ -973,7 +975,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                                 // The newest full quote replaces any cached one, and later
                                 // summaries build on it.
                                 Selvaria.Main.SummaryTotals[key] = quote;
-                                processRate(quote);
+                                OnUiThread(new Action<QuoteRecord>(processRate), quote);
                                 lock (Selvaria.Main.csp)
                                 {
                                     for (int z = 0; z < Selvaria.Main.csp.Count; z++)
@@ -981,11 +983,11 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                                         BondPricingForm ohl = Selvaria.Main.csp[z];
                                         if (!ohl.IsDisposed)
                                         {
-                                            ohl.ShowQuote(quote);
+                                            OnUiThread(new Action<QuoteRecord>(ohl.ShowQuote), quote);
                                         }
                                     }
                                 }
-                                MainHost.Prices.ShowQuote(quote);
+                                OnUiThread(new Action<QuoteRecord>(MainHost.Prices.ShowQuote), quote);
                             }
                             catch (Exception er)
                             {
@@ -1001,7 +1003,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                         }
                         else if (Data[m].Contains(StringTable.px(-1758670461)))
                         {
-                            MainHost.Prices.LoadBook(Data[m]);
+                            OnUiThread(new Action<string>(MainHost.Prices.LoadBook), Data[m]);
                         }
                         else if (Data[m].Contains(StringTable.px(-1758670217)))
                         {
@@ -1011,8 +1013,8 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                             // already stored, so the newest trade replaces it.
                             Selvaria.Main.TradeRecords.Remove(trade.Code);
                             Selvaria.Main.TradeRecords.Add(trade.Code, trade);
-                            MainHost.OrderForm.ShowTrade(trade);
-                            MainHost.Prices.ShowSymbolStats(trade);
+                            OnUiThread(new Action<TradeRecord2>(MainHost.OrderForm.ShowTrade), trade);
+                            OnUiThread(new Action<TradeRecord2>(MainHost.Prices.ShowSymbolStats), trade);
                             if (MainHost.CodecPanel != null)
                             {
                                 MainHost.CodecPanel.AddRecordToGrid(trade);
@@ -1024,7 +1026,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                                     BondPricingForm ohl = Selvaria.Main.csp[z];
                                     if (!ohl.IsDisposed)
                                     {
-                                        ohl.UpdateBondInfo(trade);
+                                        OnUiThread(new Action<TradeRecord2>(ohl.UpdateBondInfo), trade);
                                     }
                                 }
                             }
@@ -1040,12 +1042,12 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                         }
                         else if (Data[m].Contains(StringTable.px(-1758670213)))
                         {
-                            UpdatePreviousClose(Data[m]);
+                            OnUiThread(new Action<string>(UpdatePreviousClose), Data[m]);
                         }
                         else if (Data[m].Contains(StringTable.px(-1758670253)))
                         {
                             // The symbol catalogue, marked by the text ProcessCatalog replaces.
-                            ProcessCatalog(Data[m]);
+                            OnUiThread(new Action<string>(ProcessCatalog), Data[m]);
                         }
                     }
 
@@ -1081,6 +1083,26 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Runs a window update of the receiver on the UI thread, through the main window, which has a
+    /// handle whenever the feed runs. An update that fails is logged and dropped, as on the feed
+    /// thread.
+    /// </summary>
+    private void OnUiThread(Delegate update, params object[] args)
+    {
+        MainHost.BeginInvoke(new MethodInvoker(delegate
+        {
+            try
+            {
+                update.DynamicInvoke(args);
+            }
+            catch (Exception er)
+            {
+                Selvaria.Main.Logger.WriteEntry(update.Method.Name, er.ToString());
+            }
+        }));
     }
 
     /// <summary>

@@ -1059,9 +1059,12 @@ public sealed partial class OutstandingForm : PersistentChildForm
     {
         lock (saveLock)
         {
-            // Cleared under the lock so that a LoadRows call arriving later does nothing.
-            isLoaded = false;
-            Close();
+            // Cleared under the lock so that a LoadRows call arriving later does nothing. A close
+            // cancelled into a hide keeps it, so the window shown again takes its rows.
+            if (!e.Cancel)
+            {
+                isLoaded = false;
+            }
         }
     }
 

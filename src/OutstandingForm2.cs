@@ -1228,9 +1228,11 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
         lock (saveLock)
         {
             // Cleared under saveLock, so a LoadRows or ApplyRowUpdate already holding the lock
-            // finishes first, and later ones skip the grid.
-            this.loaded = false;
-            Close();
+            // finishes first, and later ones skip the grid. A close cancelled into a hide keeps it.
+            if (!e.Cancel)
+            {
+                this.loaded = false;
+            }
         }
     }
 

@@ -415,9 +415,12 @@ public sealed class OutstandingOrdersForm : PersistentChildForm
     {
         lock (saveLock)
         {
-            // Clearing fl stops LoadRows from filling the grid while the form closes.
-            fl = false;
-            Close();
+            // Clearing fl stops LoadRows from filling the grid while the form closes. A close
+            // cancelled into a hide keeps it.
+            if (!e.Cancel)
+            {
+                fl = false;
+            }
         }
     }
 

@@ -849,14 +849,16 @@ public sealed partial class OutstandingOrdersForm2 : PersistentChildForm
     #region FormClosing
     /// <summary>
     /// isLoaded is cleared under the lock, so no incoming message or row load starts once closing
-    /// has begun.
+    /// has begun. A close cancelled into a hide keeps it.
     /// </summary>
     private void OutstandingOrdersForm2_FormClosing(object sender, FormClosingEventArgs e)
     {
         lock (saveLock)
         {
-            isLoaded = false;
-            Close();
+            if (!e.Cancel)
+            {
+                isLoaded = false;
+            }
         }
     }
     #endregion

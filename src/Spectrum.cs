@@ -100,6 +100,10 @@ public sealed class QuoteRecord {
         }
     }
 
+    public QuoteRecord Copy() {
+        return (QuoteRecord)MemberwiseClone();
+    }
+
     public void ParseSummary(string[] e) {
         try {
             // Cleared first, so even a failed short parse marks the record as not full.

@@ -1282,9 +1282,11 @@ public sealed partial class TradeLogForm : PersistentChildForm
         try
         {
             // AddRow stops writing rows once this is cleared. It is set under the lock so a
-            // running append finishes first.
-            is_show_Tradelog = false;
-            Close();
+            // running append finishes first. A close cancelled into a hide keeps it.
+            if (!e.Cancel)
+            {
+                is_show_Tradelog = false;
+            }
         }
         finally
         {

@@ -1,6 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -60,6 +61,11 @@ public class FeedTests
                         StringTable.px(-1758721917) + "$");
                     byte[] bytes = Encoding.ASCII.GetBytes(text);
                     client.GetStream().Write(bytes, 0, bytes.Length);
+                    // The receiver hands the window updates to the UI thread, so none is written
+                    // while that thread is busy.
+                    Thread.Sleep(1000);
+                    Assert.NotEqual(72495d, grid[1, StringTable.px(-1758701085)]);
+                    Assert.NotEqual("72480", Text(main.Portfolio, "priceTextBox"));
                     DataGridView trades = (DataGridView)TestHost.Field(main.CodecPanel, "recordGrid");
                     TestHost.WaitFor(() => trades.RowCount > 0 && MarketWatchForm.symbolCatalog.ContainsKey("CU2406"));
 

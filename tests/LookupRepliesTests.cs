@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -16,6 +18,35 @@ public class LookupRepliesTests
             C1FlexGrid grid = (C1FlexGrid)Field(window, "grid");
             Assert.Equal(grid.Rows.Fixed + 2, grid.Rows.Count);
             Assert.Equal("1200", grid[grid.Rows.Fixed + 1, 1]);
+        }
+    }
+
+    [Fact]
+    public void DeleteOnAListedRowSendsItsRequestThenAsksForTheList()
+    {
+        using (Selvaria.Main main = Started())
+        using (Timer timer = new Timer { Interval = 100 })
+        {
+            LookupForm window = Open<LookupForm>(main, "ToolStripMenuItem4");
+            main.RouteReply(StringTable.Get(-1758698613) + "A1001|2500|系统:Alpha*");
+            ((C1FlexGrid)Field(window, "grid")).Row = 1;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal)
+                    {
+                        timer.Stop();
+                        form.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            Run(window, "menuDelete_Click");
+            // The code is lost in the request's hidden format.
+            string[] sent = ((Queue<string>)Field(main, "sendQueue")).ToArray();
+            Assert.Equal(new[] { StringTable.Get(-1758696072), StringTable.Get(-1758698613) }, sent.Skip(sent.Length - 2));
         }
     }
 

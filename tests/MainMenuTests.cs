@@ -130,6 +130,26 @@ public class MainMenuTests
         }
     }
 
+    [Theory]
+    [InlineData("mnuOpnAddOps", typeof(OutstandingForm), "isLoaded")]
+    [InlineData("mnuOpnAccops", typeof(OutstandingForm2), "loaded")]
+    [InlineData("mnumonArk", typeof(TradeLogForm), "is_show_Tradelog")]
+    [InlineData("mnuNos", typeof(OutstandingOrdersForm), "fl")]
+    [InlineData("mnuActiveOrder", typeof(OutstandingOrdersForm2), "isLoaded")]
+    public void OrderWindowClosedWithItsCloseBoxOpensAgainStillTakingRows(string item, Type window, string loaded)
+    {
+        using (Selvaria.Main main = Started())
+        {
+            Click(main, item);
+            Form form = Shown(window);
+            form.Close();
+            Click(main, item);
+
+            Assert.Same(form, Shown(window));
+            Assert.True((bool)Field(form, loaded));
+        }
+    }
+
     [Fact]
     public void ExitClosesTheMainWindowOverItsChildren()
     {

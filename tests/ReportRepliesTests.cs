@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -47,6 +48,10 @@ public class ReportRepliesTests
             Assert.Equal("AL", grid[2, 0]);
             Assert.Equal(72500.0, grid[1, StringTable.px(-1758686859)]);
             Assert.Equal(4, grid[2, StringTable.px(-1758699513)]);
+            // A double-click on a row opens the detail window on its symbol.
+            grid.Row = 2;
+            window.GetType().GetMethod("OnGridDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 2, 5, 40, 0) });
+            Assert.Equal("AL", ((Control)Field(Shown(typeof(TradeDetailForm)), "symbolTextBox")).Text);
         }
     }
 
