@@ -831,6 +831,8 @@ public sealed partial class MarketWatchForm : PersistentChildForm
 
             // The receiver starts before the first message is sent, so replies to it are read.
             // Background threads do not keep the process alive once the foreground threads end.
+            // A sign-out set stopRequested to end the last connection's threads.
+            stopRequested = false;
             monitorThread = new Thread(fn_socketReceiver);
             monitorThread.IsBackground = true;
             monitorThread.Start();

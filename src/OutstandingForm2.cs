@@ -343,7 +343,7 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
                                 // Column 0 is the selection box and is unticked on every reload.
                                 this.grid[row, 0] = false;
                                 this.grid[row, "clm3"] = stock;
-                                this.grid[row, "证券"] = stock;
+                                this.grid[row, "证券"] = code;
                                 this.grid[row, "clm6"] = direction;
                                 this.grid[row, "clm10"] = level;
                                 this.grid[row, "clm11"] = stamp;

@@ -63,7 +63,8 @@ public class ConnectionTests
     [Fact]
     public void LoginEnablesTheSessionMenusAndSignOutClosesTheWindows()
     {
-        TcpListener server = Serve(new List<string>(), line => string.Empty);
+        List<string> received = new List<string>();
+        TcpListener server = Serve(received, line => string.Empty);
         using (Selvaria.Main main = Started())
         {
             try
@@ -75,11 +76,16 @@ public class ConnectionTests
                 tools.DropDownItems["Mnunxtools"].PerformClick();
                 Form pricing = Shown(typeof(BondPricingForm));
                 Assert.NotNull(pricing);
+                Form log = Open<TradeLogForm3>(main, "mnuPosMoc");
 
                 Run(main, "OnSignOutClick");
 
-                Assert.False(pricing.Visible);
+                Assert.True(log.IsDisposed);
                 Assert.False(tools.Enabled);
+                // Reconnect after Sign Out asks for a new login instead of sending the last one.
+                Run(main, "OnConnectMenuClick");
+                Assert.Equal("Signed out", Status(main));
+                Assert.Single(received, line => line.StartsWith("LOGIN|"));
             }
             finally
             {
@@ -106,6 +112,22 @@ public class ConnectionTests
             Assert.True(main.Controls.Find("pnlWait", true)[0].Visible);
         }
         server.Stop();
+    }
+
+    [Fact]
+    public void FailedReconnectShowsTheLoginPanel()
+    {
+        TcpListener server = Serve(new List<string>(), line => string.Empty);
+        using (Selvaria.Main main = Started())
+        {
+            LogIn(main, Port(server), "demo", "Secret1");
+            server.Stop();
+            Run(main, "OnConnectMenuClick");
+
+            Assert.Contains("Cannot connect", Status(main));
+            Assert.True(main.Controls.Find("pnlWait", true)[0].Visible);
+            Assert.False(main.MainMenuStrip.Items["toolTool"].Enabled);
+        }
     }
 
     [Fact]
@@ -198,10 +220,10 @@ public class ConnectionTests
             // A click on the security or the account header groups the rows under their totals.
             MethodInfo afterSort = window.GetType().GetMethod("GridAfterSort", BindingFlags.Instance | BindingFlags.NonPublic);
             afterSort.Invoke(window, new object[] { grid, new SortColEventArgs(grid.Cols["证券"].Index) });
-            Assert.Equal("A1的统计", grid[2, "证券"]);
-            Assert.Equal(2, grid[2, "clm4"]);
+            Assert.Equal("AL的统计", grid[2, "证券"]);
+            Assert.Equal(5, grid[2, "clm8"]);
             afterSort.Invoke(window, new object[] { grid, new SortColEventArgs(grid.Cols["clm3"].Index) });
-            Assert.Equal(" 123-123-123-A1,", grid[2, "证券"]);
+            Assert.Equal(" 123-123-123-CU,", grid[2, "证券"]);
         }
     }
 
@@ -267,6 +289,9 @@ public class ConnectionTests
             C1FlexGrid grid = (C1FlexGrid)Field(window, "grdClientList");
             Assert.Equal("02 May 24 9:00", grid[1, 0]);
             Assert.Equal("72500", grid[1, 4].ToString());
+            // A code with no bars leaves the grid empty.
+            main.RouteReply("QDB HX2|");
+            Assert.Equal(grid.Rows.Fixed, grid.Rows.Count);
         }
     }
 

@@ -105,6 +105,19 @@ public class FeedTests
         }
     }
 
+    [Fact]
+    public void NamedListReplyFillsTheWatchGrid()
+    {
+        using (Selvaria.Main main = TestHost.Started())
+        {
+            MarketWatchForm watch = main.QuoteGrid;
+            main.dcr(watch);
+            main.RouteReply(StringTable.px(-1758667386) + StringTable.px(-1758721125) + "AL2406,CU2406");
+            C1FlexGrid grid = (C1FlexGrid)watch.Controls.Find(StringTable.px(-1758667062), true)[0];
+            Assert.Equal("CU2406", grid[2, 2]);
+        }
+    }
+
     /// <summary>
     /// The catalogue message: its marker, a head of four fields each ended by the head separator,
     /// then the entries.

@@ -61,6 +61,9 @@ public class ReportRepliesTests
         using (Selvaria.Main main = Started())
         {
             CodeLookupForm window = Open<CodeLookupForm>(main, "mnuInfo");
+            // A code resolved in another window is shown here with the figures asked for it.
+            main.SetCurrentLocale("A1");
+            Assert.Equal("A1", ((TextBox)Field(window, "textSearch")).Text);
             main.RouteReply("STATS|" + Fields("A1", "50", "20", "5", "10", "0", "10.00", "12.5", "30", "100", "90", "50", "20",
                 StringTable.px(-1758700939), StringTable.px(-1758710980), "8", "3", "4", "0", "1", "5", "2", "0", "6", "7"));
             C1FlexGrid grid = (C1FlexGrid)Field(window, "flexAmv");

@@ -287,7 +287,7 @@ namespace Selvaria
         {
             lock (saveLock)
             {
-                MainHost.PrepareGrid(grdClientList);
+                MainHost.ClearGrid(grdClientList);
                 cmdRefresh.Enabled = false;
                 try
                 {
@@ -380,7 +380,7 @@ namespace Selvaria
         {
             lock (saveLock)
             {
-                MainHost.PrepareGrid(grdClientList);
+                MainHost.ClearGrid(grdClientList);
                 cmdRefresh.Enabled = false;
                 try
                 {

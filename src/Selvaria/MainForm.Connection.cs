@@ -133,7 +133,8 @@ namespace Selvaria
         }
 
         /// <summary>
-        /// Signs in again with the last login, or shows the login panel when there was none.
+        /// Signs in again with the last login, or shows the login panel when there was none or
+        /// the login fails.
         /// </summary>
         private void Reconnect()
         {
@@ -142,18 +143,25 @@ namespace Selvaria
                 WaitPanel.Visible = true;
                 return;
             }
-            Login(loginHost, loginPort, loginAccount, loginPassword);
+            if (!Login(loginHost, loginPort, loginAccount, loginPassword))
+            {
+                SignOut(null);
+            }
         }
 
         /// <summary>
-        /// Closes the connection and shows the login panel again.
+        /// Closes the connection, the quote feed and the child windows for good, forgets the login
+        /// and shows the login panel again; reason, when given, goes to the status bar.
         /// </summary>
-        private void SignOut()
+        private void SignOut(string reason)
         {
-            Disconnect("Signed out");
+            Disconnect(reason);
+            loginHost = loginPassword = null;
+            MarketWatchForm.stopRequested = true;
+            MarketWatchForm.Client?.Close();
             foreach (Form child in MdiChildren)
             {
-                child.Close();
+                child.Dispose();
             }
             WaitPanel.Visible = true;
             EnableSessionMenus(false);
@@ -513,7 +521,7 @@ namespace Selvaria
                 // head|gzip text|unread count, sent by the server after an order.
                 Opened<MessageForm>()?.AppendDetailRows(line);
             }
-            else if (TakeBody(line, StringTable.px(-1758669878), out body))
+            else if (TakeBody(line, StringTable.px(-1758669878), out body) || TakeBody(line, StringTable.px(-1758667386), out body))
             {
                 Opened<MarketWatchForm>()?.ReloadGrid(body);
             }

@@ -145,12 +145,13 @@ namespace Selvaria
 
         /// <summary>
         /// Remembers the code last resolved in a window, which the windows opened later start
-        /// from, and asks the server for the code's statistics record (the code look-up window
-        /// shows it).
+        /// from, and asks the server for the code's statistics record, which the code look-up
+        /// window shows under the code, when it is open.
         /// </summary>
         public void SetCurrentLocale(string code)
         {
             AppState.CachedValue = code;
+            Opened<CodeLookupForm>()?.DisplayCode(code);
             SendQueued("STATS|" + code);
         }
 
@@ -249,6 +250,14 @@ namespace Selvaria
             style = grid.Styles.Highlight;
             style.Font = Session.TitleFont;
             style.BackColor = Session.Selection.Background;
+        }
+
+        /// <summary>
+        /// Empties a grid's rows, keeping its fixed rows.
+        /// </summary>
+        public void ClearGrid(C1FlexGrid grid)
+        {
+            grid.Rows.Count = grid.Rows.Fixed;
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace Selvaria
 
         private void OnSignOutClick(object sender, System.EventArgs e)
         {
-            SignOut();
+            SignOut("Signed out");
         }
 
         private void OnExitMenuClick(object sender, System.EventArgs e)

@@ -143,8 +143,7 @@ internal sealed class TradingServer
         }
         else if (line.StartsWith("<message><symbol>"))
         {
-            replies.Add(PlaceOrder(line, user));
-            replies.AddRange(Kind("statement").Select(Statement));
+            PlaceOrder(line, user, replies);
         }
         else if (line.StartsWith("ASK,"))
         {
@@ -216,10 +215,11 @@ internal sealed class TradingServer
             // are sent.
             replies.Add(StringTable.Get(-1758685732) + Join(Kind("depth"), 2, "|", "*"));
         }
-        else if (line.StartsWith(StringTable.px(-1758669878)))
+        else if (line == StringTable.px(-1758669878) || line == StringTable.px(-1758667386))
         {
-            // The watch list's request for a server list: its header, then the codes of the lists.
-            replies.Add(StringTable.px(-1758669878) + StringTable.px(-1758721125) + string.Join(",", Kind("list").Select(l => l[2])));
+            // The watch list's request for a server list or a named list (its name lost with the
+            // placeholder), under its own head: the header, then the codes of the lists.
+            replies.Add(line + StringTable.px(-1758721125) + string.Join(",", Kind("list").Select(l => l[2])));
         }
         return user;
     }
@@ -266,11 +266,12 @@ internal sealed class TradingServer
 
     /// <summary>
     /// Keeps an order sent as &lt;message&gt;&lt;symbol&gt;cipher text&lt;/symbol&gt;&lt;/message&gt;,
-    /// encrypted with the user's key (settings value 6), as a new synchronised order, and gives its
-    /// update: ORDER|client|||| quantity|price||||order id|stamp|code|stamp||direction|level|
-    /// exchange|status text.
+    /// encrypted with the user's key (settings value 6), as a new synchronised order stamped with
+    /// the time it is placed and its code's exchange in the data, and gives its update:
+    /// ORDER|client|||| quantity|price||||order id|stamp|code|stamp||direction|level|
+    /// exchange|status text, then the statements of the order.
     /// </summary>
-    private string PlaceOrder(string line, string[] user)
+    private void PlaceOrder(string line, string[] user, List<string> replies)
     {
         string cipher = line.Substring(17, line.IndexOf("</symbol>") - 17);
         Dictionary<string, string> order = Pairs(StringCipher.Decrypt(cipher, user[10]).Split('&'));
@@ -282,14 +283,16 @@ internal sealed class TradingServer
             case "dp": direction = "卖一"; break;
             default: direction = "卖"; break;
         }
+        DateTime now = DateTime.Now;
         string[] placed = new string[]
         {
-            "order", string.Empty, order["Price"], order["ContractCode"], order["quote_date"], order["Direct"],
-            order["TradingDayEX"], order["MsgType"], direction, string.Empty, string.Empty, order["Direct"],
+            "order", Match("order", 2, order["Price"]).Select(o => o[1]).FirstOrDefault() ?? string.Empty, order["Price"], order["ContractCode"], order["quote_date"], order["Direct"],
+            order["TradingDayEX"], now.ToString("'T'HHmmss", CultureInfo.InvariantCulture), direction, string.Empty, string.Empty, order["Direct"],
             (nextOrderId++).ToString(CultureInfo.InvariantCulture), user[1], "L1", string.Empty
         };
         records.Add(placed);
-        return "ORDER|" + string.Join("|", Pick(placed, 6, -1, -1, -1, 5, 4, -1, -1, -1, 12, 7, 2, 7, -1, 8, 14, 1)) + "|Order " + placed[12] + " placed";
+        replies.Add("ORDER|" + string.Join("|", Pick(placed, 6, -1, -1, -1, 5, 4, -1, -1, -1, 12, 7, 2, 7, -1, 8, 14, 1)) + "|Order " + placed[12] + " placed");
+        replies.AddRange(Kind("statement").Select(s => Statement(s, placed, now)));
     }
 
     /// <summary>
@@ -341,12 +344,19 @@ internal sealed class TradingServer
     }
 
     /// <summary>
-    /// The statement message "STATEMENT|gzip text|unread count" of a statement record; the text is
-    /// "{'tag'='value', ...}" made of the record's tag=value fields.
+    /// The statement message "STATEMENT|gzip text|unread count" of a statement record for a placed
+    /// order; the text is "{'tag'='value', ...}" made of the record's tag=value fields, with the
+    /// order's client as branch, its code, side, date and time.
     /// </summary>
-    private static string Statement(string[] record)
+    private static string Statement(string[] record, string[] placed, DateTime time)
     {
-        string text = "{" + string.Join(", ", record.Skip(2).Select(t => "'" + t.Replace("=", "'='") + "'")) + "}";
+        Dictionary<string, string> values = Pairs(record.Skip(2).ToArray());
+        values["branch"] = placed[6];
+        values["symbol"] = placed[2];
+        values["side"] = placed[8].StartsWith("买") ? "BUY" : "SELL";
+        values["date"] = time.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+        values["time"] = time.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
+        string text = "{" + string.Join(", ", values.Select(v => "'" + v.Key + "'='" + v.Value + "'")) + "}";
         return string.Join("|", "STATEMENT", GzipStringCodec.Compress(text), record[1]);
     }
 
