@@ -52,7 +52,7 @@ public class FilesTests
             {
                 // The hidden separator of an entry's second field leaves it one part here, so the
                 // form reports that in a message box after the first row's leading columns.
-                using (CloseDialogs(() => true))
+                using (AnswerDialogs(() => true, DialogResult.Cancel))
                 {
                     Run(form, "bnOffLine_Click");
                 }
@@ -91,7 +91,7 @@ public class FilesTests
             document.PrintPage += delegate { pages++; };
             document.EndPrint += delegate { ended = true; };
 
-            using (CloseDialogs(() => ended))
+            using (AnswerDialogs(() => ended, DialogResult.Cancel))
             {
                 Run(form, "prb_Click");
             }
@@ -110,30 +110,5 @@ public class FilesTests
         }
         Directory.CreateDirectory(folder);
         return folder;
-    }
-
-    // Closes the modal dialog a handler opens (message box, print preview) once ready() holds, or
-    // after 20 s.
-    private static System.Windows.Forms.Timer CloseDialogs(Func<bool> ready)
-    {
-        DateTime end = DateTime.Now.AddSeconds(20);
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-        timer.Interval = 100;
-        timer.Tick += delegate
-        {
-            if (ready() || DateTime.Now > end)
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.Modal)
-                    {
-                        form.Close();
-                        break;
-                    }
-                }
-            }
-        };
-        timer.Start();
-        return timer;
     }
 }

@@ -25,25 +25,14 @@ public class LookupRepliesTests
     public void DeleteOnAListedRowSendsItsRequestThenAsksForTheList()
     {
         using (Selvaria.Main main = Started())
-        using (Timer timer = new Timer { Interval = 100 })
         {
             LookupForm window = Open<LookupForm>(main, "ToolStripMenuItem4");
             main.RouteReply(StringTable.Get(-1758698613) + "A1001|2500|系统:Alpha*");
             ((C1FlexGrid)Field(window, "grid")).Row = 1;
-            timer.Tick += delegate
+            using (AnswerDialogs(() => true, DialogResult.Yes))
             {
-                foreach (Form form in Application.OpenForms)
-                {
-                    if (form.Modal)
-                    {
-                        timer.Stop();
-                        form.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            Run(window, "menuDelete_Click");
+                Run(window, "menuDelete_Click");
+            }
             // The code is lost in the request's hidden format.
             string[] sent = ((Queue<string>)Field(main, "sendQueue")).ToArray();
             Assert.Equal(new[] { StringTable.Get(-1758696072), StringTable.Get(-1758698613) }, sent.Skip(sent.Length - 2));

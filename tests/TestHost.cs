@@ -101,6 +101,33 @@ internal static class TestHost
     }
 
     /// <summary>
+    /// Answers the modal dialog a handler opens (message box, print preview) once ready() holds,
+    /// or after 20 s.
+    /// </summary>
+    public static System.Windows.Forms.Timer AnswerDialogs(Func<bool> ready, DialogResult answer)
+    {
+        DateTime end = DateTime.Now.AddSeconds(20);
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 100;
+        timer.Tick += delegate
+        {
+            if (ready() || DateTime.Now > end)
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form.Modal)
+                    {
+                        form.DialogResult = answer;
+                        break;
+                    }
+                }
+            }
+        };
+        timer.Start();
+        return timer;
+    }
+
+    /// <summary>
     /// Fields joined with the field separator the reply methods split on.
     /// </summary>
     public static string Fields(params string[] fields)
