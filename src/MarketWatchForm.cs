@@ -1011,10 +1011,14 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                         {
                             TradeRecord2 trade = new TradeRecord2();
                             trade.Parse(Data[m]);
-                            // Removing first lets Add succeed when a trade with this code is
+                            // Stored on the UI thread, which reads the store, before the updates
+                            // below. Removing first lets Add succeed when a trade with this code is
                             // already stored, so the newest trade replaces it.
-                            Selvaria.Main.TradeRecords.Remove(trade.Code);
-                            Selvaria.Main.TradeRecords.Add(trade.Code, trade);
+                            OnUiThread(new Action(delegate
+                            {
+                                Selvaria.Main.TradeRecords.Remove(trade.Code);
+                                Selvaria.Main.TradeRecords.Add(trade.Code, trade);
+                            }));
                             OnUiThread(new Action<TradeRecord2>(MainHost.OrderForm.ShowTrade), trade);
                             OnUiThread(new Action<TradeRecord2>(MainHost.Prices.ShowSymbolStats), trade);
                             if (MainHost.CodecPanel != null)
@@ -3787,13 +3791,13 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(1286, 621);
+        this.Controls.Add(this.rangePanel);
         this.Controls.Add(this.styleGroupBox);
         this.Controls.Add(this.flexGrid1);
         this.Controls.Add(this.toolbarPanel);
         this.Controls.Add(this.rightEdgePanel);
         this.Controls.Add(this.leftEdgePanel);
         this.Controls.Add(this.bottomEdgePanel);
-        this.Controls.Add(this.rangePanel);
         this.DoubleBuffered = true;
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
         this.Name = StringTable.px(-1758707434);

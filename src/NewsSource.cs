@@ -950,7 +950,7 @@ public sealed class NewsSource : PersistentChildForm
 	}
 	private void FormClosingRequested(object obj, FormClosingEventArgs e)
 	{
-		this.Close();
+		// HandleFormClosing decides the close; one it cancels only hides the window.
 	}
 	/// <summary>
 	/// Selecting all means the next typed code replaces the old one.

@@ -1095,7 +1095,7 @@ public sealed class Watchlist : PersistentChildForm
 
 	private void OnClosingForm(object e, FormClosingEventArgs x)
 	{
-		this.Close();
+		// HandleFormClosing decides the close; one it cancels only hides the window.
 	}
 
 	/// <summary>

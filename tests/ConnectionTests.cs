@@ -77,10 +77,14 @@ public class ConnectionTests
                 Form pricing = Shown(typeof(BondPricingForm));
                 Assert.NotNull(pricing);
                 Form log = Open<TradeLogForm3>(main, "mnuPosMoc");
+                // The watch list's pivot item shows the pivot, then fails on the empty row's levels.
+                Xunit.Record.Exception(() => Run(main.QuoteGrid, "pivotMenuItem_Click"));
 
                 Run(main, "OnSignOutClick");
 
                 Assert.True(log.IsDisposed);
+                Xunit.Record.Exception(() => Run(main.QuoteGrid, "pivotMenuItem_Click"));
+                Assert.NotNull(Shown(typeof(PivotForm)));
                 Assert.False(tools.Enabled);
                 // Reconnect after Sign Out asks for a new login instead of sending the last one.
                 Run(main, "OnConnectMenuClick");

@@ -66,6 +66,7 @@ public class FeedTests
                     Thread.Sleep(1000);
                     Assert.NotEqual(72495d, grid[1, StringTable.px(-1758701085)]);
                     Assert.NotEqual("72480", Text(main.Portfolio, "priceTextBox"));
+                    Assert.Empty(Selvaria.Main.TradeRecords);
                     DataGridView trades = (DataGridView)TestHost.Field(main.CodecPanel, "recordGrid");
                     TestHost.WaitFor(() => trades.RowCount > 0 && MarketWatchForm.symbolCatalog.ContainsKey("CU2406"));
 
@@ -83,7 +84,8 @@ public class FeedTests
                     Assert.Equal(StringTable.px(-1758706704), Text(main.OrderForm, "p_txt_Day"));
                     // Bond pricing window: the book by order.
                     Assert.Equal("X1", ((C1FlexGrid)TestHost.Field(Selvaria.Main.csp[Selvaria.Main.csp.Count - 1], "depthGrid"))[1, 3]);
-                    // Trade list: the trade; trade tape: its line.
+                    // Trade store and trade list: the trade; trade tape: its line.
+                    Assert.Equal("72505", Selvaria.Main.TradeRecords["CU2406"].RawAmount);
                     Assert.Equal("72505", trades[3, trades.RowCount - 1].Value);
                     C1FlexGrid tape = (C1FlexGrid)TestHost.Field(main.TapeView, "grid");
                     TestHost.WaitFor(() => "CU2406".Equals(tape[1, "tick_code"]));
@@ -105,14 +107,19 @@ public class FeedTests
         }
     }
 
-    [Fact]
-    public void NamedListReplyFillsTheWatchGrid()
+    [Theory]
+    [InlineData(-1758667386)]
+    [InlineData(-1758669828)]
+    [InlineData(-1758667296)]
+    [InlineData(-1758669951)]
+    [InlineData(-1758667676)]
+    public void ListReplyFillsTheWatchGrid(int head)
     {
         using (Selvaria.Main main = TestHost.Started())
         {
             MarketWatchForm watch = main.QuoteGrid;
             main.dcr(watch);
-            main.RouteReply(StringTable.px(-1758667386) + StringTable.px(-1758721125) + "AL2406,CU2406");
+            main.RouteReply(StringTable.px(head) + StringTable.px(-1758721125) + "AL2406,CU2406");
             C1FlexGrid grid = (C1FlexGrid)watch.Controls.Find(StringTable.px(-1758667062), true)[0];
             Assert.Equal("CU2406", grid[2, 2]);
         }

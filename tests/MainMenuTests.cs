@@ -109,24 +109,20 @@ public class MainMenuTests
         }
     }
 
-    [Fact]
-    public void WindowClosedWithItsCloseBoxOpensAgainFromItsMenuItem()
+    [Theory]
+    [InlineData("mnuPosMoc", typeof(TradeLogForm3))]
+    [InlineData("mnuAccopsSignals", typeof(Watchlist))]
+    [InlineData("mnuOpnAccopsTmp", typeof(NewsSource))]
+    public void WindowClosedWithItsCloseBoxOpensAgainFromItsMenuItem(string item, Type window)
     {
         using (Selvaria.Main main = Started())
         {
-            // TradeLogForm3 hides on close; Watchlist closes itself for good (disposed on Mono).
-            Click(main, "mnuPosMoc");
-            Form log = Shown(typeof(TradeLogForm3));
-            log.Close();
-            Assert.Null(Shown(typeof(TradeLogForm3)));
-            Click(main, "mnuPosMoc");
-            Assert.Same(log, Shown(typeof(TradeLogForm3)));
-
-            Click(main, "mnuAccopsSignals");
-            Shown(typeof(Watchlist)).Close();
-            Assert.Null(Shown(typeof(Watchlist)));
-            Click(main, "mnuAccopsSignals");
-            Assert.NotNull(Shown(typeof(Watchlist)));
+            Click(main, item);
+            Form form = Shown(window);
+            form.Close();
+            Assert.Null(Shown(window));
+            Click(main, item);
+            Assert.Same(form, Shown(window));
         }
     }
 

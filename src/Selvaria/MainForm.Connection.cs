@@ -163,6 +163,7 @@ namespace Selvaria
             {
                 child.Dispose();
             }
+            OrderPanelView = null;
             WaitPanel.Visible = true;
             EnableSessionMenus(false);
         }
@@ -521,7 +522,9 @@ namespace Selvaria
                 // head|gzip text|unread count, sent by the server after an order.
                 Opened<MessageForm>()?.AppendDetailRows(line);
             }
-            else if (TakeBody(line, StringTable.px(-1758669878), out body) || TakeBody(line, StringTable.px(-1758667386), out body))
+            else if (TakeBody(line, StringTable.px(-1758669878), out body) || TakeBody(line, StringTable.px(-1758667386), out body)
+                || TakeBody(line, StringTable.px(-1758669828), out body) || TakeBody(line, StringTable.px(-1758667296), out body)
+                || TakeBody(line, StringTable.px(-1758669951), out body) || TakeBody(line, StringTable.px(-1758667676), out body))
             {
                 Opened<MarketWatchForm>()?.ReloadGrid(body);
             }

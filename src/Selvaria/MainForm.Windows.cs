@@ -15,7 +15,7 @@ namespace Selvaria
         private readonly Dictionary<Type, PersistentChildForm> windows = new Dictionary<Type, PersistentChildForm>();
 
         /// <summary>
-        /// Set by the watch list's pivot item, which creates it.
+        /// Set by the watch list's pivot item, which creates it; forgotten at sign-out with the windows.
         /// </summary>
         public PivotForm OrderPanelView;
 

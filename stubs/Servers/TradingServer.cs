@@ -215,10 +215,11 @@ internal sealed class TradingServer
             // are sent.
             replies.Add(StringTable.Get(-1758685732) + Join(Kind("depth"), 2, "|", "*"));
         }
-        else if (line == StringTable.px(-1758669878) || line == StringTable.px(-1758667386))
+        else if (new[] { -1758669878, -1758667386, -1758669828, -1758667296, -1758669951, -1758667676 }.Any(key => line == StringTable.px(key)))
         {
-            // The watch list's request for a server list or a named list (its name lost with the
-            // placeholder), under its own head: the header, then the codes of the lists.
+            // The watch list's request for a server list, a named list, a range or one of its other
+            // list types (their arguments lost with the placeholder), under its own head: the
+            // header, then the codes of the lists.
             replies.Add(line + StringTable.px(-1758721125) + string.Join(",", Kind("list").Select(l => l[2])));
         }
         return user;
