@@ -948,10 +948,6 @@ public sealed class NewsSource : PersistentChildForm
 			e.Cancel = true;
 		}
 	}
-	private void FormClosingRequested(object obj, FormClosingEventArgs e)
-	{
-		// HandleFormClosing decides the close; one it cancels only hides the window.
-	}
 	/// <summary>
 	/// Selecting all means the next typed code replaces the old one.
 	/// </summary>
@@ -1308,7 +1304,6 @@ public sealed class NewsSource : PersistentChildForm
 		base.Name = StringTable.px(-1758707254);
 		this.Text = StringTable.px(-1758694377);
 		base.Activated += new System.EventHandler(this.FormActivated);
-		base.FormClosing += new FormClosingEventHandler(this.FormClosingRequested);
 		base.Load += new System.EventHandler(this.FormLoaded);
 		base.Resize += new System.EventHandler(this.ResizeGrids);
 		((ISupportInitialize)this.gridHistory).EndInit();

@@ -1093,11 +1093,6 @@ public sealed class Watchlist : PersistentChildForm
 		}
 	}
 
-	private void OnClosingForm(object e, FormClosingEventArgs x)
-	{
-		// HandleFormClosing decides the close; one it cancels only hides the window.
-	}
-
 	/// <summary>
 	/// Selecting all on activation lets the next typed symbol replace the old one.
 	/// </summary>
@@ -1953,7 +1948,6 @@ public sealed class Watchlist : PersistentChildForm
 		this.Name = StringTable.px(-1758694342);
 		this.Text = StringTable.px(-1758694377);
 		this.Activated += new System.EventHandler(this.OnActivatedForm);
-		this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnClosingForm);
 		this.Load += new System.EventHandler(this.OnFormLoad);
 		this.Resize += new System.EventHandler(this.OnResize);
 
