@@ -110,10 +110,15 @@ public class MainMenuTests
     }
 
     [Theory]
-    [InlineData("mnuPosMoc", typeof(TradeLogForm3))]
-    [InlineData("mnuAccopsSignals", typeof(Watchlist))]
-    [InlineData("mnuOpnAccopsTmp", typeof(NewsSource))]
-    public void WindowClosedWithItsCloseBoxOpensAgainFromItsMenuItem(string item, Type window)
+    [InlineData("mnuPosMoc", typeof(TradeLogForm3), null)]
+    [InlineData("mnuAccopsSignals", typeof(Watchlist), null)]
+    [InlineData("mnuOpnAccopsTmp", typeof(NewsSource), null)]
+    [InlineData("mnuOpnAddOps", typeof(OutstandingForm), "isLoaded")]
+    [InlineData("mnuOpnAccops", typeof(OutstandingForm2), "loaded")]
+    [InlineData("mnumonArk", typeof(TradeLogForm), "is_show_Tradelog")]
+    [InlineData("mnuNos", typeof(OutstandingOrdersForm), "fl")]
+    [InlineData("mnuActiveOrder", typeof(OutstandingOrdersForm2), "isLoaded")]
+    public void WindowClosedWithItsCloseBoxOpensAgainFromItsMenuItem(string item, Type window, string loaded)
     {
         using (Selvaria.Main main = Started())
         {
@@ -122,27 +127,13 @@ public class MainMenuTests
             form.Close();
             Assert.Null(Shown(window));
             Click(main, item);
-            Assert.Same(form, Shown(window));
-        }
-    }
-
-    [Theory]
-    [InlineData("mnuOpnAddOps", typeof(OutstandingForm), "isLoaded")]
-    [InlineData("mnuOpnAccops", typeof(OutstandingForm2), "loaded")]
-    [InlineData("mnumonArk", typeof(TradeLogForm), "is_show_Tradelog")]
-    [InlineData("mnuNos", typeof(OutstandingOrdersForm), "fl")]
-    [InlineData("mnuActiveOrder", typeof(OutstandingOrdersForm2), "isLoaded")]
-    public void OrderWindowClosedWithItsCloseBoxOpensAgainStillTakingRows(string item, Type window, string loaded)
-    {
-        using (Selvaria.Main main = Started())
-        {
-            Click(main, item);
-            Form form = Shown(window);
-            form.Close();
-            Click(main, item);
 
             Assert.Same(form, Shown(window));
-            Assert.True((bool)Field(form, loaded));
+            // An order window still takes its rows.
+            if (loaded != null)
+            {
+                Assert.True((bool)Field(form, loaded));
+            }
         }
     }
 
