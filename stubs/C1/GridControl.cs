@@ -306,11 +306,26 @@ namespace C1.Win.C1FlexGrid
             Changed();
         }
 
+        // Asks for a repaint, from any thread, as the grid on its real host takes it: another
+        // thread hands the Invalidate to the UI thread, which alone keeps the invalid area.
         internal void Changed()
         {
-            if (!initializing && IsHandleCreated)
+            if (initializing || !IsHandleCreated)
+            {
+                return;
+            }
+            if (!InvokeRequired)
             {
                 Invalidate();
+                return;
+            }
+            try
+            {
+                BeginInvoke(new MethodInvoker(Invalidate));
+            }
+            catch (InvalidOperationException)
+            {
+                // The handle went away meanwhile; there is nothing left to paint.
             }
         }
 
