@@ -460,8 +460,8 @@ double totalValue = 0;
 string columnName = depthGrid.Cols[hit.Column].Name;
 if( columnName == StringTable.px( -1758673288 ) ) {
 for( int row = 1; row <= hit.Row; row++) {
-double.TryParse( depthGrid[row, 1].ToString(  ), out volume );
-double.TryParse( depthGrid[row, 2].ToString(  ), out price );
+double.TryParse( Convert.ToString( depthGrid[row, 1] ), out volume );
+double.TryParse( Convert.ToString( depthGrid[row, 2] ), out price );
 totalVolume += volume;
 totalValue += volume * price;
 }
@@ -472,8 +472,8 @@ if( totalVolume > 0 ) {
 }
 if( columnName == StringTable.px( -1758673340 ) ) {
 for( int row = 1; row <= hit.Row; row++) {
-double.TryParse( depthGrid[row, 4].ToString(  ), out price );
-double.TryParse( depthGrid[row, 5].ToString(  ), out volume );
+double.TryParse( Convert.ToString( depthGrid[row, 4] ), out price );
+double.TryParse( Convert.ToString( depthGrid[row, 5] ), out volume );
 totalVolume += volume;
 totalValue += volume * price;
 }
