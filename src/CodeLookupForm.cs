@@ -343,7 +343,7 @@ public sealed class CodeLookupForm : PersistentChildForm
             flexQuote[7, 1] = string.Format(priceFormat, zsk + zmzdm + zmzdk);
             flexQuote[8, 1] = string.Format(priceFormat, priceOpen);
             flexQuote[9, 1] = string.Format(priceFormat, flowOut);
-            flexQuote[10, 1] = string.Format(priceFormat, flowOut);
+            flexQuote[10, 1] = string.Format(priceFormat, flowIn);
             flexQuote[11, 1] = string.Format(StringTable.px(-1758661122), ratio);
         }
     }
@@ -382,6 +382,8 @@ public sealed class CodeLookupForm : PersistentChildForm
         flexAmv[15, 1] = x;
         flexAmv[15, 2] = x;
         flexAmv[15, 3] = x;
+        for (int r = 0; r < flexQuote.Rows.Count; r++)
+            flexQuote[r, 1] = x;
         labelVol.Text = string.Empty;
     }
 
