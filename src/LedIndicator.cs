@@ -67,7 +67,7 @@ public sealed class LedIndicator : ToolStripItem
     {
         // Draws into an off-screen bitmap and copies it unscaled, so the LED is never shown half
         // drawn.
-        Bitmap image = new Bitmap(base.Width, base.Height);
+        using (Bitmap image = new Bitmap(base.Width, base.Height))
         using (Graphics graphics = Graphics.FromImage(image))
         {
             graphics.SmoothingMode = SmoothingMode.HighQuality;
@@ -89,7 +89,10 @@ public sealed class LedIndicator : ToolStripItem
         // Takes the smaller padded side minus 1, never below 1. A 16×20 inner area gives 15.
         diameter = Math.Max(diameter - 1, 1);
         Rectangle rect = new Rectangle(base.Padding.Left, base.Padding.Top, diameter, diameter);
-        graphics.FillEllipse(new SolidBrush(fillColor), rect);
+        using (SolidBrush fillBrush = new SolidBrush(fillColor))
+        {
+            graphics.FillEllipse(fillBrush, rect);
+        }
         GraphicsPath path = new GraphicsPath();
         path.AddEllipse(rect);
         // Fades from the centre colour to fully transparent at the rim.
@@ -98,6 +101,8 @@ public sealed class LedIndicator : ToolStripItem
             SurroundColors = new Color[] { Color.FromArgb(0, centerColor) }
         };
         graphics.FillEllipse(brush, rect);
+        brush.Dispose();
+        path.Dispose();
         // The highlight sits up and left by 15% of the diameter and is 80% of its size. A diameter
         // of 20 gives an offset of 3 and a size of 16.
         int offset = Convert.ToInt32((float) (diameter * 0.15f));
@@ -110,10 +115,15 @@ public sealed class LedIndicator : ToolStripItem
             SurroundColors = this.highlightSurroundColors
         };
         graphics.FillEllipse(highlightBrush, highlightRect);
+        highlightBrush.Dispose();
+        highlightPath.Dispose();
         graphics.SetClip(base.Bounds);
         if (this.GetShowBorder())
         {
-            graphics.DrawEllipse(new Pen(Color.FromArgb(0x55, Color.Black), 1f), rect);
+            using (Pen pen = new Pen(Color.FromArgb(0x55, Color.Black), 1f))
+            {
+                graphics.DrawEllipse(pen, rect);
+            }
         }
     }
 
