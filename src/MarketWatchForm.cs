@@ -48,6 +48,11 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     private static Thread monitorThread;
 
     /// <summary>
+    /// The flash-reset watcher of this window.
+    /// </summary>
+    private Thread watchThread;
+
+    /// <summary>
     /// When set, both the receiver loop and the flash-reset loop stop.
     /// </summary>
     public static bool stopRequested = false;
@@ -218,6 +223,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         {
             MainHost.Session = new DisplayStyles();
         }
+        fontDialog.Font = MainHost.Session.TitleFont;
     }
 
     public void ApplyGridStyles()
@@ -833,16 +839,23 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             // Background threads do not keep the process alive once the foreground threads end.
             // A sign-out set stopRequested to end the last connection's threads.
             stopRequested = false;
-            monitorThread = new Thread(fn_socketReceiver);
-            monitorThread.IsBackground = true;
-            monitorThread.Start();
+            if (monitorThread == null || !monitorThread.IsAlive)
+            {
+                monitorThread = new Thread(fn_socketReceiver);
+                monitorThread.IsBackground = true;
+                monitorThread.Start();
+            }
 
             fn_sendMessageToFeeder(string.Format(StringTable.px(-1758721901), StringCipher.Encrypt(ConfigStore.SourceName, StringTable.px(-1758721874))));
 
             System.Threading.Thread.Sleep(60);
             // Starts the flash-reset watcher. It and the receiver both stop when stopRequested is
             // set.
-            new Thread(spWatch) { IsBackground = true }.Start();
+            if (watchThread == null || !watchThread.IsAlive)
+            {
+                watchThread = new Thread(spWatch) { IsBackground = true };
+                watchThread.Start();
+            }
             Request mw = new Request((byte)3);
             mw.Argument = StringTable.px(-1758670712);
             MainHost.ChartPanel.EnqueueMessage(mw);
@@ -900,10 +913,12 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                 int size = Client.ReceiveBufferSize;
                 byte[] streamBuffer = new byte[size];
                 int noBytes = networkStream.Read(streamBuffer, 0, size);
-                // The server has closed the stream. This receiver ends; the next send finds the
-                // client disconnected and reconnects, which starts a new receiver.
+                // The server has closed the stream. This receiver closes the client and ends; the
+                // next send finds the client disconnected and reconnects, which starts a new
+                // receiver.
                 if (noBytes == 0)
                 {
+                    Client.Close();
                     break;
                 }
                 string serverResponse = AsciiConverter.AsciiBytesToString(streamBuffer, noBytes);
@@ -1271,7 +1286,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     {
         HitTestInfo hit = flexGrid1.HitTest(e.X, e.Y);
         int col = hit.Column;
-        if (hit.Row != 0)
+        if (hit.Row != 0 && col >= 0)
         {
             // Uses the cursor row, not the row under the pointer. A double-click on the header row
             // does nothing.
@@ -1989,6 +2004,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         // Only the session and the preview labels change here. The grid keeps its styles until
         // saveStylesButton_Click rebuilds them.
         MainHost.Session = new DisplayStyles(schemeCombo.SelectedIndex);
+        fontDialog.Font = MainHost.Session.TitleFont;
         fontNameBox.Text = MainHost.Session.FormatFont(MainHost.Session.TitleFont);
         ShowStyleColors();
         this.Refresh();
