@@ -51,9 +51,9 @@ public sealed partial class MessageForm : PersistentChildForm
 	{
 		while (true)
 		{
-			if (m_queue.Count == 0)
+			lock (m_queue)
 			{
-				lock (m_queue)
+				while (m_queue.Count == 0)
 				{
 					Monitor.Wait(m_queue);
 				}
@@ -625,6 +625,10 @@ public sealed partial class MessageForm : PersistentChildForm
 			}
 
 			string[] parts = cellText.Split('|');
+			if (parts.Length < 18)
+			{
+				return;
+			}
 
 			double price;
 			double.TryParse(parts[5], out price);
@@ -694,7 +698,7 @@ public sealed partial class MessageForm : PersistentChildForm
 			}
 
 			string[] parts = cellText.Split('|');
-			if (parts.Length < 2)
+			if (parts.Length < 18)
 			{
 				return;
 			}
