@@ -86,8 +86,8 @@ public void ShowQuote(QuoteRecord quote){
 				}
 			bookGrid[12,0]="量";
 			bookGrid[12,1]=quote.BidDepth.ToString("N0");
-			bookGrid[12,2]=quote.AskDepth.ToString("N3");
-			bookGrid[12,4]=quote.BidSize.ToString("N3");
+			bookGrid[12,2]=quote.BidSize.ToString("N3");
+			bookGrid[12,4]=quote.AskDepth.ToString("N3");
 			bookGrid[12,3]=quote.AskSize.ToString("N0");
 			bookGrid[12,5]="量";
 			thresholdLabel.Text=quote.ThresholdValue.ToString("N3");
