@@ -685,8 +685,8 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
     }
 
     /// <summary>
-    /// Removes only rows whose 证券 cell holds one of the two marker strings. After a removal, the
-    /// decrement makes the row that moved up into i get checked too.
+    /// Removes only rows whose 证券 cell holds one of the two marker strings or 的统计. After a
+    /// removal, the decrement makes the row that moved up into i get checked too.
     /// </summary>
     private void RemoveSummaryRows()
     {
@@ -694,7 +694,7 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
         {
             for (int i = 1; i < this.grid.Rows.Count; i++)
             {
-                if (this.grid[i, "证券"].ToString().Contains(" 123-123-123-") || this.grid[i, "证券"].ToString().Contains(" 321-321-321-"))
+                if (this.grid[i, "证券"].ToString().Contains(" 123-123-123-") || this.grid[i, "证券"].ToString().Contains(" 321-321-321-") || this.grid[i, "证券"].ToString().Contains("的统计"))
                 {
                     this.grid.Rows.Remove(i);
                     i--;
@@ -925,7 +925,7 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
         }
         for (int k = 1; k < this.grid.Rows.Count; k++)
         {
-            if (this.grid[k, "证券"].ToString().Contains("的统计"))
+            if (this.grid[k, "证券"].ToString().Contains(" 123-123-123-") || this.grid[k, "证券"].ToString().Contains(" 321-321-321-"))
             {
                 if (account != this.grid[k, "clm3"].ToString())
                 {
