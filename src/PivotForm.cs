@@ -210,7 +210,7 @@ public sealed class PivotForm : PersistentChildForm
         this.labelClose.Name = "labelClose";
         this.labelClose.Size = new System.Drawing.Size(33, 13);
         this.labelClose.TabIndex = 42;
-        this.labelClose.Text = "Close";
+        this.labelClose.Text = "High";
         //labelLow
         this.labelLow.AutoSize = true;
         this.labelLow.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
@@ -218,7 +218,7 @@ public sealed class PivotForm : PersistentChildForm
         this.labelLow.Name = "labelLow";
         this.labelLow.Size = new System.Drawing.Size(64, 13);
         this.labelLow.TabIndex = 41;
-        this.labelLow.Text = "Low (Main)";
+        this.labelLow.Text = "Close";
         //labelHigh
         this.labelHigh.AutoSize = true;
         this.labelHigh.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
