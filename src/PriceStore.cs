@@ -99,8 +99,17 @@ public sealed class PriceStore
         lock (dsConsolidatedData)
         {
             //Find row(s) in the datatable that match a certain criteria
-            return dsConsolidatedData.Tables[0].Select("Code='" + EscapeFilterValue(stockname) + "'", "Timestamp");
+            DataRow[] rows = dsConsolidatedData.Tables[0].Select("Code='" + EscapeFilterValue(stockname) + "'", "Timestamp");
+            Array.Sort(rows, (a, b) => ParseTimestamp(a).CompareTo(ParseTimestamp(b)));
+            return rows;
         }
+    }
+
+    private static DateTime ParseTimestamp(DataRow row)
+    {
+        DateTime result;
+        DateTime.TryParseExact(row["Timestamp"].ToString(), "dd MMM yy H:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out result);
+        return result;
     }
 
     //Mendapat tanggal pertama dan terakhir untuk kode tertentu
@@ -112,7 +121,8 @@ public sealed class PriceStore
         lock (dsConsolidatedData)
         {
                     //Penanganan date dan timestamp Awal
-                    string timestampf = dsConsolidatedData.Tables[0].Compute("Min(Timestamp)", "Code='" + EscapeFilterValue(stockname) + "'").ToString(); //start
+                    DataRow[] rows = SelectRows(stockname);
+                    string timestampf = rows.Length > 0 ? rows[0]["Timestamp"].ToString() : string.Empty; //start
                     if (timestampf != string.Empty)
                     {
                         try
@@ -129,7 +139,7 @@ public sealed class PriceStore
                         }
                     }
                     //Penanganan date dan timestamp Akhir
-                    string timestampl = dsConsolidatedData.Tables[0].Compute("Max(Timestamp)", "Code='" + EscapeFilterValue(stockname) + "'").ToString();
+                    string timestampl = rows.Length > 0 ? rows[rows.Length - 1]["Timestamp"].ToString() : string.Empty;
                     if (timestampl != string.Empty)
                     {
                         try
@@ -156,8 +166,9 @@ public sealed class PriceStore
         double hasil;
         lock (dsConsolidatedData)
         {
+            // The chart's price axis tops out here, so this is the highest high of the code's rows.
             // With no rows for the code, TryParse fails on the empty text and 0 is returned.
-            double.TryParse(dsConsolidatedData.Tables[0].Compute("Min(Close)", "Code='" + EscapeFilterValue(stockname) + "'").ToString(), out hasil);
+            double.TryParse(dsConsolidatedData.Tables[0].Compute("Max(High)", "Code='" + EscapeFilterValue(stockname) + "'").ToString(), out hasil);
         }
         return hasil;
     }
