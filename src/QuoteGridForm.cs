@@ -131,8 +131,8 @@ public sealed class QuoteGridForm : PersistentChildForm
     private void OnGridDoubleClick(object sender, MouseEventArgs args)
     {
         HitTestInfo hit = grid.HitTest(args.X, args.Y);
-        // Ignore double-clicks on the header row.
-        if (hit.Row != 0)
+        // Ignore double-clicks on the header row and outside the columns.
+        if (hit.Row != 0 && hit.Column >= 0)
         {
             int column = hit.Column;
             if (grid.Cols[column].Name != StringTable.px(-1758701946) && grid.Cols[column].Name != StringTable.px(-1758692800))
@@ -148,7 +148,7 @@ public sealed class QuoteGridForm : PersistentChildForm
     private void OnGridMouseClick(object sender, MouseEventArgs args)
     {
         HitTestInfo hit = grid.HitTest(args.X, args.Y);
-        if (hit.Row > 1 && args.Button == MouseButtons.Right)
+        if (hit.Row > 0 && args.Button == MouseButtons.Right)
         {
             // Select the clicked row first so menu actions work on it.
             grid.Row = hit.Row;
