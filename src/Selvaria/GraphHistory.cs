@@ -457,6 +457,26 @@ namespace Selvaria
                     if (comboBox1.Text == "Graph")
                     {
                         SetC1ChartAttr();
+                        DataTable replyTable = new DataTable();
+                        replyTable.Columns.Add("Timestamp");
+                        replyTable.Columns.Add("Open");
+                        replyTable.Columns.Add("High");
+                        replyTable.Columns.Add("Low");
+                        replyTable.Columns.Add("Close");
+                        replyTable.Columns.Add("Volume");
+                        try
+                        {
+                            for (int i = 0; i < rowData.Length - 1; i++)
+                            {
+                                string[] colData = rowData[i].Split(',');
+                                replyTable.Rows.Add(colData[0], colData[2], colData[3], colData[4], colData[5], colData[6]);
+                            }
+                        }
+                        catch (Exception exception)
+                        {
+                            exception.ToString();
+                        }
+                        UpdateSeriesDataHiLoClosed(replyTable.Select());
                         cmbStyle_SelectedIndexChanged(null, null);
                     }
                     comboBox1_SelectedIndexChanged(null, null);
