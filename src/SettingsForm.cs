@@ -448,6 +448,7 @@ public sealed class SettingsForm : Form
     private void OnApplyPresetClick(object sender, EventArgs e)
     {
         main.Session = new DisplayStyles(presetComboBox.SelectedIndex);
+        fontDialog.Font = main.Session.TitleFont;
         styleFontTextBox.Text = main.Session.FormatFont(main.Session.TitleFont);
         LoadStyleColors();
     }
