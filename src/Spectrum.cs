@@ -84,12 +84,15 @@ public sealed class QuoteRecord {
             ChangeText = string.Format(StringTable.px(-1758707077), ChangeRatio * 100);
             // For example, ratio 0.5 with base 20 gives 2.5.
             ChangePercent = ChangeRatio == 0 ? 0 : Math.Round(ChangeRatio / BasePrice * 100, 2);
-            if (e.Length > 25) {
+            if (e.Length > 24) {
                 double.TryParse(e[21], out BidDepth);
                 double.TryParse(e[22], out AskDepth);
                 double.TryParse(e[23], out BidSize);
                 double.TryParse(e[24], out AskSize);
-                double.TryParse(e[25], out LastTrade);
+                // The last trade is optional, so a line of 25 fields keeps its depth.
+                if (e.Length > 25) {
+                    double.TryParse(e[25], out LastTrade);
+                }
             }
 
             // If any index is out of range, the catch skips this line, so IsLoaded stays false
