@@ -63,7 +63,7 @@ public sealed class TradeGridForm2 : PersistentChildForm
             if (e != string.Empty)
             {
                 string[] array = e.Split(new char[] { '|', ';' });
-                if (array.Length >= 3)
+                if (array.Length >= 19)
                 {
                     // Copies bottom-up so each row is read before it is overwritten; row 25 drops
                     // off.
