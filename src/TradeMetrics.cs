@@ -70,7 +70,11 @@ public sealed class TradeMetrics
         this.Symbol = fields[0];
         this.Quantity = Convert.ToDouble(fields[6]);
         this.Multiplier = Convert.ToDouble(fields[15]);
-        this.Tick = Convert.ToDouble(fields[17]);
+        double tick;
+        if (fields.Length > 17 && double.TryParse(fields[17], out tick))
+        {
+            this.Tick = tick;
+        }
         int scale = 1;
         if (ConfigStore.PrimaryOrders.ContainsKey(this.Symbol))
         {
@@ -78,8 +82,8 @@ public sealed class TradeMetrics
             if (record.Index > 1)
             {
                 // Integer division: an Index of 250 gives a scale of 2, and any Index from 2 to 99
-                // gives 0.
-                scale = record.Index / 100;
+                // keeps the scale at 1.
+                scale = Math.Max(1, record.Index / 100);
                 this.Multiplier = Convert.ToDouble(fields[15]);
             }
         }
