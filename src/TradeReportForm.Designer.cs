@@ -83,7 +83,6 @@ public sealed class TradeReportForm : PersistentChildForm
         double dbTotalSellValue = 0.0;
 
         grdFLEX.Rows.Count = iTotal + 1;
-        lblRecord.Text = StringTable.px(-1758723165) + iTotal;
         iTotal = 0;
         foreach (DictionaryEntry de in htMATCH)
         {
@@ -152,6 +151,9 @@ public sealed class TradeReportForm : PersistentChildForm
                 }
             }
         }
+
+        grdFLEX.Rows.Count = iTotal + 1;
+        lblRecord.Text = StringTable.px(-1758723165) + iTotal;
 
         Row r = grdFLEX.Rows.Add();
         r[StringTable.px(-1758701946)] = StringTable.px(-1758718582);
