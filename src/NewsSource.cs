@@ -976,6 +976,7 @@ public sealed class NewsSource : PersistentChildForm
 		{
 			LinearGradientBrush brush = new LinearGradientBrush(e.Bounds, Color.FromArgb(200, 255, 255, 255), Color.FromArgb(255, 180, 180, 180), LinearGradientMode.Vertical);
 			e.Graphics.FillRectangle(brush, e.Bounds);
+			brush.Dispose();
 			e.DrawCell(DrawCellFlags.Content);
 			e.DrawCell(DrawCellFlags.Border | DrawCellFlags.Content);
 			e.Handled = true;
@@ -1007,6 +1008,7 @@ public sealed class NewsSource : PersistentChildForm
 		{
 			LinearGradientBrush brush = new LinearGradientBrush(e.Bounds, Color.FromArgb(200, 255, 255, 255), Color.FromArgb(255, 180, 180, 180), LinearGradientMode.Vertical);
 			e.Graphics.FillRectangle(brush, e.Bounds);
+			brush.Dispose();
 			e.DrawCell(DrawCellFlags.Content);
 			e.DrawCell(DrawCellFlags.Border | DrawCellFlags.Content);
 			e.Handled = true;

@@ -342,6 +342,8 @@ public sealed class PriceChartForm : PersistentChildForm
 			Graphics graphics = this.chart.CreateGraphics();
 			Pen pen = new Pen(Color.Blue, 0.5f);
 			graphics.DrawLine(pen, this.dragStart.X, this.dragStart.Y, e.X, e.Y);
+			pen.Dispose();
+			graphics.Dispose();
 			this.dragEnd.X = e.X;
 			this.dragEnd.Y = e.Y;
 			this.chart.Invalidate();
@@ -366,11 +368,13 @@ public sealed class PriceChartForm : PersistentChildForm
 		Graphics graphics = e.Graphics;
 		Pen pen = new Pen(Color.Blue, 0.5f);
 		graphics.DrawLine(pen, this.dragStart.X, this.dragStart.Y, this.dragEnd.X, this.dragEnd.Y);
+		pen.Dispose();
 		for (int i = 0; i < this.lineStarts.Count; i++)
 		{
 			Graphics graphics2 = e.Graphics;
 			pen = new Pen(Color.Blue, 0.5f);
 			graphics2.DrawLine(pen, this.lineStarts[i].X, this.lineStarts[i].Y, this.lineEnds[i].X, this.lineEnds[i].Y);
+			pen.Dispose();
 		}
 	}
 

@@ -661,6 +661,8 @@ namespace Selvaria
                 Pen mPen = new Pen(Color.Blue, .5f);
 
                 mDraw.DrawLine(mPen, prevPoint.X, prevPoint.Y, e.X, e.Y);
+                mPen.Dispose();
+                mDraw.Dispose();
 
                 lastPoint.X = e.X;
                 lastPoint.Y = e.Y;
@@ -712,6 +714,7 @@ namespace Selvaria
             // Draws the line in progress; after a clear both ends are 0,0 and it collapses to a
             // point.
             ggg.DrawLine(p, prevPoint.X, prevPoint.Y, lastPoint.X, lastPoint.Y);
+            p.Dispose();
 
             for (int i = 0; i < points1.Count; i++)
             {
@@ -720,6 +723,7 @@ namespace Selvaria
                 p = new Pen(Color.Blue, .5f);
 
                 g.DrawLine(p, points1[i].X, points1[i].Y, points2[i].X, points2[i].Y);
+                p.Dispose();
             }
         }
 
