@@ -228,6 +228,9 @@ public class ConnectionTests
             Assert.Equal(5, grid[2, "clm8"]);
             afterSort.Invoke(window, new object[] { grid, new SortColEventArgs(grid.Cols["clm3"].Index) });
             Assert.Equal(" 123-123-123-CU,", grid[2, "证券"]);
+            // Each account gets its summary, and the security summaries are gone.
+            Assert.Equal(" 321-321-321-A1的统计 ", grid[3, "证券"]);
+            Assert.Equal(7, grid.Rows.Count);
         }
     }
 
@@ -293,6 +296,9 @@ public class ConnectionTests
             C1FlexGrid grid = (C1FlexGrid)Field(window, "grdClientList");
             Assert.Equal("02 May 24 9:00", grid[1, 0]);
             Assert.Equal("72500", grid[1, 4].ToString());
+            // Bars come in time order, also where the day-first text sorts otherwise.
+            main.RouteReply("QDB HX3|03 Jun 24 9:00,HX3,1,1,1,1,1*28 May 24 9:00,HX3,2,2,2,2,2*");
+            Assert.Equal("28 May 24 9:00", grid[1, 0]);
             // A code with no bars leaves the grid empty.
             main.RouteReply("QDB HX2|");
             Assert.Equal(grid.Rows.Fixed, grid.Rows.Count);

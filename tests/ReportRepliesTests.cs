@@ -52,6 +52,8 @@ public class ReportRepliesTests
             grid.Row = 2;
             window.GetType().GetMethod("OnGridDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 2, 5, 40, 0) });
             Assert.Equal("AL", ((Control)Field(Shown(typeof(TradeDetailForm)), "symbolTextBox")).Text);
+            // A double-click outside the cells does nothing.
+            window.GetType().GetMethod("OnGridDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 2, -5, -5, 0) });
         }
     }
 

@@ -29,6 +29,7 @@ public class SlipTests
         quote.ParseFull(fields);
 
         Assert.True(quote.IsLoaded);
+        Assert.Equal(24, quote.AskSize);
     }
 
     [Fact]
