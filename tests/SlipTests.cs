@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Xunit;
 using static TestHost;
 
-// The rules mended in issue 10, each through the class the program uses.
+// Rules that once gave wrong results on good input, each through the class the program uses.
 public class SlipTests
 {
     [Fact]
