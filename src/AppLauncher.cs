@@ -43,7 +43,7 @@ static class AppLauncher
         ThemeName = @"Cynevia";
         if (ThemeName == "TalleFen")
         {
-            Selvaria.Main.csc = false;//是否启用预订闪电功能
+            Selvaria.Main.FlashOrderEnabled = false;//是否启用预订闪电功能
         }
         if (themes.ContainsKey(ThemeName))
             SelectedTheme = themes[ThemeName];

@@ -583,7 +583,7 @@ catch {
 /// The click handlers still read the ids from the hidden cells.
 /// </summary>
 private void BondPricingForm_Load( object sender, System.EventArgs e ) {
-extraLabel.Visible = Selvaria.Main.csc;
+extraLabel.Visible = Selvaria.Main.FlashOrderEnabled;
 codeTextBox.Multiline = false;
 object lockObject = saveLock;
 System.Threading.Monitor.Enter( lockObject );

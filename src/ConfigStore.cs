@@ -28,10 +28,10 @@ internal sealed class ConfigStore
 	public static string Notes;
 
 	/// <summary>
-	/// Print titles: bvm for Watchlist and NewsSource pages (and NoticeForm's title), ReportTitle
+	/// Print titles: NoticeTitle for Watchlist and NewsSource pages (and NoticeForm's title), ReportTitle
 	/// for TradeLogForm, tdlogtitle for TradeLogForm2.
 	/// </summary>
-	public static string bvm = string.Empty;
+	public static string NoticeTitle = string.Empty;
 
 	public static string ReportTitle = string.Empty;
 
@@ -40,7 +40,7 @@ internal sealed class ConfigStore
 	/// <summary>
 	/// The '|' notice record that NoticeForm shows; null leaves its placeholder text.
 	/// </summary>
-	public static string bvl;
+	public static string NoticeText;
 
 	public static string Scope = string.Empty;
 

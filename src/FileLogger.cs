@@ -54,9 +54,9 @@ public sealed class FileLogger
         System.Threading.Monitor.Enter(sync);
         try
         {
-            // The bracketed value is the time since Selvaria.Main.csh. Its hh field drops whole
+            // The bracketed value is the time since Selvaria.Main.StartTime. Its hh field drops whole
             // days.
-            writer.Write(@"{0} [{1}]  ", System.DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss"), System.DateTime.Now.Subtract(Selvaria.Main.csh).ToString(@"hh\:mm\:ss\.ffff"));
+            writer.Write(@"{0} [{1}]  ", System.DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss"), System.DateTime.Now.Subtract(Selvaria.Main.StartTime).ToString(@"hh\:mm\:ss\.ffff"));
             writer.WriteLine(format, args);
             writer.Flush();
         }

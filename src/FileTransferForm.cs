@@ -15,13 +15,13 @@ public sealed class FileTransferForm : System.Windows.Forms.Form {
     private string fileName; // file name
     private string fileSize; // file size
     private string filePath; // full file path
-    private string downloadFolder = Selvaria.Main.csv;
+    private string downloadFolder = Selvaria.Main.DownloadFolder;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.ProgressBar progressBar;
     private System.Windows.Forms.Label infoLabel;
 
     public FileTransferForm() {
-        serverAddress = Selvaria.Main.cts;
+        serverAddress = Selvaria.Main.ServerHost;
         InitializeComponent();
     }
 
@@ -110,7 +110,7 @@ public sealed class FileTransferForm : System.Windows.Forms.Form {
 
                 string java_path = string.Empty;
 
-                if (header == Main.bkm) { // get_file_info
+                if (header == Main.GetFileInfoMessage) { // get_file_info
                     // Fields 1 through the second-to-last are joined with spaces, so a path
                     // containing spaces survives and the last field is dropped. For example,
                     // ["h","C:\my","file.txt","z"] gives "C:\my file.txt".
@@ -134,9 +134,9 @@ public sealed class FileTransferForm : System.Windows.Forms.Form {
                 else if (header == "150") {
                 }
 
-                else if ((header == "matching0D223CF6-3620-4f2a-9CC0-D7EBFA4D7CE6") || (header == Main.bkn)) {
+                else if ((header == "matching0D223CF6-3620-4f2a-9CC0-D7EBFA4D7CE6") || (header == Main.MatchingMessage)) {
                     buff = new byte[32767];
-                    tempstr = Main.bkl; // receive_file_challenge
+                    tempstr = Main.ReceiveFileChallengeMessage; // receive_file_challenge
                     // A message with no second field throws here; the catch below closes the form.
                     java_path = fields[1];
                     buff = System.Text.Encoding.ASCII.GetBytes(tempstr);
@@ -149,7 +149,7 @@ public sealed class FileTransferForm : System.Windows.Forms.Form {
                 else if (header == "bad_ann_file") {                    
                 }
 
-                else if (header == Main.bko) { // upload_success
+                else if (header == Main.UploadSuccessMessage) { // upload_success
                     tempstr = "add_server_file";
                     buff = System.Text.Encoding.ASCII.GetBytes(tempstr);
                     sock.Send(buff, buff.Length, SocketFlags.None);

@@ -7,7 +7,7 @@ public sealed partial class MainWindow
     /// Designer layout: a title bar with title and subtitle, the text in the middle, and a footer
     /// with the button that closes the window.
     /// </summary>
-    private void fj()
+    private void InitializeComponent()
     {
         this.titleLabel = new Label();
         this.subtitleLabel = new Label();

@@ -15,7 +15,7 @@ public sealed partial class MainWindow : Form
 
     public MainWindow()
     {
-        this.fj();
+        this.InitializeComponent();
     }
 
     /// <summary>

@@ -326,8 +326,8 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         cb_ProfileSel.SelectedIndex = 0;
 
         flexGrid1.Row = 1;
-        Selvaria.Main.csi = GetCurrentSymbol();
-        Selvaria.Main.csj = GetCurrentCode();
+        Selvaria.Main.WatchSymbol = GetCurrentSymbol();
+        Selvaria.Main.WatchMarket = GetCurrentCode();
 
         fn_columnToVisable();
 
@@ -339,7 +339,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         // visibility.
         try
         {
-            flexGrid1.Cols[StringTable.px(-1758692784)].Visible = Selvaria.Main.csc;
+            flexGrid1.Cols[StringTable.px(-1758692784)].Visible = Selvaria.Main.FlashOrderEnabled;
         }
         catch
         {
@@ -520,7 +520,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     private void forwardQuote(QuoteRecord pMob)
     {
         // One quote can reach several panels when they follow the same symbol.
-        if (pMob.Symbol == Selvaria.Main.ctm)
+        if (pMob.Symbol == Selvaria.Main.ReportSymbol)
         {
             MainHost.OrderForm.ApplyQuote(pMob);
         }
@@ -528,7 +528,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         {
             MainHost.Portfolio.ApplyTradeUpdate(pMob);
         }
-        if (pMob.Symbol == Selvaria.Main.cto)
+        if (pMob.Symbol == Selvaria.Main.TicketSymbol)
         {
             MainHost.OrderForm.ApplyQuote(pMob);
         }
@@ -764,7 +764,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                 }
                 symbolList = dySend.ToString();
                 nameList = dySend1.ToString();
-                FileInfo file = new FileInfo(string.Format(StringTable.px(-1758670654), Selvaria.Main.csk, profileName));
+                FileInfo file = new FileInfo(string.Format(StringTable.px(-1758670654), Selvaria.Main.ProfileFolder, profileName));
                 StreamWriter spFile = file.CreateText();
                 // Remove drops the separator written after the last entry. With no data rows the
                 // builders are empty, Remove gets -1 and throws, and the error is shown instead of
@@ -792,7 +792,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             fn_setFixed(true);
             string[] getOne;
             string[] getTwo;
-            string filePath = string.Format(StringTable.px(-1758670654), Selvaria.Main.csk, profileName);
+            string filePath = string.Format(StringTable.px(-1758670654), Selvaria.Main.ProfileFolder, profileName);
             // A missing file leaves the grid cleared, so a new profile starts empty.
             if (System.IO.File.Exists(filePath))
             {
@@ -830,7 +830,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         Client = new TcpClient();
         try
         {
-            Client.Connect(Selvaria.Main.cts, 5005);
+            Client.Connect(Selvaria.Main.ServerHost, 5005);
             System.Threading.Thread.Sleep(10);
             networkStream = Client.GetStream();
             System.Threading.Thread.Sleep(50);
@@ -939,11 +939,11 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                         {
                             // The list of pricing windows is locked while it is walked. Windows
                             // that are already disposed are skipped, not removed.
-                            lock (Selvaria.Main.csp)
+                            lock (Selvaria.Main.PricingWindows)
                             {
-                                for (int z = 0; z < Selvaria.Main.csp.Count; z++)
+                                for (int z = 0; z < Selvaria.Main.PricingWindows.Count; z++)
                                 {
-                                    BondPricingForm ohl = Selvaria.Main.csp[z];
+                                    BondPricingForm ohl = Selvaria.Main.PricingWindows[z];
                                     if (!ohl.IsDisposed)
                                     {
                                         OnUiThread(new Action<string>(ohl.LoadHoldings), Data[m]);
@@ -993,11 +993,11 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                                 // summaries build on it.
                                 Selvaria.Main.SummaryTotals[key] = quote;
                                 OnUiThread(new Action<QuoteRecord>(processRate), quote);
-                                lock (Selvaria.Main.csp)
+                                lock (Selvaria.Main.PricingWindows)
                                 {
-                                    for (int z = 0; z < Selvaria.Main.csp.Count; z++)
+                                    for (int z = 0; z < Selvaria.Main.PricingWindows.Count; z++)
                                     {
-                                        BondPricingForm ohl = Selvaria.Main.csp[z];
+                                        BondPricingForm ohl = Selvaria.Main.PricingWindows[z];
                                         if (!ohl.IsDisposed)
                                         {
                                             OnUiThread(new Action<QuoteRecord>(ohl.ShowQuote), quote);
@@ -1040,11 +1040,11 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                             {
                                 MainHost.CodecPanel.AddRecordToGrid(trade);
                             }
-                            lock (Selvaria.Main.csp)
+                            lock (Selvaria.Main.PricingWindows)
                             {
-                                for (int z = 0; z < Selvaria.Main.csp.Count; z++)
+                                for (int z = 0; z < Selvaria.Main.PricingWindows.Count; z++)
                                 {
-                                    BondPricingForm ohl = Selvaria.Main.csp[z];
+                                    BondPricingForm ohl = Selvaria.Main.PricingWindows[z];
                                     if (!ohl.IsDisposed)
                                     {
                                         OnUiThread(new Action<TradeRecord2>(ohl.UpdateBondInfo), trade);
@@ -1132,10 +1132,10 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     public void ProcessCatalog(string message)
     {
         string text = message.Replace(StringTable.px(-1758670253), StringTable.px(-1758670269));
-        int index = Selvaria.Main.dif(text, StringTable.px(-1758692860), 4);
+        int index = Selvaria.Main.IndexOfOccurrence(text, StringTable.px(-1758692860), 4);
         string head = text.Substring(0, index);
         string body = text.Substring(index + 1);
-        MainHost.dcy(head);
+        MainHost.ShowCatalogueHeader(head);
         string[] items = body.Split(new char[] { '@' });
         // The piece after the last '@' is not an entry and is skipped. A repeated symbol
         // overwrites the earlier catalogue entry.
@@ -1144,7 +1144,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             string[] fields = items[i].Split(new char[] { ';' });
             MarketQuote quote = new MarketQuote(fields);
             symbolCatalog[fields[0]] = quote;
-            MainHost.dcr(quote);
+            MainHost.UpdateLastPrice(quote);
             if (MainHost.UpdateView != null)
             {
                 MainHost.UpdateView.UpdateGridSafely(quote);
@@ -1158,8 +1158,8 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     public void ReloadGrid(string list)
     {
         InvokeState state = new InvokeState();
-        state.ckd = list;
-        state.cke = this;
+        state.ListText = list;
+        state.Watch = this;
         // Both selectors stay disabled for the whole reload, so a new selection cannot start
         // another reload while this one runs.
         cb_ProfileSel.Enabled = false;
@@ -1170,7 +1170,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             {
                 // Invoke runs the grid fill on the UI thread and waits for it. If it fails, the
                 // grid drops to the header row alone.
-                this.Invoke(new MethodInvoker(state.ckf));
+                this.Invoke(new MethodInvoker(state.FillGrid));
             }
             catch (Exception)
             {
@@ -1192,7 +1192,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         try
         {
             string[] parts = message.Split(new char[] { '|', ';' });
-            if (parts[1] == Selvaria.Main.ctm)
+            if (parts[1] == Selvaria.Main.ReportSymbol)
             {
                 // Each panel call is guarded, so one panel's failure does not stop the grid rows
                 // from being updated.
@@ -1302,7 +1302,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             }
             else if (flexGrid1.Cols[col].Name != StringTable.px(-1758701946) && flexGrid1.Cols[col].Name != StringTable.px(-1758692800))
             {
-                MainHost.dcu(cs_PID, cs_PRO);
+                MainHost.ShowDetail(cs_PID, cs_PRO);
             }
         }
     }
@@ -1358,8 +1358,8 @@ public sealed partial class MarketWatchForm : PersistentChildForm
             dySend1.AppendFormat(StringTable.px(-1758670627), flexGrid1[i, StringTable.px(-1758692800)]);
         }
         // The panels' followed symbols go after the grid rows.
-        dySend.AppendFormat(StringTable.px(-1758670317), Selvaria.Main.ctm, Selvaria.Main.CurrentSymbol);
-        dySend1.AppendFormat(StringTable.px(-1758670317), Selvaria.Main.ctn, Selvaria.Main.ctr);
+        dySend.AppendFormat(StringTable.px(-1758670317), Selvaria.Main.ReportSymbol, Selvaria.Main.CurrentSymbol);
+        dySend1.AppendFormat(StringTable.px(-1758670317), Selvaria.Main.ReportMarket, Selvaria.Main.CurrentMarket);
         symbolList = dySend.ToString();
         nameList = dySend1.ToString();
     }
@@ -1576,10 +1576,10 @@ public sealed partial class MarketWatchForm : PersistentChildForm
                         if (info.Secondary.Contains(StringTable.px(-1758670598)))
                         {
                             cbx_CustomProduct.Items.Add(string.Format(StringTable.px(-1758667425)));
-                            for (int i = 0; i < Selvaria.Main.css.Count; i++)
+                            for (int i = 0; i < Selvaria.Main.CustomProducts.Count; i++)
                             {
-                                cbx_CustomProduct.Items.Add(string.Format(StringTable.px(-1758667468), Selvaria.Main.css[i]));
-                                cbx_CustomProduct.Items.Add(string.Format(StringTable.px(-1758667484), Selvaria.Main.css[i]));
+                                cbx_CustomProduct.Items.Add(string.Format(StringTable.px(-1758667468), Selvaria.Main.CustomProducts[i]));
+                                cbx_CustomProduct.Items.Add(string.Format(StringTable.px(-1758667484), Selvaria.Main.CustomProducts[i]));
                             }
                         }
                     }
@@ -1690,7 +1690,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     {
         string symbol = GetCurrentSymbol();
         MainHost.GraphPanel.SelectSymbol(symbol, 1);
-        MainHost.dcr((PersistentChildForm)MainHost.GraphPanel);
+        MainHost.ShowWindow(MainHost.GraphPanel);
     }
 
     private void pivotMenuItem_Click(object sender, EventArgs e)
@@ -1702,7 +1702,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         }
         string symbol, second, third, fourth, fifth;
         GetSelectedRowInfo(out symbol, out second, out third, out fourth, out fifth);
-        MainHost.dcr((PersistentChildForm)MainHost.OrderPanelView);
+        MainHost.ShowWindow(MainHost.OrderPanelView);
         MainHost.OrderPanelView.ShowPivots(symbol, second, third, fourth, fifth);
     }
 
@@ -2026,14 +2026,14 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         string cs_PID = flexGrid1[flexGrid1.Row, StringTable.px(-1758707018)].ToString();
         string cs_PRO = flexGrid1[flexGrid1.Row, StringTable.px(-1758692800)].ToString();
         MainHost.Prices.SetSymbol(cs_PID, cs_PRO);
-        MainHost.dcr((PersistentChildForm)MainHost.Prices);
+        MainHost.ShowWindow(MainHost.Prices);
     }
 
     private void detailMenuItem_Click(object sender, EventArgs e)
     {
         string cs_PID = flexGrid1[flexGrid1.Row, StringTable.px(-1758707018)].ToString();
         string cs_PRO = flexGrid1[flexGrid1.Row, StringTable.px(-1758692800)].ToString();
-        MainHost.dcu(cs_PID, cs_PRO);
+        MainHost.ShowDetail(cs_PID, cs_PRO);
     }
 
     private void fontButton_Click(object sender, EventArgs e)
@@ -2056,7 +2056,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     private void orderMenuItem_Click(object sender, EventArgs e)
     {
         string symbol = MainHost.QuoteGrid.GetCurrentSymbol();
-        MainHost.dcr((PersistentChildForm)MainHost.OrderForm);
+        MainHost.ShowWindow(MainHost.OrderForm);
         MainHost.OrderForm.SelectSymbol(symbol, 0);
     }
 
@@ -2065,7 +2065,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         try
         {
             string symbol = GetCurrentSymbol();
-            MainHost.dcr((PersistentChildForm)MainHost.GraphPanel);
+            MainHost.ShowWindow(MainHost.GraphPanel);
             MainHost.GraphPanel.SelectSymbol(symbol, 0);
         }
         catch (Exception er)
@@ -2077,13 +2077,13 @@ public sealed partial class MarketWatchForm : PersistentChildForm
     private void firstLinkMenuItem_Click(object sender, EventArgs e)
     {
         string argument = StringTable.px(-1758704278) + GetCurrentSymbol();
-        Selvaria.Main.dcr(StringTable.px(-1758704342), string.Empty, string.Empty, argument);
+        Selvaria.Main.OpenNotice(StringTable.px(-1758704342), string.Empty, string.Empty, argument);
     }
 
     private void secondLinkMenuItem_Click(object sender, EventArgs e)
     {
         string argument = StringTable.px(-1758704354) + GetCurrentSymbol();
-        Selvaria.Main.dcr(StringTable.px(-1758704342), string.Empty, string.Empty, argument);
+        Selvaria.Main.OpenNotice(StringTable.px(-1758704342), string.Empty, string.Empty, argument);
     }
 
     private void showToolbarMenuItem_Click(object sender, EventArgs e)
@@ -2157,13 +2157,13 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         {
             string symbol = flexGrid1.Rows[flexGrid1.Row][StringTable.px(-1758707018)].ToString();
             searchBox.Text = symbol;
-            Selvaria.Main.csi = symbol;
-            Selvaria.Main.csj = flexGrid1.Rows[flexGrid1.Row][StringTable.px(-1758692800)].ToString();
+            Selvaria.Main.WatchSymbol = symbol;
+            Selvaria.Main.WatchMarket = flexGrid1.Rows[flexGrid1.Row][StringTable.px(-1758692800)].ToString();
             rowPositionLabel.Text = string.Format(StringTable.px(-1758669434), flexGrid1.Row, flexGrid1.Rows.Count - 1);
             if (ConfigStore.PrimaryOrders.ContainsKey(symbol))
             {
                 TradeRecord record = ConfigStore.PrimaryOrders[symbol];
-                if (Selvaria.Main.csc)
+                if (Selvaria.Main.FlashOrderEnabled)
                 {
                     descriptionLabel.Text = string.Format(StringTable.px(-1758667139), record.Description, record.Margin);
                 }
@@ -3843,7 +3843,7 @@ public sealed partial class MarketWatchForm : PersistentChildForm
         /// <summary>
         /// Holds the list and the form for the call that ReloadGrid makes through Invoke.
         /// </summary>
-        public string ckd;
-        public MarketWatchForm cke;
+        public string ListText;
+        public MarketWatchForm Watch;
     }
 }

@@ -366,7 +366,7 @@ public sealed partial class MessageForm : PersistentChildForm
             if (unreadItems > ConfigStore.Rank)
             {
                 string[] parameter = new string[] { col1, col0 };
-                Main.dcr("show_newann", parameter[0], parameter[1], string.Empty);
+                Main.OpenNotice("show_newann", parameter[0], parameter[1], string.Empty);
             }
         }
         catch

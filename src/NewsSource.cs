@@ -117,7 +117,7 @@ public sealed class NewsSource : PersistentChildForm
 		{
 			lock (this.saveLock)
 			{
-				this.txtFirm.Text = e.bva;
+				this.txtFirm.Text = e.FirmCode;
 				string text;
 				string brokerName;
 				if (ConfigStore.TryResolveWithSource(this.txtFirm.Text, out text, out brokerName))
@@ -455,13 +455,13 @@ public sealed class NewsSource : PersistentChildForm
 				{
 					string code = this.gridHistory[this.gridHistory.Row, 0].ToString();
 					string firm = this.txtFirm.Text;
-					this.MainHost.dcs(firm, code);
+					this.MainHost.ShowConditionOrders(firm, code);
 				}
 				if (this.gridHistory.Col == 6 || this.gridHistory.Col == 7)
 				{
 					string code = this.gridHistory[this.gridHistory.Row, 0].ToString();
 					string firm = this.txtFirm.Text;
-					this.MainHost.dct(firm, code);
+					this.MainHost.ShowTradeLog(firm, code);
 				}
 			}
 		}
@@ -476,7 +476,7 @@ public sealed class NewsSource : PersistentChildForm
 		string source = string.Empty;
 		// TryGetSymbolInfo fills abbreviationCode for the next call; source is not read afterwards.
 		this.MainHost.TryGetSymbolInfo(code, out abbreviationCode, out source);
-		this.MainHost.dcu(code, abbreviationCode);
+		this.MainHost.ShowDetail(code, abbreviationCode);
 	}
 	private void DetailClicked(object sender, System.EventArgs e)
 	{
@@ -485,19 +485,19 @@ public sealed class NewsSource : PersistentChildForm
 		string source = string.Empty;
 		this.MainHost.TryGetSymbolInfo(code, out abbreviationCode, out source);
 		this.MainHost.Prices.SetSymbol(code, abbreviationCode);
-		this.MainHost.dcr(this.MainHost.Prices);
+		this.MainHost.ShowWindow(this.MainHost.Prices);
 	}
 	private void TradeHistoryClicked(object sender, System.EventArgs e)
 	{
 		string code = GetSelectedCode(sender);
-		this.MainHost.dcr(this.MainHost.OrderForm);
+		this.MainHost.ShowWindow(this.MainHost.OrderForm);
 		this.MainHost.OrderForm.SelectSymbol(code, 0);
 	}
 	private void ChartClicked(object sender, System.EventArgs e)
 	{
 		string code = GetSelectedCode(sender);
 		this.MainHost.GraphPanel.SelectSymbol(code, 0);
-		this.MainHost.dcr(this.MainHost.GraphPanel);
+		this.MainHost.ShowWindow(this.MainHost.GraphPanel);
 	}
 	private void BuyTradeClicked(object sender, System.EventArgs e)
 	{
@@ -505,19 +505,19 @@ public sealed class NewsSource : PersistentChildForm
 		// The menu action text is a fixed prefix followed by the selected code. SellTradeClicked
 		// differs only in the prefix.
 		string action = StringTable.px(-1758704278) + code;
-		Selvaria.Main.dcr(StringTable.px(-1758704342), string.Empty, string.Empty, action);
+		Selvaria.Main.OpenNotice(StringTable.px(-1758704342), string.Empty, string.Empty, action);
 	}
 	private void SellTradeClicked(object sender, System.EventArgs e)
 	{
 		string code = GetSelectedCode(sender);
 		string action = StringTable.px(-1758704354) + code;
-		Selvaria.Main.dcr(StringTable.px(-1758704342), string.Empty, string.Empty, action);
+		Selvaria.Main.OpenNotice(StringTable.px(-1758704342), string.Empty, string.Empty, action);
 	}
 	private void ParticipationClicked(object sender, System.EventArgs e)
 	{
 		string code = GetSelectedCode(sender);
 		this.MainHost.GraphPanel.SelectSymbol(code, 1);
-		this.MainHost.dcr(this.MainHost.GraphPanel);
+		this.MainHost.ShowWindow(this.MainHost.GraphPanel);
 	}
 	/// <summary>
 	/// All three grids share this context menu. The grid is found through the menu's SourceControl,
@@ -704,7 +704,7 @@ public sealed class NewsSource : PersistentChildForm
 		{
 			string code = this.gridPurchase[this.gridPurchase.Row, 0].ToString();
 			string firm = this.txtFirm.Text;
-			this.MainHost.dct(firm, code);
+			this.MainHost.ShowTradeLog(firm, code);
 			return;
 		}
 		string stockCode = this.gridPurchase[this.gridPurchase.Row, 0].ToString();
@@ -745,7 +745,7 @@ public sealed class NewsSource : PersistentChildForm
 		Brush brush = new SolidBrush(Color.Black);
 		Font font = new Font(this.Font.FontFamily, 20f, FontStyle.Bold | FontStyle.Underline);
 		SizeF size;
-		e.Graphics.DrawString(ConfigStore.bvm, font, brush, 15f, (float)top);
+		e.Graphics.DrawString(ConfigStore.NoticeTitle, font, brush, 15f, (float)top);
 		font = new Font(this.Font.FontFamily, 10f, FontStyle.Bold | FontStyle.Underline);
 		top += 10;
 		if (this.printPurchaseSection)

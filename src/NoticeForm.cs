@@ -45,7 +45,7 @@ public sealed class NoticeForm : Form
       string[] parts = notice.Split(new char[] { '|' });
 
       infoLabel.Text     = string.Format("{0} {1}, {2}, {3}, {4}", parts[2], parts[3], parts[4], parts[5], parts[6]);
-      titleLabel.Text    = ConfigStore.bvm;
+      titleLabel.Text    = ConfigStore.NoticeTitle;
       ConfigStore.Notes = parts[7]; 
       disclaimerTitleLabel.Text = parts[8].Replace(StringTable.px(-1758699661), StringTable.px(-1758699653)); 
       disclaimerTextBox.Text    = parts[9].Replace(StringTable.px(-1758699661), StringTable.px(-1758699653));
@@ -61,8 +61,8 @@ public sealed class NoticeForm : Form
 
    private void OnFormLoad(object sender, System.EventArgs e)
    {
-      versionLabel.Text = string.Format(StringTable.px(-1758699678), AppLauncher.SelectedTheme.Name, Selvaria.Main.cse); 
-      ShowNotice(ConfigStore.bvl);
+      versionLabel.Text = string.Format(StringTable.px(-1758699678), AppLauncher.SelectedTheme.Name, Selvaria.Main.AppVersion); 
+      ShowNotice(ConfigStore.NoticeText);
    }
 
 	private void OnFormPaint(object sender, System.Windows.Forms.PaintEventArgs e)

@@ -34,7 +34,7 @@ public sealed class NotificationQueue {
                     // kept.
                     if (Settings.Default.AnnNotify_Checked) {
                         // Each item needs at least two entries.
-                        Main.dcr("show_newann", temp_queue[0], temp_queue[1], string.Empty);
+                        Main.OpenNotice("show_newann", temp_queue[0], temp_queue[1], string.Empty);
                     }
                 }
             }

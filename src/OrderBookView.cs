@@ -376,7 +376,7 @@ void PrefixMouseClick(object sender,System.Windows.Forms.MouseEventArgs args){
 	}
 
 void OrderBookViewLoad(object sender,System.EventArgs args){
-	extraLabel.Visible=Selvaria.Main.csc;
+	extraLabel.Visible=Selvaria.Main.FlashOrderEnabled;
 	symbolTextBox.Multiline=false;
 	// The chart's PropBag must define at least one chart group with one series, or this index
 	// throws.

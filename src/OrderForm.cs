@@ -685,7 +685,7 @@ public sealed class OrderForm : PersistentChildForm
         // This runs on every change to txtAccount. The quote fields are cleared first so values
         // for the previous item are not shown.
         nav_checkCode();
-        Main.cto = txtAccount.Text;
+        Main.TicketSymbol = txtAccount.Text;
         string acquire = txtAccount.Text;
         string def, mem;
         if (MainHost.TryGetSymbolInfo(acquire, out def, out mem))
@@ -698,10 +698,10 @@ public sealed class OrderForm : PersistentChildForm
             else { cbx_focus.Text = def; }
             lock (saveLock)
             {
-                Main.cto = txtAccount.Text;
-                Main.ctp = cbx_focus.Text;
-                Main.csi = txtAccount.Text;
-                Main.csj = cbx_focus.Text;
+                Main.TicketSymbol = txtAccount.Text;
+                Main.TicketMarket = cbx_focus.Text;
+                Main.WatchSymbol = txtAccount.Text;
+                Main.WatchMarket = cbx_focus.Text;
                 MainHost.QuoteGrid.SendProductRequest(txtAccount.Text, cbx_focus.Text);
                 MainHost.QuoteGrid.resubscribeAfterBackFromProduct();
             }

@@ -7,7 +7,7 @@ public sealed partial class OutstandingForm
         /// <summary>
         /// One live update as text, its fields separated as in the list.
         /// </summary>
-        internal void ayl()
+        internal void InsertMessage()
         {
             Form.InsertRow(Message.Split(new[] { StringTable.px(-1758694386) }, StringSplitOptions.None));
         }
@@ -15,7 +15,7 @@ public sealed partial class OutstandingForm
 
     private sealed partial class StringArrayUpdateState
     {
-        internal void ayo()
+        internal void InsertRows()
         {
             Form.InsertRow(Rows);
         }
@@ -23,7 +23,7 @@ public sealed partial class OutstandingForm
 
     private sealed partial class SplitUpdateState
     {
-        internal void ayr()
+        internal void LoadLines()
         {
             Form.LoadRows(Lines);
         }

@@ -119,7 +119,7 @@ public sealed partial class OutstandingForm : PersistentChildForm
         state.Message = e;
         // Invoke blocks the calling thread until the UI thread has run the delegate. It throws if
         // the window handle has not been created or has been destroyed.
-        this.Invoke(new MethodInvoker(state.ayl));
+        this.Invoke(new MethodInvoker(state.InsertMessage));
     }
 
     public void AddRowFields(string[] e)
@@ -127,7 +127,7 @@ public sealed partial class OutstandingForm : PersistentChildForm
         StringArrayUpdateState state = new StringArrayUpdateState();
         state.Form = this;
         state.Rows = e;
-        this.Invoke(new MethodInvoker(state.ayo));
+        this.Invoke(new MethodInvoker(state.InsertRows));
     }
 
     private void InsertRow(string[] e)
@@ -281,7 +281,7 @@ public sealed partial class OutstandingForm : PersistentChildForm
         // last element. For example, three lines each ending in the separator split into four
         // elements: Rows.Count becomes 4 (the header plus three rows), and i runs from 0 to 2.
         state.Lines = e.Split(new[] { StringTable.px(-1758694393) }, StringSplitOptions.None);
-        this.Invoke(new MethodInvoker(state.ayr));
+        this.Invoke(new MethodInvoker(state.LoadLines));
     }
 
     private void LoadRows(string[] e)

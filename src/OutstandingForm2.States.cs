@@ -2,7 +2,7 @@ public sealed partial class OutstandingForm2
 {
     private sealed partial class StatusInvoker
     {
-        internal void crm()
+        internal void ShowStatus()
         {
             form.tspn1.Text = status;
         }
@@ -14,7 +14,7 @@ public sealed partial class OutstandingForm2
         /// Writes the update's security (field 12), exchange (field 17) and the resolved account
         /// into the matched row. With no matching row (index 0) nothing changes.
         /// </summary>
-        internal void crt()
+        internal void WriteMatch()
         {
             if (matchIndex == 0)
             {

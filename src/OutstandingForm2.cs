@@ -148,7 +148,7 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
         // dropped, so Invoke never runs against a form that is not ready.
         if (this.loaded)
         {
-            this.Invoke(new MethodInvoker(invoker.crm));
+            this.Invoke(new MethodInvoker(invoker.ShowStatus));
         }
     }
 
@@ -217,7 +217,7 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
                 }
                 // Invoke runs after saveLock is released. The grid may change between the search
                 // and the update, so matchIndex is only as current as the search.
-                this.Invoke(new MethodInvoker(match.crt));
+                this.Invoke(new MethodInvoker(match.WriteMatch));
             }
         }
         catch

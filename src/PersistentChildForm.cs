@@ -6,8 +6,8 @@ using System.Threading;
 using System.Windows.Forms;
 
 /// <summary>
-/// Base for child windows. Each saves its bounds to Main.csu + Name + ".FormInfo.txt" and is hidden
-/// instead of closed.
+/// Base for child windows. Each saves its bounds to Main.LayoutFolder + Name + ".FormInfo.txt" and is
+/// hidden instead of closed.
 /// </summary>
 public class PersistentChildForm : Form
 {
@@ -17,8 +17,8 @@ public class PersistentChildForm : Form
     /// <summary>
     /// Side captions for a buy and a sell.
     /// </summary>
-    public static string szr = "Buy";
-    public static string szv = "Sell";
+    public static string BuyCaption = "Buy";
+    public static string SellCaption = "Sell";
     protected bool isLayoutPending = true;
 
     public PersistentChildForm()
@@ -65,14 +65,14 @@ public class PersistentChildForm : Form
                 Monitor.Enter(lockObject);
                 try
                 {
-                    if (!Directory.Exists(Selvaria.Main.csu))
+                    if (!Directory.Exists(Selvaria.Main.LayoutFolder))
                     {
-                        Directory.CreateDirectory(Selvaria.Main.csu);
+                        Directory.CreateDirectory(Selvaria.Main.LayoutFolder);
                     }
-                    // The path is plain concatenation, so csu must end with a separator.
+                    // The path is plain concatenation, so LayoutFolder must end with a separator.
                     // FileMode.Create truncates the file, and the line has the form
                     // "10,20,300,236" (Left,Top,Width,Height).
-                    FileStream stream = new FileStream(Selvaria.Main.csu + base.Name + ".FormInfo.txt", FileMode.Create, FileAccess.Write);
+                    FileStream stream = new FileStream(Selvaria.Main.LayoutFolder + base.Name + ".FormInfo.txt", FileMode.Create, FileAccess.Write);
                     StreamWriter writer = new StreamWriter(stream);
                     writer.WriteLine("{0},{1},{2},{3}", new object[] { base.Left, base.Top, base.Width, base.Height });
                     writer.Close();
@@ -106,7 +106,7 @@ public class PersistentChildForm : Form
                 base.Top = ((base.MdiParent.ClientRectangle.Height - base.Height) / 2) - 50;
                 return;
             }
-            string path = Selvaria.Main.csu + base.Name + ".FormInfo.txt";
+            string path = Selvaria.Main.LayoutFolder + base.Name + ".FormInfo.txt";
             if (File.Exists(path))
             {
                 FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read);

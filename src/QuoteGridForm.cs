@@ -140,7 +140,7 @@ public sealed class QuoteGridForm : PersistentChildForm
                 // The symbol comes from the selected row (grid.Row), not from hit.Row.
                 string symbol = grid[grid.Row, StringTable.px(-1758707018)].ToString();
                 string kind = StringTable.px(-1758706309);
-                MainHost.dcu(symbol, kind);
+                MainHost.ShowDetail(symbol, kind);
             }
         }
     }

@@ -643,19 +643,19 @@ public sealed class SettingsForm : Form
         if (hotkeyComboBox.Text == StringTable.px(-1758723644))
         {
             Settings.Default.outstandingKey = Keys.F6;
-            // The new key is stored before main.ddb() runs in every branch.
-            main.ddb();
+            // The new key is stored before main.ApplyOutstandingShortcut() runs in every branch.
+            main.ApplyOutstandingShortcut();
         }
         else if (hotkeyComboBox.Text == StringTable.px(-1758663249))
         {
             Settings.Default.outstandingKey = Keys.F5 | Keys.Control;
-            main.ddb();
+            main.ApplyOutstandingShortcut();
         }
         else
         {
             Settings.Default.outstandingKey = Keys.F6;
             hotkeyComboBox.Text = StringTable.px(-1758723644);
-            main.ddb();
+            main.ApplyOutstandingShortcut();
         }
         Settings.Default.Save();
     }

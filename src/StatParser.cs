@@ -72,10 +72,10 @@ public sealed class StatParser
     /// <summary>
     /// Symbol shown by Watchlist.ShowQuote.
     /// </summary>
-    public string dhc;
+    public string Symbol;
 
     /// <summary>
     /// Firm code shown by NewsSource.UpdateOnUiThread.
     /// </summary>
-    public string bva;
+    public string FirmCode;
 }

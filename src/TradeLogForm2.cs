@@ -492,8 +492,8 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
     private void btnSave_Click(object sender, EventArgs e)
     {
         SaveFileDialog dlg = new SaveFileDialog();
-        // The filter order fixes FilterIndex: 1 is .log and 2 is .csv.
-        dlg.Filter = "All,*.log|*.log|CSV,*.csv|*.csv";
+        // The filter order fixes FilterIndex: 1 is .log and 2 is .DownloadFolder.
+        dlg.Filter = "All,*.log|*.log|CSV,*.DownloadFolder|*.DownloadFolder";
         dlg.RestoreDirectory = true;
         dlg.DefaultExt = ".log";
         // A default name such as LOG_yyyyMMdd_HHmmss_SEP is built from the time the dialog opens.
@@ -506,7 +506,7 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
 
             ArrayList AL = TotalLst;
 
-            // FilterIndex is 1-based. Index 1 (.log) writes TotalLst and 2 (.csv) writes
+            // FilterIndex is 1-based. Index 1 (.log) writes TotalLst and 2 (.DownloadFolder) writes
             // ForwardLst; anything else falls back to TotalLst.
             int idx = dlg.FilterIndex;
             switch (idx)

@@ -88,61 +88,61 @@ public sealed class TradeReportForm : PersistentChildForm
         {
             AppInfo item = (AppInfo)de.Value;
 
-            if (txtCode.Text == item.avj
+            if (txtCode.Text == item.Code
                 || txtCode.Text == string.Empty)
             {
-                if (txtName.Text == item.avk 
+                if (txtName.Text == item.Name 
                     && lblMatch.Text == StringTable.px(-1758706696)
                     || txtName.Text == string.Empty
-                    || item.avk.StartsWith(txtName.Text)
+                    || item.Name.StartsWith(txtName.Text)
                     && lblMatch.Text == StringTable.px(-1758718611)
                     || txtName.Text == string.Empty
-                    || item.avk.EndsWith(txtName.Text)
+                    || item.Name.EndsWith(txtName.Text)
                     && lblMatch.Text == StringTable.px(-1758695195)
                     || txtName.Text == string.Empty)
                 {
-                    if (cmbType.Text == item.avp
+                    if (cmbType.Text == item.Type
                         || cmbType.Text == StringTable.px(-1758692075))
                     {
-                        if (chkbuy.Checked && item.avn == StringTable.px(-1758701085) || chkSell.Checked && item.avn == StringTable.px(-1758701079))
+                        if (chkbuy.Checked && item.Side == StringTable.px(-1758701085) || chkSell.Checked && item.Side == StringTable.px(-1758701079))
                         {
                             iTotal += 1;
 
-                            grdFLEX[iTotal, StringTable.px(-1758706771)] = item.avk;
+                            grdFLEX[iTotal, StringTable.px(-1758706771)] = item.Name;
                             
                             _cr = grdFLEX.GetCellRange(iTotal, 0, iTotal,
                                    grdFLEX.Cols.Count - 1);
-                            _cr.Style = grdFLEX.Styles[item.avn];
+                            _cr.Style = grdFLEX.Styles[item.Side];
 
-                            if (item.avn == StringTable.px(-1758701085) || item.avn == StringTable.px(-1758701090))
+                            if (item.Side == StringTable.px(-1758701085) || item.Side == StringTable.px(-1758701090))
                             {
                                 grdFLEX[iTotal, StringTable.px(-1758695244)] = StringTable.px(-1758701061);
                                 grdFLEX[iTotal, StringTable.px(-1758695258)] = StringTable.px(-1758701061);
 
-                                grdFLEX[iTotal, StringTable.px(-1758695273)] = item.avl;
-                                grdFLEX[iTotal, StringTable.px(-1758695270)] = item.avm;
+                                grdFLEX[iTotal, StringTable.px(-1758695273)] = item.Size;
+                                grdFLEX[iTotal, StringTable.px(-1758695270)] = item.Price;
 
-                                dbTotalBuySize += item.avl;
-                                dbTotalBuyValue += (item.avl * item.avm);
+                                dbTotalBuySize += item.Size;
+                                dbTotalBuyValue += (item.Size * item.Price);
                             }
                             else
                             {
-                                grdFLEX[iTotal, StringTable.px(-1758695244)] = item.avl;
-                                grdFLEX[iTotal, StringTable.px(-1758695258)] = item.avm;
+                                grdFLEX[iTotal, StringTable.px(-1758695244)] = item.Size;
+                                grdFLEX[iTotal, StringTable.px(-1758695258)] = item.Price;
 
                                 grdFLEX[iTotal, StringTable.px(-1758695273)] = StringTable.px(-1758701061);
                                 grdFLEX[iTotal, StringTable.px(-1758695270)] = StringTable.px(-1758701061);
 
-                                dbTotalSellSize += item.avl;
-                                dbTotalSellValue += item.avl * item.avm;
+                                dbTotalSellSize += item.Size;
+                                dbTotalSellValue += item.Size * item.Price;
                             }
 
-                            grdFLEX[iTotal, StringTable.px(-1758691715)] = item.avj;
-                            grdFLEX[iTotal, StringTable.px(-1758699078)] = item.avn;
+                            grdFLEX[iTotal, StringTable.px(-1758691715)] = item.Code;
+                            grdFLEX[iTotal, StringTable.px(-1758699078)] = item.Side;
                             grdFLEX[iTotal, StringTable.px(-1758695187)] = item.avq;
                             grdFLEX[iTotal, StringTable.px(-1758691730)] = item.avs;
                             grdFLEX[iTotal, StringTable.px(-1758706280)] = item.avt;
-                            grdFLEX[iTotal, StringTable.px(-1758701723)] = item.avp;
+                            grdFLEX[iTotal, StringTable.px(-1758701723)] = item.Type;
                             grdFLEX[iTotal, StringTable.px(-1758699089)] = item.avo;
                             grdFLEX[iTotal, StringTable.px(-1758701612)] = item.avv;
                             grdFLEX[iTotal, StringTable.px(-1758701815)] = item.avu;

@@ -50,8 +50,8 @@ public sealed class TradeSearchForm : PersistentChildForm
                 TradeRecord bp = pair.Value;
                 gridbonds[i, 0] = bp.Code;
                 gridbonds[i, 1] = bp.Description;
-                // szr marks a buy and szv a sell.
-                gridbonds[i, 2] = bp.IsBuy ? PersistentChildForm.szr : PersistentChildForm.szv;
+                // BuyCaption marks a buy and SellCaption a sell.
+                gridbonds[i, 2] = bp.IsBuy ? PersistentChildForm.BuyCaption : PersistentChildForm.SellCaption;
                 ConnectionInfo bs = ConfigStore.EntryMap[bp.InstrumentKey];
                 gridbonds[i, 7] = string.Format("{0}/{1}", bs.Primary, bs.Secondary);
                 gridbonds[i, 8] = bp.Quantity;
@@ -87,7 +87,7 @@ public sealed class TradeSearchForm : PersistentChildForm
                 TradeRecord bp = pair.Value;
                 gridbonds[i, 0] = bp.Code;
                 gridbonds[i, 1] = bp.Description;
-                gridbonds[i, 2] = bp.IsBuy ? PersistentChildForm.szr : PersistentChildForm.szv;
+                gridbonds[i, 2] = bp.IsBuy ? PersistentChildForm.BuyCaption : PersistentChildForm.SellCaption;
                 ConnectionInfo bs = ConfigStore.EntryMap[bp.InstrumentKey];
                 gridbonds[i, 7] = string.Format("{0}/{1}", bs.Primary, bs.Secondary);
                 gridbonds[i, 8] = bp.Quantity;
@@ -134,7 +134,7 @@ public sealed class TradeSearchForm : PersistentChildForm
                     TradeRecord bp = tempsearch[i];
                     gridbonds[i + 1, 0] = bp.Code;
                     gridbonds[i + 1, 1] = bp.Description;
-                    gridbonds[i + 1, 2] = bp.IsBuy ? PersistentChildForm.szr : PersistentChildForm.szv;
+                    gridbonds[i + 1, 2] = bp.IsBuy ? PersistentChildForm.BuyCaption : PersistentChildForm.SellCaption;
                     ConnectionInfo bs = ConfigStore.EntryMap[bp.InstrumentKey];
                     gridbonds[i + 1, 7] = string.Format("{0}/{1}", bs.Primary, bs.Secondary);
                     gridbonds[i + 1, 8] = bp.Quantity;

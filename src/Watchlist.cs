@@ -144,8 +144,8 @@ public sealed class Watchlist : PersistentChildForm
 		{
 			lock (saveLock)
 			{
-				symbolBox.Text = e.dhc;
-				this.SetSymbol(e.dhc);
+				symbolBox.Text = e.Symbol;
+				this.SetSymbol(e.Symbol);
 			}
 		}));
 	}
@@ -499,7 +499,7 @@ public sealed class Watchlist : PersistentChildForm
 				{
 					string code = this.ordersGrid[this.ordersGrid.Row, 0].ToString();
 					string symbol = this.symbolBox.Text;
-					MainHost.dct(symbol, code);
+					MainHost.ShowTradeLog(symbol, code);
 				}
 			}
 		}
@@ -513,7 +513,7 @@ public sealed class Watchlist : PersistentChildForm
 		string resolved;
 		string description;
 		MainHost.TryGetSymbolInfo(code, out resolved, out description);
-		MainHost.dcu(code, resolved);
+		MainHost.ShowDetail(code, resolved);
 	}
 
 	private void OnDepthMenuClick(object e, EventArgs x)
@@ -524,17 +524,17 @@ public sealed class Watchlist : PersistentChildForm
 		string description;
 		MainHost.TryGetSymbolInfo(code, out resolved, out description);
 		MainHost.Prices.SetSymbol(code, resolved);
-		MainHost.dcr(MainHost.Prices);
+		MainHost.ShowWindow(MainHost.Prices);
 	}
 
 	/// <summary>
-	/// OrderForm is passed to dcr before SelectSymbol receives the code.
+	/// OrderForm is passed to ShowWindow before SelectSymbol receives the code.
 	/// </summary>
 	private void OnBuyMenuClick(object e, EventArgs x)
 	{
 		string code = GetSelectedCode(e);
 
-		MainHost.dcr(MainHost.OrderForm);
+		MainHost.ShowWindow(MainHost.OrderForm);
 		MainHost.OrderForm.SelectSymbol(code, 0);
 	}
 
@@ -547,7 +547,7 @@ public sealed class Watchlist : PersistentChildForm
 
 		MainHost.GraphPanel.SelectSymbol(code, 0);
 
-		MainHost.dcr(MainHost.GraphPanel);
+		MainHost.ShowWindow(MainHost.GraphPanel);
 	}
 
 	/// <summary>
@@ -559,7 +559,7 @@ public sealed class Watchlist : PersistentChildForm
 
 		string argument = StringTable.px(-1758704278) + code;
 
-		Selvaria.Main.dcr(StringTable.px(-1758704342), string.Empty, string.Empty, argument);
+		Selvaria.Main.OpenNotice(StringTable.px(-1758704342), string.Empty, string.Empty, argument);
 	}
 
 	private void OnWatchRatiosMenuClick(object e, EventArgs x)
@@ -568,7 +568,7 @@ public sealed class Watchlist : PersistentChildForm
 
 		string argument = StringTable.px(-1758704354) + code;
 
-		Selvaria.Main.dcr(StringTable.px(-1758704342), string.Empty, string.Empty, argument);
+		Selvaria.Main.OpenNotice(StringTable.px(-1758704342), string.Empty, string.Empty, argument);
 	}
 
 	private void OnChartMenuClick(object e, EventArgs x)
@@ -577,7 +577,7 @@ public sealed class Watchlist : PersistentChildForm
 
 		MainHost.GraphPanel.SelectSymbol(code, 1);
 
-		MainHost.dcr(MainHost.GraphPanel);
+		MainHost.ShowWindow(MainHost.GraphPanel);
 	}
 
 	/// <summary>
@@ -775,13 +775,13 @@ public sealed class Watchlist : PersistentChildForm
 
 	private void OnPositionsDoubleClick(object e, MouseEventArgs x)
 	{
-		// Columns above 10 go to dct. Every other click, including one on a header row, goes to
+		// Columns above 10 go to ShowTradeLog. Every other click, including one on a header row, goes to
 		// OrderForm.OpenTicket with the value from column 5.
 		if (this.positionsGrid.Row > 1 && this.positionsGrid.Col > 10)
 		{
 			string code = this.positionsGrid[this.positionsGrid.Row, 0].ToString();
 			string symbol = this.symbolBox.Text;
-			this.MainHost.dct(symbol, code);
+			this.MainHost.ShowTradeLog(symbol, code);
 		}
 		else
 		{
@@ -834,12 +834,12 @@ public sealed class Watchlist : PersistentChildForm
 
 		SizeF size;
 		size = new SizeF();
-		size = x.Graphics.MeasureString(ConfigStore.bvm, font);
+		size = x.Graphics.MeasureString(ConfigStore.NoticeTitle, font);
 
 		// Centres the title within the margin width, then shifts it 100 pixels to the right.
 		int titleX = (x.MarginBounds.Width - (int)size.Width) / 2;
 
-		x.Graphics.DrawString(ConfigStore.bvm, font, brush, titleX + 100, top);
+		x.Graphics.DrawString(ConfigStore.NoticeTitle, font, brush, titleX + 100, top);
 
 		font = new System.Drawing.Font(this.Font.FontFamily, 10, System.Drawing.FontStyle.Bold | FontStyle.Underline);
 

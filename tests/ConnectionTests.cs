@@ -37,7 +37,7 @@ public class ConnectionTests
                 LogIn(main, Port(server), "demo", "Secret1");
 
                 Assert.Equal("LOGIN|demo|" + XorHexCodec.XorHexEncode("Secret1"), received[0]);
-                Assert.Equal("127.0.0.1", Selvaria.Main.cts);
+                Assert.Equal("127.0.0.1", Selvaria.Main.ServerHost);
                 Assert.Equal("list", ConfigStore.Mode);
                 Assert.Equal("ROLE", ConfigStore.Role);
                 Assert.Equal("CAT", ConfigStore.Category);
@@ -47,8 +47,8 @@ public class ConnectionTests
                 Assert.Equal("SHF", ConfigStore.EntryMap["K1"].Tertiary);
                 Assert.True(ConfigStore.Cache.ContainsKey("Metals"));
                 Assert.True(Selvaria.Main.Portfolios.ContainsKey("CU"));
-                Assert.Equal("Desk", ConfigStore.bvm);
-                Assert.Equal("0|1|Name|Street|City|Zip|Country|Export note|Disclaimer|Text", ConfigStore.bvl);
+                Assert.Equal("Desk", ConfigStore.NoticeTitle);
+                Assert.Equal("0|1|Name|Street|City|Zip|Country|Export note|Disclaimer|Text", ConfigStore.NoticeText);
                 Assert.False(main.Controls.Find("pnlWait", true)[0].Visible);
             }
             finally

@@ -7,7 +7,7 @@ using C1.Win.C1FlexGrid;
 using Xunit;
 
 // The quote feed: messages written to the connection MarketWatchForm opens to the feed
-// (Main.cts:5005) go through its receiver to the grid and to each window following the symbol.
+// (Main.ServerHost:5005) go through its receiver to the grid and to each window following the symbol.
 public class FeedTests
 {
     [Fact]
@@ -23,11 +23,11 @@ public class FeedTests
         feed.Start();
         try
         {
-            Selvaria.Main.cts = "127.0.0.1";
+            Selvaria.Main.ServerHost = "127.0.0.1";
             using (Selvaria.Main main = TestHost.Started())
             {
                 MarketWatchForm watch = main.QuoteGrid;
-                main.dcr(watch);
+                main.ShowWindow(watch);
                 using (TcpClient client = feed.AcceptTcpClient())
                 {
                     // The grid lists the symbol in the default market and its row is selected; the
@@ -38,7 +38,7 @@ public class FeedTests
                     C1FlexGrid grid = (C1FlexGrid)watch.Controls.Find(StringTable.px(-1758667062), true)[0];
                     Assert.Equal("CU2406", grid[1, 2]);
                     grid.Row = 1;
-                    main.dcu("CU2406", market);
+                    main.ShowDetail("CU2406", market);
                     main.Prices.SetSymbol("CU2406", market);
                     main.OrderForm.SelectSymbol("CU2406", 0);
                     TestHost.Click(main, "Mnunxtools");
@@ -83,7 +83,7 @@ public class FeedTests
                     // Order ticket: the full quote's direction.
                     Assert.Equal(StringTable.px(-1758706704), Text(main.OrderForm, "p_txt_Day"));
                     // Bond pricing window: the book by order.
-                    Assert.Equal("X1", ((C1FlexGrid)TestHost.Field(Selvaria.Main.csp[Selvaria.Main.csp.Count - 1], "depthGrid"))[1, 3]);
+                    Assert.Equal("X1", ((C1FlexGrid)TestHost.Field(Selvaria.Main.PricingWindows[Selvaria.Main.PricingWindows.Count - 1], "depthGrid"))[1, 3]);
                     // Trade store and trade list: the trade; trade tape: its line.
                     Assert.Equal("72505", Selvaria.Main.TradeRecords["CU2406"].RawAmount);
                     Assert.Equal("72505", trades[3, trades.RowCount - 1].Value);
@@ -118,7 +118,7 @@ public class FeedTests
         using (Selvaria.Main main = TestHost.Started())
         {
             MarketWatchForm watch = main.QuoteGrid;
-            main.dcr(watch);
+            main.ShowWindow(watch);
             main.RouteReply(StringTable.px(head) + StringTable.px(-1758721125) + "AL2406,CU2406");
             C1FlexGrid grid = (C1FlexGrid)watch.Controls.Find(StringTable.px(-1758667062), true)[0];
             Assert.Equal("CU2406", grid[2, 2]);

@@ -24,12 +24,12 @@ public class FilesTests
         {
             using (Selvaria.Main main = Started())
             {
-                Selvaria.Main.cts = "127.0.0.1";
-                Selvaria.Main.csv = NewFolder("update-download");
+                Selvaria.Main.ServerHost = "127.0.0.1";
+                Selvaria.Main.DownloadFolder = NewFolder("update-download");
                 Click(main, "butLANRARA");
                 WaitFor(() => Shown(typeof(FileTransferForm)) == null);
 
-                Assert.Equal("Version 2\n", File.ReadAllText(Path.Combine(Selvaria.Main.csv, "update.txt")));
+                Assert.Equal("Version 2\n", File.ReadAllText(Path.Combine(Selvaria.Main.DownloadFolder, "update.txt")));
             }
         }
         finally

@@ -102,8 +102,8 @@ public class TypesTests
     {
         SkinConfig theme = AppLauncher.SelectedTheme;
         AppLauncher.SelectedTheme = new SkinConfig("T1", "Test", false, false, Color.White, Color.Navy, Color.Black, true, null, null, null, false, string.Empty, false);
-        ConfigStore.bvm = "Session title";
-        ConfigStore.bvl = "0|1|Name|Street|City|Zip|Country|Export note|Disclaimer|Text";
+        ConfigStore.NoticeTitle = "Session title";
+        ConfigStore.NoticeText = "0|1|Name|Street|City|Zip|Country|Export note|Disclaimer|Text";
         try
         {
             using (NoticeForm form = new NoticeForm())
@@ -116,8 +116,8 @@ public class TypesTests
         finally
         {
             AppLauncher.SelectedTheme = theme;
-            ConfigStore.bvm = string.Empty;
-            ConfigStore.bvl = null;
+            ConfigStore.NoticeTitle = string.Empty;
+            ConfigStore.NoticeText = null;
         }
     }
 

@@ -12,11 +12,11 @@ public class WindowsTests
         using (Selvaria.Main main = Started())
         {
             // The quote window has no menu item; the main window opens it for the other windows.
-            main.dcr(main.QuoteGrid);
+            main.ShowWindow(main.QuoteGrid);
             Assert.True(main.QuoteGrid.Visible);
 
             // The message window's Groups tab looks its tree up by the node names in the resources.
-            main.dcr(main.ChartPanel);
+            main.ShowWindow(main.ChartPanel);
             TreeView tree = (TreeView)main.ChartPanel.Controls.Find("trvwScp", true)[0];
             foreach (string account in new string[] { "Deals", "DPU", "Quotes", "Stream" })
             {

@@ -23,7 +23,7 @@ namespace Selvaria
         /// <summary>
         /// The server host typed in the login panel.
         /// </summary>
-        public static string cts;
+        public static string ServerHost;
 
         private const char LineBreakMark = '\u001e';
 
@@ -79,7 +79,7 @@ namespace Selvaria
                         Array.Copy(fields, 5, values, 0, values.Length);
                         ConfigStore.ApplySettings(fields[2], fields[3], values, fields[4]);
                         stream.ReadTimeout = Timeout.Infinite;
-                        cts = host;
+                        ServerHost = host;
                         loginHost = host;
                         loginPort = port;
                         loginAccount = account;
@@ -128,7 +128,7 @@ namespace Selvaria
             }
             if (Login(PasswordBox.Text.Trim(), port, ServerBox.Text.Trim(), ConfirmBox.Text))
             {
-                dcr(QuoteGrid);
+                ShowWindow(QuoteGrid);
             }
         }
 
@@ -228,8 +228,8 @@ namespace Selvaria
                     Portfolios[fields[2]] = record;
                     break;
                 case "NOTICE":
-                    ConfigStore.bvm = fields[2];
-                    ConfigStore.bvl = string.Join("|", fields, 3, fields.Length - 3);
+                    ConfigStore.NoticeTitle = fields[2];
+                    ConfigStore.NoticeText = string.Join("|", fields, 3, fields.Length - 3);
                     break;
             }
         }

@@ -9,13 +9,13 @@ namespace Selvaria
         /// the server's get_file_info, its matching (challenge) and upload_success heads, and the
         /// client's answer to a challenge.
         /// </summary>
-        public const string bkm = "get_file_info";
+        public const string GetFileInfoMessage = "get_file_info";
 
-        public const string bkn = "matching";
+        public const string MatchingMessage = "matching";
 
-        public const string bko = "upload_success";
+        public const string UploadSuccessMessage = "upload_success";
 
-        public const string bkl = "receive_file_challenge";
+        public const string ReceiveFileChallengeMessage = "receive_file_challenge";
 
         #endregion
     }

@@ -15,7 +15,7 @@ namespace Selvaria
         /// <summary>
         /// Start time. FileLogger reads it while Logger below is created, so it stays first.
         /// </summary>
-        public static DateTime csh = DateTime.Now;
+        public static DateTime StartTime = DateTime.Now;
 
         public static FileLogger Logger = new FileLogger("Main");
 
@@ -23,9 +23,9 @@ namespace Selvaria
         /// The folders, under the working folder, each ending with a separator: window layouts,
         /// watch-list profiles, downloaded update files and data files.
         /// </summary>
-        public static string csu = Folder("Layout");
-        public static string csk = Folder("Profiles");
-        public static string csv = Folder("Download");
+        public static string LayoutFolder = Folder("Layout");
+        public static string ProfileFolder = Folder("Profiles");
+        public static string DownloadFolder = Folder("Download");
         public static string path_MainFolder = Folder("Data");
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Selvaria
         /// </summary>
         private static string logFolder = Folder("log");
 
-        public static string cse = Application.ProductVersion;
+        public static string AppVersion = Application.ProductVersion;
 
         public static Image LogoImage = ImageResources.GetImage15();
 
@@ -50,24 +50,25 @@ namespace Selvaria
         public static Dictionary<string, TradeRecord2> TradeRecords = new Dictionary<string, TradeRecord2>();
         public static Dictionary<string, string[]> OrderRows = new Dictionary<string, string[]>();
         public static List<string> ShortCodes = new List<string>();
-        public static List<string> css = new List<string>();
-        public static List<BondPricingForm> csp = new List<BondPricingForm>();
+        public static List<string> CustomProducts = new List<string>();
+        public static List<BondPricingForm> PricingWindows = new List<BondPricingForm>();
         public static TradeTable Database = new TradeTable();
         public static PriceStore ChartRecorder = new PriceStore();
 
         /// <summary>
-        /// The symbols and markets the windows follow: CurrentSymbol the detail window's, cto/ctp
-        /// the order ticket's, csi/csj the watch list's selected row, ctm/ctn the report's and ctr
-        /// the detail window's market. LastPrice is the catalogue's last price of CurrentSymbol.
+        /// The symbols and markets the windows follow: CurrentSymbol the detail window's,
+        /// TicketSymbol/TicketMarket the order ticket's, WatchSymbol/WatchMarket the watch list's
+        /// selected row, ReportSymbol/ReportMarket the report's and CurrentMarket the detail
+        /// window's market. LastPrice is the catalogue's last price of CurrentSymbol.
         /// </summary>
         public static string CurrentSymbol = string.Empty;
-        public static string csi = string.Empty;
-        public static string csj = string.Empty;
-        public static string cto = string.Empty;
-        public static string ctp = string.Empty;
-        public static string ctm;
-        public static string ctn;
-        public static string ctr;
+        public static string WatchSymbol = string.Empty;
+        public static string WatchMarket = string.Empty;
+        public static string TicketSymbol = string.Empty;
+        public static string TicketMarket = string.Empty;
+        public static string ReportSymbol;
+        public static string ReportMarket;
+        public static string CurrentMarket;
         public static double LastPrice;
 
         public DisplayStyles Session = new DisplayStyles();
@@ -158,7 +159,7 @@ namespace Selvaria
         /// <summary>
         /// Index of the count-th occurrence of separator in text, or -1.
         /// </summary>
-        public static int dif(string text, string separator, int count)
+        public static int IndexOfOccurrence(string text, string separator, int count)
         {
             int index = -1;
             for (int i = 0; i < count; i++)
@@ -175,7 +176,7 @@ namespace Selvaria
         /// <summary>
         /// Shows the catalogue header in the status bar.
         /// </summary>
-        public void dcy(string head)
+        public void ShowCatalogueHeader(string head)
         {
             StatusNote.Text = head;
         }
@@ -183,7 +184,7 @@ namespace Selvaria
         /// <summary>
         /// A catalogue entry of the followed symbol gives its last price.
         /// </summary>
-        public void dcr(MarketQuote quote)
+        public void UpdateLastPrice(MarketQuote quote)
         {
             if (quote.Symbol == CurrentSymbol)
             {
@@ -199,7 +200,7 @@ namespace Selvaria
         /// "show_newann" shows title and text as a tray notice; any other kind opens argument, a
         /// link or path, with the system's opener.
         /// </summary>
-        public static void dcr(string kind, string title, string text, string argument)
+        public static void OpenNotice(string kind, string title, string text, string argument)
         {
             if (kind == "show_newann")
             {

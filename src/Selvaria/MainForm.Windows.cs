@@ -71,7 +71,7 @@ namespace Selvaria
         /// <summary>
         /// Shows a child window (again, after its close box hid it) and brings it to the front.
         /// </summary>
-        public void dcr(PersistentChildForm form)
+        public void ShowWindow(PersistentChildForm form)
         {
             form.Show();
             if (form.WindowState == FormWindowState.Minimized)
@@ -90,34 +90,34 @@ namespace Selvaria
         /// </summary>
         public void ShowReport()
         {
-            dcr(OrderForm);
+            ShowWindow(OrderForm);
         }
 
         /// <summary>
         /// Opens the detail window on a symbol and its market.
         /// </summary>
-        public void dcu(string symbol, string market)
+        public void ShowDetail(string symbol, string market)
         {
             Portfolio.SetSymbol(symbol, market);
-            dcr(Portfolio);
+            ShowWindow(Portfolio);
         }
 
         /// <summary>
         /// Opens the trade log filtered by an account and a code.
         /// </summary>
-        public void dct(string account, string code)
+        public void ShowTradeLog(string account, string code)
         {
             MarketPanel.SetFilters(account, code);
-            dcr(MarketPanel);
+            ShowWindow(MarketPanel);
         }
 
         /// <summary>
         /// Opens the condition orders filtered by an account and a code.
         /// </summary>
-        public void dcs(string account, string code)
+        public void ShowConditionOrders(string account, string code)
         {
             AlertsPanel.SetFilters(account, code);
-            dcr(AlertsPanel);
+            ShowWindow(AlertsPanel);
         }
 
         /// <summary>
@@ -128,14 +128,14 @@ namespace Selvaria
         {
             if (show)
             {
-                dcr(AlertsPanel);
+                ShowWindow(AlertsPanel);
             }
         }
 
         /// <summary>
         /// Gives the menu item of the outstanding orders the hot key chosen in the settings.
         /// </summary>
-        public void ddb()
+        public void ApplyOutstandingShortcut()
         {
             OptionsItem.ShortcutKeys = Selvaria.Properties.Settings.Default.outstandingKey;
         }
@@ -146,8 +146,8 @@ namespace Selvaria
         /// </summary>
         private void OpenOrderForSelection(ToolStripItem item)
         {
-            OrderForm.LoadOrder(csi, item.Tag as string, item.Text, string.Empty, csj);
-            dcr(OrderForm);
+            OrderForm.LoadOrder(WatchSymbol, item.Tag as string, item.Text, string.Empty, WatchMarket);
+            ShowWindow(OrderForm);
         }
 
         #endregion

@@ -10,7 +10,7 @@ namespace Selvaria
         /// <summary>
         /// 是否启用预订闪电功能
         /// </summary>
-        public static bool csc = true;
+        public static bool FlashOrderEnabled = true;
 
         public Main()
         {
@@ -53,97 +53,97 @@ namespace Selvaria
 
         private void OnDealOpenClick(object sender, System.EventArgs e)
         {
-            dcr(OrderForm);
+            ShowWindow(OrderForm);
         }
 
         public void OnExplorerClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeSearchForm(this)));
+            ShowWindow(Window(() => new TradeSearchForm(this)));
         }
 
         private void OnCompetitionClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new QuoteGridForm(this)));
+            ShowWindow(Window(() => new QuoteGridForm(this)));
         }
 
         private void OnPositionMonitorClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeLogForm3(this)));
+            ShowWindow(Window(() => new TradeLogForm3(this)));
         }
 
         private void OnChartClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new PriceChartForm(this)));
+            ShowWindow(Window(() => new PriceChartForm(this)));
         }
 
         private void OnJournalClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeLogForm2(this)));
+            ShowWindow(Window(() => new TradeLogForm2(this)));
         }
 
         private void OnMarkClick(object sender, System.EventArgs e)
         {
-            dcr(MarketPanel);
+            ShowWindow(MarketPanel);
         }
 
         private void ShowFirstChildWindow(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TotalsGridForm(this)));
+            ShowWindow(Window(() => new TotalsGridForm(this)));
         }
 
         private void OnDealingDeskClick(object sender, System.EventArgs e)
         {
-            dcr(PositionsPanel);
+            ShowWindow(PositionsPanel);
         }
 
         private void OnSyncClick(object sender, System.EventArgs e)
         {
-            dcr(AlertsPanel);
+            ShowWindow(AlertsPanel);
         }
 
         private void OnRefreshClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeGridForm2(this)));
+            ShowWindow(Window(() => new TradeGridForm2(this)));
         }
 
         private void OnTradingDeskClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new NewsSource(this)));
+            ShowWindow(Window(() => new NewsSource(this)));
         }
 
         private void OnPortfolioSignalsClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new Watchlist(this)));
+            ShowWindow(Window(() => new Watchlist(this)));
         }
 
         public void OnNewOrderClick(object sender, System.EventArgs e)
         {
-            dcr(OrderForm);
+            ShowWindow(OrderForm);
         }
 
         private void OnOrderManagementClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new OutstandingOrdersForm(this)));
+            ShowWindow(Window(() => new OutstandingOrdersForm(this)));
         }
 
         private void OnOrderMonitorClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new OutstandingOrdersForm2(this)));
+            ShowWindow(Window(() => new OutstandingOrdersForm2(this)));
         }
 
         private void OnSignalsViewClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeReportForm(this)));
+            ShowWindow(Window(() => new TradeReportForm(this)));
         }
 
         private void OnOperationsClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeGridForm(this)));
+            ShowWindow(Window(() => new TradeGridForm(this)));
         }
 
         private void OnPendingOrdersClick(object sender, System.EventArgs e)
         {
-            dcr(PositionsPanel);
+            ShowWindow(PositionsPanel);
             PositionsPanel.ShowPending();
         }
 
@@ -158,17 +158,17 @@ namespace Selvaria
 
         private void OnConfigurationsClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new AccountSecurityForm(this)));
+            ShowWindow(Window(() => new AccountSecurityForm(this)));
         }
 
         private void OnDataPlansClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new LookupForm(this)));
+            ShowWindow(Window(() => new LookupForm(this)));
         }
 
         private void OnCallerControlClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new LookupForm2(this)));
+            ShowWindow(Window(() => new LookupForm2(this)));
         }
 
         private void OnCamerasClick(object sender, System.EventArgs e)
@@ -177,12 +177,12 @@ namespace Selvaria
 
         private void OnCommunicationClick(object sender, System.EventArgs e)
         {
-            dcr(ChartPanel);
+            ShowWindow(ChartPanel);
         }
 
         private void OnSpecsClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new CodeLookupForm(this)));
+            ShowWindow(Window(() => new CodeLookupForm(this)));
         }
 
         private void OnRestClick(object sender, System.EventArgs e)
@@ -195,12 +195,12 @@ namespace Selvaria
 
         private void OnQuotesRepairClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new MarketGridForm(this)));
+            ShowWindow(Window(() => new MarketGridForm(this)));
         }
 
         private void ShowDetailWindow(object sender, System.EventArgs e)
         {
-            dcr(Portfolio);
+            ShowWindow(Portfolio);
         }
 
         private void OnServicesClick(object sender, System.EventArgs e)
@@ -209,7 +209,7 @@ namespace Selvaria
 
         private void ShowSecondChildWindow(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new MergedHeaderGridForm(this)));
+            ShowWindow(Window(() => new MergedHeaderGridForm(this)));
         }
 
         private void ToggleSidePanel(object sender, System.EventArgs e)
@@ -244,25 +244,26 @@ namespace Selvaria
 
         private void ReportMenuClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeReportForm(this)));
+            ShowWindow(Window(() => new TradeReportForm(this)));
         }
 
         private void OnActionOneClick(object sender, System.EventArgs e)
         {
-            // Each click opens another pricing window; the quote feed updates every one in csp.
+            // Each click opens another pricing window; the quote feed updates every one in
+            // PricingWindows.
             BondPricingForm pricing = new BondPricingForm(this);
             pricing.MdiParent = this;
-            lock (csp)
+            lock (PricingWindows)
             {
-                csp.Add(pricing);
+                PricingWindows.Add(pricing);
             }
-            pricing.SetCodes(csi, csj);
-            dcr(pricing);
+            pricing.SetCodes(WatchSymbol, WatchMarket);
+            ShowWindow(pricing);
         }
 
         private void OnActionTwoClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new GridForm(this)));
+            ShowWindow(Window(() => new GridForm(this)));
         }
 
         private void ShowProgress(object sender, System.EventArgs e)
@@ -277,22 +278,22 @@ namespace Selvaria
 
         private void OnManagerClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeListForm(this)));
+            ShowWindow(Window(() => new TradeListForm(this)));
         }
 
         private void OnWriterClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new TradeGridForm3(this)));
+            ShowWindow(Window(() => new TradeGridForm3(this)));
         }
 
         private void OnSqlLibraryClick(object sender, System.EventArgs e)
         {
-            dcr(Window(() => new SymbolQuoteForm(this)));
+            ShowWindow(Window(() => new SymbolQuoteForm(this)));
         }
 
         private void OnSqlBarsClick(object sender, System.EventArgs e)
         {
-            dcr(GraphPanel);
+            ShowWindow(GraphPanel);
         }
 
         private void ShowLicenseDialog(object sender, System.EventArgs e)
@@ -319,8 +320,8 @@ namespace Selvaria
 
         private void OnAskClick(object sender, System.EventArgs e)
         {
-            Prices.SetSymbol(csi, csj);
-            dcr(Prices);
+            Prices.SetSymbol(WatchSymbol, WatchMarket);
+            ShowWindow(Prices);
         }
 
         private void OnTouchAlignClick(object sender, System.EventArgs e)
@@ -536,7 +537,7 @@ namespace Selvaria
             {
                 splash.ShowDialog(this);
             }
-            ddb();
+            ApplyOutstandingShortcut();
             ChartRecorder.LoadFromFile();
             OnMainResize(sender, e);
             ShowLoginPanel(sender, e);
