@@ -161,19 +161,19 @@ public sealed class PriceStore
         return isStatus;
     }
 
-    public double GetLatestValue(string stockname)
+    public double GetHighestValue(string stockname)
     {
         double hasil;
         lock (dsConsolidatedData)
         {
-            // The chart's price axis tops out here, so this is the highest high of the code's rows.
+            // The highest high of the code's rows: the top of the chart's price axis.
             // With no rows for the code, TryParse fails on the empty text and 0 is returned.
             double.TryParse(dsConsolidatedData.Tables[0].Compute("Max(High)", "Code='" + EscapeFilterValue(stockname) + "'").ToString(), out hasil);
         }
         return hasil;
     }
 
-    public double GetFirstValue(string stockname)
+    public double GetLowestValue(string stockname)
     {
         double hasil;
         lock (dsConsolidatedData)

@@ -294,8 +294,8 @@ namespace Selvaria
                     DataRow[] foundRow = Main.ChartRecorder.SelectRows(code);
                     if (foundRow.Length > 0)
                     {
-                        double pricehigh = Main.ChartRecorder.GetLatestValue(code);
-                        double pricelow = Main.ChartRecorder.GetFirstValue(code);
+                        double pricehigh = Main.ChartRecorder.GetHighestValue(code);
+                        double pricelow = Main.ChartRecorder.GetLowestValue(code);
                         long highvol = Main.ChartRecorder.GetVolumeTotal(code);
 
                         // The locals above hide the fields, so the fields are set through this.
