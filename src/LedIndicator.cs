@@ -105,8 +105,8 @@ public sealed class LedIndicator : ToolStripItem
         path.Dispose();
         // The highlight sits up and left by 15% of the diameter and is 80% of its size. A diameter
         // of 20 gives an offset of 3 and a size of 16.
-        int offset = Convert.ToInt32((float) (diameter * 0.15f));
-        int highlightSize = Convert.ToInt32((float) (rect.Width * 0.8f));
+        int offset = Convert.ToInt32(diameter * 0.15f);
+        int highlightSize = Convert.ToInt32(rect.Width * 0.8f);
         Rectangle highlightRect = new Rectangle(rect.X - offset, rect.Y - offset, highlightSize, highlightSize);
         GraphicsPath highlightPath = new GraphicsPath();
         highlightPath.AddEllipse(highlightRect);

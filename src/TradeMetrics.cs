@@ -100,7 +100,7 @@ public sealed class TradeMetrics
         {
             entryCount++;
             this.HasEntry = true;
-            this.EntryPrice = Convert.ToDouble(fields[9]) / ((double) scale);
+            this.EntryPrice = Convert.ToDouble(fields[9]) / scale;
             this.ExitPrice = Convert.ToDouble(fields[10]);
             this.TargetPrice = Convert.ToDouble(fields[11]);
             this.Commission = Convert.ToDouble(fields[12]);
@@ -113,7 +113,7 @@ public sealed class TradeMetrics
             this.Exposure = (this.PriceDelta * this.Multiplier) * scale;
             double priceDifference = this.Multiplier - this.EntryPrice;
             this.Gain = Math.Round(((this.PriceDelta * priceDifference) * scale), 2);
-            this.SecondaryGain = Math.Round((double) ((this.ExitPrice * (this.TargetPrice - this.EntryPrice)) * scale), 2);
+            this.SecondaryGain = Math.Round((this.ExitPrice * (this.TargetPrice - this.EntryPrice)) * scale, 2);
             this.TotalGain = this.Gain + this.SecondaryGain;
             // This is double division, so an EntryPrice of 0 gives infinity or NaN instead of
             // throwing.
