@@ -385,7 +385,7 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
                                 {
                                     text4 = "M1";
                                 }
-                                string s2 = string.Format("SubscribeName={0}&KLinePeriodType={1}&ContractCode={2}&Direct={3}&Price={4}&quote_date={5}&TradingDayEX={6}&Qantity={7}&MsgType={8}&flag=1", new object[]
+                                string s2 = string.Format("SubscribeName={0}&KLinePeriodType={1}&ContractName={2}&Qantity={3}&ContractCode={4}&Price={5}&TradingDayEX={6}&MsgType={7}&quote_date={8}&OrderId={9}&Level={10}&Region={11}&flag=1", new object[]
                                 {
                                     ConfigStore.Suffix, key, name, quantity, code, price, fields[4], "888", stamp, orderId, text4, ConfigStore.Region
                                 });
@@ -1133,8 +1133,9 @@ public sealed partial class OutstandingForm2 : PersistentChildForm
             for (int i = 0; i < this.grid.Rows.Count - 1; i++)
             {
                 int row = i + 1;
-                string title = this.grid[row, "证券"].ToString();
-                if (title.Contains("的统计"))
+                // Summary rows and the empty row of a line that could not be read are left out.
+                string title = Convert.ToString(this.grid[row, "证券"]);
+                if (title == string.Empty || title.Contains("的统计"))
                 {
                     continue;
                 }

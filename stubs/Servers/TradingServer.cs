@@ -287,9 +287,9 @@ internal sealed class TradingServer
         DateTime now = DateTime.Now;
         string[] placed = new string[]
         {
-            "order", Match("order", 2, order["Price"]).Select(o => o[1]).FirstOrDefault() ?? string.Empty, order["Price"], order["ContractCode"], order["quote_date"], order["Direct"],
-            order["TradingDayEX"], now.ToString("'T'HHmmss", CultureInfo.InvariantCulture), direction, string.Empty, string.Empty, order["Direct"],
-            (nextOrderId++).ToString(CultureInfo.InvariantCulture), user[1], "L1", string.Empty
+            "order", Match("order", 2, order["ContractCode"]).Select(o => o[1]).FirstOrDefault() ?? string.Empty, order["ContractCode"], order["ContractName"], order["Price"], order["Qantity"],
+            order["TradingDayEX"], now.ToString("'T'HHmmss", CultureInfo.InvariantCulture), direction, string.Empty, string.Empty, order["Qantity"],
+            (nextOrderId++).ToString(CultureInfo.InvariantCulture), user[1], order["Level"], string.Empty
         };
         records.Add(placed);
         replies.Add("ORDER|" + string.Join("|", Pick(placed, 6, -1, -1, -1, 5, 4, -1, -1, -1, 12, 7, 2, 7, -1, 8, 14, 1)) + "|Order " + placed[12] + " placed");
