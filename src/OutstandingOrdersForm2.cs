@@ -466,9 +466,9 @@ public sealed partial class OutstandingOrdersForm2 : PersistentChildForm
                 int rowPendingVolume = 0, rowMatchedVolume = 0;
                 try
                 {
-                    // Only one pair is read per row, chosen by the row's status. This matches the
-                    // pair LoadGridRows filled for that status.
-                    if (grid[i, StringTable.px(-1758695042)].ToString() == StringTable.px(-1758701146) || grid[i, StringTable.px(-1758695042)].ToString() == StringTable.px(-1758701079))
+                    // Only one pair is read per row, chosen by the row's status. Any status outside
+                    // the three that LoadGridRows puts in the pending pair reads the matched pair.
+                    if (grid[i, StringTable.px(-1758695042)].ToString() != StringTable.px(-1758701085) && grid[i, StringTable.px(-1758695042)].ToString() != StringTable.px(-1758701090) && grid[i, StringTable.px(-1758695042)].ToString() != StringTable.px(-1758701142))
                         int.TryParse(grid[i, StringTable.px(-1758695244)].ToString(), out rowMatchedVolume);
                     else int.TryParse(grid[i, StringTable.px(-1758695273)].ToString(), out rowPendingVolume);
                 }
@@ -477,7 +477,7 @@ public sealed partial class OutstandingOrdersForm2 : PersistentChildForm
                 double rowPendingPrice = 0, rowMatchedPrice = 0;
                 try
                 {
-                    if (grid[i, StringTable.px(-1758695042)].ToString() == StringTable.px(-1758701146) || grid[i, StringTable.px(-1758695042)].ToString() == StringTable.px(-1758701079))
+                    if (grid[i, StringTable.px(-1758695042)].ToString() != StringTable.px(-1758701085) && grid[i, StringTable.px(-1758695042)].ToString() != StringTable.px(-1758701090) && grid[i, StringTable.px(-1758695042)].ToString() != StringTable.px(-1758701142))
                         double.TryParse(grid[i, StringTable.px(-1758695258)].ToString(), out rowMatchedPrice);
                     else double.TryParse(grid[i, StringTable.px(-1758695270)].ToString(), out rowPendingPrice);
                 }
@@ -754,11 +754,11 @@ public sealed partial class OutstandingOrdersForm2 : PersistentChildForm
             TextWriter orpt = File.CreateText(Dialog.FileName);
             orpt.WriteLine(pg);
             // rx starts at 0 but reads row rx + 1, which skips the header row. Subtotal rows are
-            // left out.
+            // left out, and so is the empty row of a record that failed to load.
             for (int rx = 0; rx < grid.Rows.Count - 1; rx++)
             {
-                string status = grid[rx + 1, StringTable.px(-1758701946)].ToString();
-                if (!status.Contains(StringTable.px(-1758704632)))
+                string status = Convert.ToString(grid[rx + 1, StringTable.px(-1758701946)]);
+                if (status != string.Empty && !status.Contains(StringTable.px(-1758704632)))
                 {
                     string ctype = grid[rx + 1, StringTable.px(-1758701723)].ToString();
                     string orderNumber = grid[rx + 1, StringTable.px(-1758695187)].ToString();
@@ -769,9 +769,9 @@ public sealed partial class OutstandingOrdersForm2 : PersistentChildForm
                     string order = grid[rx + 1, StringTable.px(-1758691715)].ToString();
                     string side = grid[rx + 1, StringTable.px(-1758706280)].ToString();
                     string field = grid[rx + 1, StringTable.px(-1758694652)].ToString();
-                    // For these statuses, volume and price come from the matched pair instead of
-                    // the pending pair. The value is volume times price, so 300 at 12 gives 3600.
-                    if (kind == StringTable.px(-1758701079) || kind == StringTable.px(-1758701146))
+                    // Outside the three statuses of the pending pair, volume and price come from the
+                    // matched pair. The value is volume times price, so 300 at 12 gives 3600.
+                    if (kind != StringTable.px(-1758701085) && kind != StringTable.px(-1758701090) && kind != StringTable.px(-1758701142))
                     {
                         volume = grid[rx + 1, StringTable.px(-1758695244)].ToString();
                         price = NumberFormatter.FormatNumber(grid[rx + 1, StringTable.px(-1758695258)].ToString());
