@@ -1089,9 +1089,9 @@ public sealed partial class TradeLogForm : PersistentChildForm
                 string price = NumberFormatter.FormatNumber(flexGridTradelog[iprintPage + 1, StringTable.px(-1758695270)].ToString());
                 string state = flexGridTradelog[iprintPage + 1, StringTable.px(-1758691715)].ToString();
                 string account = flexGridTradelog[iprintPage + 1, StringTable.px(-1758706280)].ToString();
-                // For these two model values the shares and price are read from the other pair of
-                // columns.
-                if ((model == StringTable.px(-1758701079)) || (model == StringTable.px(-1758701146)))
+                // Outside the three model values that Display_Tradelog puts in the first pair, the
+                // shares and price are read from the other pair of columns.
+                if ((model != StringTable.px(-1758701085)) && (model != StringTable.px(-1758701090)) && (model != StringTable.px(-1758701142)))
                 {
                     volume = flexGridTradelog[iprintPage + 1, StringTable.px(-1758695244)].ToString();
                     price = NumberFormatter.FormatNumber(flexGridTradelog[iprintPage + 1, StringTable.px(-1758695258)].ToString());
@@ -1204,7 +1204,7 @@ public sealed partial class TradeLogForm : PersistentChildForm
                     string account = flexGridTradelog[i + 1, StringTable.px(-1758706280)].ToString();
                     string note = flexGridTradelog[i + 1, StringTable.px(-1758701815)].ToString();
 
-                    if ((model == StringTable.px(-1758701079)) || (model == StringTable.px(-1758701146)))
+                    if ((model != StringTable.px(-1758701085)) && (model != StringTable.px(-1758701090)) && (model != StringTable.px(-1758701142)))
                     {
                         volume = flexGridTradelog[i + 1, StringTable.px(-1758695244)].ToString();
                         price = NumberFormatter.FormatNumber(flexGridTradelog[i + 1, StringTable.px(-1758695258)].ToString());
