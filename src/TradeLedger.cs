@@ -61,9 +61,7 @@ public sealed class TradeLedger
         {
             MaxValue = high;
         }
-        // Zero counts as unset, so a real low of 0 is overwritten by the next low. Lows 5, 0, 3
-        // leave MinValue at 3.
-        if (low < MinValue || MinValue == 0)
+        if (low < MinValue)
         {
             MinValue = low;
         }
