@@ -99,7 +99,7 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
                 flexGrid[newrow, "Price1+"] = strLine[14];
 
                 double price = 0;
-                double.TryParse(strLine[12], out price);
+                double.TryParse(strLine[14], out price);
 
                 string price2, price3;
                 QuoteCalculator.CalculateQuote(strLine[01], strLine[02], price, out price2, out price3);
@@ -345,8 +345,8 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
         iCurrentY += 15;
 
         // PrintLoc is zero-based over data rows, so grid row PrintLoc + 1 is read because row 0 is
-        // the header. It keeps its value between PrintPage calls, so the next page resumes from
-        // it.
+        // the header. It keeps its value between PrintPage calls, so the next page resumes after
+        // the last row printed.
         while (PrintLoc < flexGrid.Rows.Count - 1)
         {
             string strSymbol = flexGrid[PrintLoc + 1, "MDSE Code"].ToString();
@@ -404,6 +404,7 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
                 if (iCurrentY >= e.MarginBounds.Bottom)
                 {
                     e.HasMorePages = true;
+                    this.PrintLoc++;
                     return;
                 }
             }
@@ -476,6 +477,7 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
                     if (iCurrentY >= e.MarginBounds.Bottom)
                     {
                         e.HasMorePages = true;
+                        this.PrintLoc++;
                         return;
                     }
                 }
@@ -492,8 +494,8 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
     private void btnSave_Click(object sender, EventArgs e)
     {
         SaveFileDialog dlg = new SaveFileDialog();
-        // The filter order fixes FilterIndex: 1 is .log and 2 is .DownloadFolder.
-        dlg.Filter = "All,*.log|*.log|CSV,*.DownloadFolder|*.DownloadFolder";
+        // The filter order fixes FilterIndex: 1 is .log and 2 is .csv.
+        dlg.Filter = "All,*.log|*.log|CSV,*.csv|*.csv";
         dlg.RestoreDirectory = true;
         dlg.DefaultExt = ".log";
         // A default name such as LOG_yyyyMMdd_HHmmss_SEP is built from the time the dialog opens.
@@ -506,7 +508,7 @@ public sealed partial class TradeLogForm2 : PersistentChildForm
 
             ArrayList AL = TotalLst;
 
-            // FilterIndex is 1-based. Index 1 (.log) writes TotalLst and 2 (.DownloadFolder) writes
+            // FilterIndex is 1-based. Index 1 (.log) writes TotalLst and 2 (.csv) writes
             // ForwardLst; anything else falls back to TotalLst.
             int idx = dlg.FilterIndex;
             switch (idx)
