@@ -353,9 +353,10 @@ public sealed class TradeLogForm3 : PersistentChildForm
 
                 //Caption             
                 _insert_Row.AllowMerging = true;
-                // The same caption in both cells, with row merging on and grid merging set to
-                // Free, lets the caption span the two columns.
-                _insert_Row["Symbol"] = _insert_Row["AssetType"] = string.Format("SUBTOTAL: {0} !", _prev);
+                // The caption also goes in the key cell, where Color_SubTotals finds it. The same
+                // caption in each cell, with row merging on and grid merging set to Free, lets the
+                // caption span the columns.
+                _insert_Row[0] = _insert_Row["Symbol"] = _insert_Row["AssetType"] = string.Format("SUBTOTAL: {0} !", _prev);
                 _insert_Row["Qty_L"] = _total_q_l;
                 // Average is quantity-weighted: sum of (avg * qty) over sum of qty. For example,
                 // 100 at 25 and 50 at 28 give (2500 + 1400) / 150 = 26.00.
@@ -365,9 +366,9 @@ public sealed class TradeLogForm3 : PersistentChildForm
 
                 double _p_l = Math.Round(_total_avg_p_l, 2);
                 double _p_s = Math.Round(_total_avg_p_s, 2);
-                _insert_Row["Sum_PL"] = string.Format("SUM P: {0}", _p_l);
-                _insert_Row["Sum_Q"] = string.Format("SUM Q: {0}", _p_s);
-                _insert_Row["Diff_PL"] = string.Format("DIFF P: {0}", _p_s - _p_l);
+                _insert_Row["Sum_PL"] = string.Format("SUM P: {0}", _p_l + _p_s);
+                _insert_Row["Sum_Q"] = string.Format("SUM Q: {0}", _total_q_l + _total_q_s);
+                _insert_Row["Diff_PL"] = string.Format("DIFF P: {0}", _p_l - _p_s);
                 _insert_Row["Diff_Q"] = string.Format("DIFF Q: {0}", _total_q_l - _total_q_s);
 
                 _total_q_l = 0; _total_q_s = 0;
@@ -413,9 +414,9 @@ public sealed class TradeLogForm3 : PersistentChildForm
         _HideRow["Avg_P_S"] = Math.Round(((_grand_q_s) == 0) ? 0.0 : ((_grand_p_s) / _grand_q_s), 2);
         _HideRow["Qty_L"] = _grand_q_l;
         _HideRow["Qty_S"] = _grand_q_s;
-        _HideRow["Sum_PL"] = string.Format("SUM P: {0}", _grand_p_l);
-        _HideRow["Sum_Q"] = string.Format("SUM Q: {0}", _grand_p_s);
-        _HideRow["Diff_PL"] = string.Format("DIFF P: {0}", _grand_p_s - _grand_p_l);
+        _HideRow["Sum_PL"] = string.Format("SUM P: {0}", _grand_p_l + _grand_p_s);
+        _HideRow["Sum_Q"] = string.Format("SUM Q: {0}", _grand_q_l + _grand_q_s);
+        _HideRow["Diff_PL"] = string.Format("DIFF P: {0}", _grand_p_l - _grand_p_s);
         _HideRow["Diff_Q"] = string.Format("DIFF Q: {0}", _grand_q_l - _grand_q_s);
 
 
@@ -480,9 +481,9 @@ public sealed class TradeLogForm3 : PersistentChildForm
 
                 double _p_2_l = Math.Round(_total_avg_p_l, 2);
                 double _p_2_s = Math.Round(_total_avg_p_s, 2);
-                _row_TotalInsert["Sum_PL"] = string.Format("SUM P: {0}", _p_2_l);
-                _row_TotalInsert["Sum_Q"] = string.Format("SUM Q: {0}", _p_2_s);
-                _row_TotalInsert["Diff_PL"] = string.Format("DIFF P: {0}", _p_2_s - _p_2_l);
+                _row_TotalInsert["Sum_PL"] = string.Format("SUM P: {0}", _p_2_l + _p_2_s);
+                _row_TotalInsert["Sum_Q"] = string.Format("SUM Q: {0}", _total_q_l + _total_q_s);
+                _row_TotalInsert["Diff_PL"] = string.Format("DIFF P: {0}", _p_2_l - _p_2_s);
                 _row_TotalInsert["Diff_Q"] = string.Format("DIFF Q: {0}", _total_q_l - _total_q_s);
                 // The AssetType cell takes the closed group's type so the later passes can tell
                 // which asset type the subtotal belongs to.
@@ -559,9 +560,9 @@ public sealed class TradeLogForm3 : PersistentChildForm
 
                     double _p_3_l = Math.Round(_total_avg_p_l, 2);
                     double _p_3_s = Math.Round(_total_avg_p_s, 2);
-                    _row_TotalInsert["Sum_PL"] = string.Format("SUM P: {0}", _p_3_l);
-                    _row_TotalInsert["Sum_Q"] = string.Format("SUM Q: {0}", _p_3_s);
-                    _row_TotalInsert["Diff_PL"] = string.Format("DIFF P: {0}", _p_3_s - _p_3_l);
+                    _row_TotalInsert["Sum_PL"] = string.Format("SUM P: {0}", _p_3_l + _p_3_s);
+                    _row_TotalInsert["Sum_Q"] = string.Format("SUM Q: {0}", _total_q_l + _total_q_s);
+                    _row_TotalInsert["Diff_PL"] = string.Format("DIFF P: {0}", _p_3_l - _p_3_s);
                     _row_TotalInsert["Diff_Q"] = string.Format("DIFF Q: {0}", _total_q_l - _total_q_s);
                     _row_TotalInsert["AssetType"] = _type_c;
                     _total_q_l = 0; _total_q_s = 0;
@@ -606,9 +607,9 @@ public sealed class TradeLogForm3 : PersistentChildForm
         _finalTotalRow["Qty_L"] = _grand_q_l;
         _finalTotalRow["Qty_S"] = _grand_q_s;
 
-        _finalTotalRow["Sum_PL"] = string.Format("SUM P: {0}", _grand_p_l);
-        _finalTotalRow["Sum_Q"] = string.Format("SUM Q: {0}", _grand_p_s);
-        _finalTotalRow["Diff_PL"] = string.Format("DIFF P: {0}", _grand_p_s - _grand_p_l);
+        _finalTotalRow["Sum_PL"] = string.Format("SUM P: {0}", _grand_p_l + _grand_p_s);
+        _finalTotalRow["Sum_Q"] = string.Format("SUM Q: {0}", _grand_q_l + _grand_q_s);
+        _finalTotalRow["Diff_PL"] = string.Format("DIFF P: {0}", _grand_p_l - _grand_p_s);
         _finalTotalRow["Diff_Q"] = string.Format("DIFF Q: {0}", _grand_q_l - _grand_q_s);
         _finalTotalRow["AssetType"] = _type_c;
 
