@@ -534,7 +534,7 @@ public sealed partial class OutstandingForm : PersistentChildForm
                 {
                     return;
                 }
-                string side = fg[row, StringTable.px(-1758695096)].ToString() ?? string.Empty;
+                string side = (fg[row, StringTable.px(-1758695096)] ?? string.Empty).ToString();
                 // Rows whose column holds either of these two values are ignored. Any other value,
                 // including empty, opens the panel, and the value passed on is always the
                 // normalised one.
@@ -965,11 +965,12 @@ public sealed partial class OutstandingForm : PersistentChildForm
         {
             TextWriter writer = File.CreateText(dialog.FileName);
             writer.WriteLine(header);
-            // Reads rows 1 to Count-1. Rows with the marker, such as totals, are left out.
+            // Reads rows 1 to Count-1. Rows with the marker, such as totals, are left out, and so
+            // is the empty row of a line LoadRows could not read.
             for (int i = 0; i < fg.Rows.Count - 1; i++)
             {
-                string symbol = fg[i + 1, StringTable.px(-1758701946)].ToString();
-                if (!symbol.Contains(StringTable.px(-1758704632)))
+                string symbol = Convert.ToString(fg[i + 1, StringTable.px(-1758701946)]);
+                if (symbol != string.Empty && !symbol.Contains(StringTable.px(-1758704632)))
                 {
                     string board = fg[i + 1, StringTable.px(-1758701723)].ToString();
                     string time = fg[i + 1, StringTable.px(-1758695187)].ToString();
