@@ -103,21 +103,22 @@ namespace Selvaria
         }
 
         /// <summary>
-        /// Opens the trade log filtered by an account and a code.
+        /// Opens the trade log filtered by an account and a code. The filters are set once the
+        /// window is shown, as showing it clears them.
         /// </summary>
         public void ShowTradeLog(string account, string code)
         {
-            MarketPanel.SetFilters(account, code);
             ShowWindow(MarketPanel);
+            MarketPanel.SetFilters(account, code);
         }
 
         /// <summary>
-        /// Opens the condition orders filtered by an account and a code.
+        /// Opens the condition orders filtered by an account and a code, set once they are shown.
         /// </summary>
         public void ShowConditionOrders(string account, string code)
         {
-            AlertsPanel.SetFilters(account, code);
             ShowWindow(AlertsPanel);
+            AlertsPanel.SetFilters(account, code);
         }
 
         /// <summary>
