@@ -211,6 +211,9 @@ public class ConnectionTests
     [Fact]
     public void SynchronisedOrdersReplyFillsTheOrderGrid()
     {
+        // The login sets the key that each row's order message is encrypted with.
+        string suffix = ConfigStore.Suffix;
+        ConfigStore.Suffix = "KEY";
         using (Selvaria.Main main = Started())
         {
             OutstandingForm2 window = Open<OutstandingForm2>(main, "mnuOpnAccops");
@@ -220,6 +223,11 @@ public class ConnectionTests
             C1FlexGrid grid = (C1FlexGrid)Field(window, "grid");
             Assert.Equal("CU", grid[1, "clm7"]);
             Assert.Equal("8001", grid[1, "clm17"]);
+            // The row's order message names every value it carries.
+            string message = (string)grid.Rows[1].UserData;
+            string order = StringCipher.Decrypt(message.Substring(17, message.IndexOf("</symbol>") - 17), "KEY");
+            Assert.Contains("&Qantity=2&ContractCode=CU&", order);
+            Assert.Contains("&OrderId=8001&Level=L1&", order);
 
             // A click on the security or the account header groups the rows under their totals.
             MethodInfo afterSort = window.GetType().GetMethod("GridAfterSort", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -232,6 +240,7 @@ public class ConnectionTests
             Assert.Equal(" 321-321-321-A1的统计 ", grid[3, "证券"]);
             Assert.Equal(7, grid.Rows.Count);
         }
+        ConfigStore.Suffix = suffix;
     }
 
     [Fact]
@@ -257,6 +266,8 @@ public class ConnectionTests
             C1FlexGrid grid = (C1FlexGrid)Field(window, "flexGrid");
             Assert.Equal("7001", grid[1, "TradeID"]);
             Assert.Equal("SHF", grid[1, "Exchange"]);
+            // The limits are worked out from the Price1+ price: 72510 and the default 10 % above.
+            Assert.Equal(79761.00m.ToString(StringTable.px(-1758706435)), grid[1, "Price2+"]);
         }
     }
 
@@ -270,6 +281,22 @@ public class ConnectionTests
             C1FlexGrid grid = (C1FlexGrid)Field(window, "c1FlexGrid_Trade");
             Assert.Equal("CU", grid[1, "Symbol"]);
             Assert.Equal("40", grid[1, "Diff_Q"].ToString());
+
+            // A click on the key or the asset type header puts totals under each group; they sum
+            // the group's quantities and amounts as its rows do.
+            MethodInfo afterSort = window.GetType().GetMethod("c1FlexGrid_Trade_AfterSort", BindingFlags.Instance | BindingFlags.NonPublic);
+            afterSort.Invoke(window, new object[] { grid, new SortColEventArgs(0) });
+            Assert.Equal("SUM Q: 160", grid[2, "Sum_Q"]);
+            Assert.Equal("SUM P: 4120", grid[2, "Sum_PL"]);
+            Assert.Equal("DIFF P: 880", grid[2, "Diff_PL"]);
+            afterSort.Invoke(window, new object[] { grid, new SortColEventArgs(grid.Cols["AssetType"].Index) });
+            Assert.Equal("SUBTOTAL: demo !", grid[3, "key"]);
+            Assert.Equal(100, grid[3, "Qty_L"]);
+            Assert.Equal(27.0, grid[3, "Avg_P_S"]);
+            Assert.Equal("SUM Q: 160", grid[3, "Sum_Q"]);
+            // A click on another header takes every total away.
+            afterSort.Invoke(window, new object[] { grid, new SortColEventArgs(grid.Cols["Symbol"].Index) });
+            Assert.Equal(2, grid.Rows.Count);
         }
     }
 

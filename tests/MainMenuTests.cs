@@ -177,4 +177,17 @@ public class MainMenuTests
             Assert.Null(Shown(typeof(MainWindow)));
         }
     }
+
+    [Fact]
+    public void TradeLogOpenedFromAWatchRowKeepsItsFilters()
+    {
+        using (Selvaria.Main main = Started())
+        {
+            main.ShowTradeLog("A1", "CU");
+
+            Form log = Shown(typeof(TradeLogForm));
+            Assert.Equal("A1", ((TextBox)Field(log, "symbol_txtbox")).Text);
+            Assert.Equal("CU", ((TextBox)Field(log, "symb_txtbox")).Text);
+        }
+    }
 }

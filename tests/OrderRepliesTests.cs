@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using Xunit;
@@ -45,6 +46,12 @@ public class OrderRepliesTests
             Assert.Equal("M2409", grid[1, StringTable.px(-1758706771)]);
             Assert.Equal("10", grid[1, StringTable.px(-1758695244)].ToString());
             Assert.Equal("8003", grid[1, StringTable.px(-1758701612)]);
+
+            // Grouped by status, the subtotal sums the pair that the row's status filled. The
+            // group column is named by another placeholder, so it is given the status here.
+            grid[1, StringTable.px(-1758701946)] = "B";
+            window.GetType().GetMethod("GroupByStatus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, null);
+            Assert.Equal(10, grid[2, StringTable.px(-1758695244)]);
         }
     }
 
